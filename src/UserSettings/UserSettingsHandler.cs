@@ -1019,7 +1019,7 @@ namespace UserSettings
                     ValdaNor.ChartChannelSettingHandler.ChartList,
                 ChartSettingsPresentation = ValdaNor.ChartChannelSettingHandler.ChartListPresentation,
 
-                InterfaceComport = Constant.Port.Auto,
+                InterfaceComport = ValdaNor.Constant.Port.Auto,
                 Depth = Unit.Depth.Meter,
                 Point = Unit.Pressure.MegaPascal,
                 Friction = Unit.Pressure.KiloPascal,
@@ -1041,8 +1041,8 @@ namespace UserSettings
                 NumberOfChartAreas = 4,
                 ForceAlarmValue = 100,
                 PointAlarmValue = 100,
-                ForceAlarm = Unit.ForceAlarm.Percentage,
-                PointAlarm = Unit.PointAlarm.Percentage,
+                ForceAlarm = Unit.ForceAlarm.DrillRigRangePercentage,
+                PointAlarm = Unit.PointAlarm.RangePercentage,
                 DoUseForceAlarm = false,
                 DoUsePointAlarm = false,
                 DoPreselectDrillRig = true,
@@ -1131,7 +1131,7 @@ namespace UserSettings
             if (Settings.Version < 1.6)
             {
                 SetDisplayText(Settings.ChartSettingsPresentation, Channel.Force, ValdaNor.Resource.ChartChannelsDisplayText.Force);
-                SetDisplayText(Settings.ChartSettingsPresentation, Channel.LocalFriction, Resource.ChartChannelsDisplayText.LocalFriction);
+                SetDisplayText(Settings.ChartSettingsPresentation, Channel.LocalFriction, ValdaNor.Resource.ChartChannelsDisplayText.LocalFriction);
                 SetDisplayText(Settings.ChartSettingsPresentation, Channel.TiltAngle, ValdaNor.Resource.ChartChannelsDisplayText.TiltAngle);
                 SetDisplayText(Settings.ChartSettingsPresentation, Channel.PenetrationSpeed, ValdaNor.Resource.ChartChannelsDisplayText.PenetrationSpeed);
                 SetDisplayText(Settings.ChartSettingsPresentation, Channel.PointResistance, ValdaNor.Resource.ChartChannelsDisplayText.PointResistance);
@@ -1153,7 +1153,7 @@ namespace UserSettings
                     LineColor = System.Drawing.Color.Black,
                     Channel = Channel.FrictionRatio,
                     IsChecked = false,
-                    DisplayTextChart = Resource.ChartChannelsDisplayText.FrictionRatio,
+                    DisplayTextChart = ValdaNor.Resource.ChartChannelsDisplayText.FrictionRatio,
                     UnitType = typeof(Unit.Ratio),
                     AutoMinMax = false
                 });
@@ -1166,7 +1166,7 @@ namespace UserSettings
                 {
                     Channel = Channel.FrictionRatio,
                     IsChecked = false,
-                    DisplayTextChart = Resource.ChartChannelsDisplayText.FrictionRatio,
+                    DisplayTextChart = ValdaNor.Resource.ChartChannelsDisplayText.FrictionRatio,
                     UnitType = typeof(Unit.Ratio),
                     LineWidth = 2,
                     LineColor = System.Drawing.Color.Black,

@@ -1,7 +1,7 @@
 namespace ValdaNor
 {
     using System.Collections.Generic;
-    using Equipment.Probespace;
+    using global::Equipment.Probespace;
 
     /// <summary>
     /// Maps a unit enum type to the chart channels shown in that unit.

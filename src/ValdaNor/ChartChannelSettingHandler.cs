@@ -248,7 +248,7 @@ namespace ValdaNor
             0,
             100,
             typeof(Unit.Ratio),
-            Unit.Ratio.Percent,
+            Unit.Ratio.RatioPercentage,
             Channel.FrictionRatio,
             ValdaNor.Resource.ChartChannelsDisplayText.FrictionRatio),
         };

@@ -1,10 +1,7 @@
 using Equipment.Probespace;
-using Equipment.SBG;
-using Kernel;
 using Newtonsoft.Json;
 using ValdaNor.Resource;
-using ValdaNor.Setting;
-using ValdaNor.UserSettings;
+using UserSettings;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -76,7 +73,7 @@ namespace ValdaNor
 
             ChartArea ca = Dissipation.ChartAreas[0];
             Series serie0 = Dissipation.Series[0];
-            Dissipation.Titles[0].Text = string.Format("{0} [{1}]", ss.DisplayText, Equipment.SBG.Description.Get((Enum)Enum.ToObject(ss.UnitType, ss.UnitValue)));
+            Dissipation.Titles[0].Text = string.Format("{0} [{1}]", ss.DisplayText, Description.Get((Enum)Enum.ToObject(ss.UnitType, ss.UnitValue)));
             Dissipation.Titles[0].Font = new System.Drawing.Font("Arial Narrow", 12.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 
             serie0.Points.Clear();
@@ -110,7 +107,7 @@ namespace ValdaNor
         /// Resets the series and axes before plotting, so each dissipation starts on an empty
         /// chart. The resume index then starts at 0.
         /// </summary>
-        private static void DissipationStarted(object sender, Equipment.SBG.SgfPrintEventArgs e)
+        private static void DissipationStarted(object sender, SgfPrintEventArgs e)
         {
             ApplyDissipationSettings();
             UpdateChartDissipationValues(new LoggingCollectionEventArgs(e.ProbeData, null));
@@ -300,7 +297,7 @@ namespace ValdaNor
         /// <summary>
         /// Show <see cref="EchartType.Zero"/> chart and all <see cref="Probespace.ProbePenetration.ProbeZeroBundle"/> starting point.
         /// </summary>
-        public static void PresentZeros(Chart chart, Collection<Equipment.Probespace.ProbePenetration> penetrations)
+        public static void PresentZeros(Chart chart, Collection<global::Equipment.Probespace.ProbePenetration> penetrations)
         {
 
             if (penetrations == null) return;
@@ -312,7 +309,7 @@ namespace ValdaNor
             chart.Series[0].Name = channels.PointResistance;
             chart.Series[1].Name = channels.LocalFriction;
             chart.Series[2].Name = channels.PorePressure;
-            foreach (Equipment.Probespace.ProbePenetration item in penetrations)
+            foreach (global::Equipment.Probespace.ProbePenetration item in penetrations)
             {
                 // Every series receives the same PointResistance value at the start-zero time,
                 // whatever its series name.

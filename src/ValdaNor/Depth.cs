@@ -153,7 +153,7 @@ namespace ValdaNor
     public static class Description
     {
         //Get String Description Of Unit
-        public static string Get(Enum en)
+        public static string Get(this Enum en)
         {
             // A null enum gives an empty string. Otherwise the result is the DescriptionAttribute
             // text, or the member name when no attribute is found.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Equipment.Probespace;
-using SettingManager;
 using Newtonsoft.Json;
 
 namespace ValdaNor

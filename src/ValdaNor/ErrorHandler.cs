@@ -22,6 +22,11 @@ namespace ValdaNor
       }
     }
 
+    public static void DumpError(string sender, Exception ex, string message = null)
+    {
+      DumpError(sender, ex, message, null);
+    }
+
     public static void DumpError(string sender, Exception ex, string message, string data)
     {
       if (!Directory.Exists(path))

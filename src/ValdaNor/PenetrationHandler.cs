@@ -9,8 +9,7 @@ using Equipment.Probespace;
 using ValdaNor.Equipment.ProbeSpace;
 using ValdaNor.Log;
 using ValdaNor.Logging;
-using ValdaNor.SgfPrint;
-using ValdaNor.UserSettings;
+using UserSettings;
 using Timer = System.Timers.Timer;
 using System.Globalization;
 
@@ -261,6 +260,7 @@ namespace ValdaNor
         public static event EventHandler<LoggingCollectionEventArgs>? OnChannelsDetected;
         public static event EventHandler<SgfPrintEventArgs>? OnDissipationStarted;
         public static event EventHandler<LoggingCollectionEventArgs>? OnDissipationListUpdated;
+        public static event EventHandler<LoggingCollectionEventArgs>? OnFullFlowUpdated;
         public static event EventHandler<SgfPrintEventArgs>? OnDissipationDataAdded;
         public static event EventHandler<SignalEventArgs>? OnSignalStrengthUpdated;
         private static System.Timers.Timer? InterfaceUpdate;

@@ -1,6 +1,3 @@
-using ValdaNor.Change_Parameters;
-using ValdaNor.PEAK;
-using ValdaNor.VFP;
 using System;
 using System.Threading;
 using System.Windows.Forms;

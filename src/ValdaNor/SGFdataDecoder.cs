@@ -4,7 +4,6 @@ using SGF;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ValdaNor.ResourceStrings;
 using System.Globalization;
 
 namespace ValdaNor
@@ -30,9 +29,11 @@ namespace ValdaNor
     /// </summary>
     public SGFdataDecoder(double areafactorA, double areafactorB)
     {
+      AreafactorA = areafactorA;
+      AreafactorB = areafactorB;
       DecodeSgfValue = new Dictionary<string, ActionRef<ProbeData, string>>
       {
-        {Description.Get(SgfData.Depth),                (ref ProbeData x, string s) => x.Depth  = x.KeyDepth =  double.TryParse(s, NumberStyles.Any, numberFormatInfo, out parseResult) ? (int)(parseResult * 1000) : -99 },
+        {Description.Get(SgfData.Depth),                (ref ProbeData x, string s) => x.Depth  = x.KeyDepth =  double.TryParse(s, NumberStyles.Any, numberFormatInfo, out parseResult) ? (int)Math.Round(parseResult * 1000) : -99 },
         {Description.Get(SgfData.Point),                (ref ProbeData x, string s) => x.Point                =  double.TryParse(s, NumberStyles.Any, numberFormatInfo, out parseResult) ? parseResult : Double.NaN},
         {Description.Get(SgfData.Friction),             (ref ProbeData x, string s) => x.Friction             =  double.TryParse(s, NumberStyles.Any, numberFormatInfo, out parseResult)? parseResult  : Double.NaN},
         {Description.Get(SgfData.PorePressure),         (ref ProbeData x, string s) => x.PorePressure         =  double.TryParse(s, NumberStyles.Any, numberFormatInfo, out parseResult)? parseResult  : Double.NaN},

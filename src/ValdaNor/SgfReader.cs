@@ -1,10 +1,8 @@
-using Helper;
 using System;
 using Equipment;
 using System.IO;
 using System.Linq;
 using SGF;
-using Com;
 using Comment;
 using System.Collections.Generic;
 using ValdaNor.Equipment;
@@ -159,15 +157,15 @@ namespace ValdaNor
             //Checks
             if (DetectedHardwareChannels.PointResistance && double.IsNaN(FieldTest.ProbeCertificate.ScalingFactorPoint))
                 Errors.Add(SgfReadResultError.ScalingPoint);
-            if (DetectedHardwareChannels.PointResistance && double.IsNaN(FieldTest.ProbeCertificate.ScalingFactorFriction))
+            if (DetectedHardwareChannels.Friction && double.IsNaN(FieldTest.ProbeCertificate.ScalingFactorFriction))
                 Errors.Add(SgfReadResultError.ScalingFriction);
-            if (DetectedHardwareChannels.PointResistance && double.IsNaN(FieldTest.ProbeCertificate.ScalingFactorPorePressure))
+            if (DetectedHardwareChannels.PorePressure && double.IsNaN(FieldTest.ProbeCertificate.ScalingFactorPorePressure))
                 Errors.Add(SgfReadResultError.ScalingPorePressure);
             if (DetectedHardwareChannels.PointResistance && double.IsNaN(FieldTest.Start.PointResistance))
                 Errors.Add(SgfReadResultError.StartZeroPoint);
-            if (DetectedHardwareChannels.PointResistance && double.IsNaN(FieldTest.Start.Friction))
+            if (DetectedHardwareChannels.Friction && double.IsNaN(FieldTest.Start.Friction))
                 Errors.Add(SgfReadResultError.StartZeroFriction);
-            if (DetectedHardwareChannels.PointResistance && double.IsNaN(FieldTest.Start.PorePressure))
+            if (DetectedHardwareChannels.PorePressure && double.IsNaN(FieldTest.Start.PorePressure))
                 Errors.Add(SgfReadResultError.StartZeroPorePressure);
 
             // The dissipation and full flow readers get the file path again and the same area

@@ -97,8 +97,8 @@ namespace ValdaNor
                             var child = new TreeNode(dirInfo.Name)
                             {
                                 Tag = subdir,
-                                ImageIndex = (int)TreeExplorerImage.Closed,
-                                SelectedImageIndex = (int)TreeExplorerImage.Closed
+                                ImageIndex = (int)TreeExplorerImage.FolderClosed,
+                                SelectedImageIndex = (int)TreeExplorerImage.FolderClosed
                             };
                             child.Nodes.Add(new TreeNode()); // placeholder
                             node.Nodes.Add(child);
@@ -138,8 +138,8 @@ namespace ValdaNor
             var folderNode = new TreeNode(folderPath)
             {
                 Tag = folderPath,
-                ImageIndex = (int)TreeExplorerImage.OpenFolder,
-                SelectedImageIndex = (int)TreeExplorerImage.OpenFolder
+                ImageIndex = (int)TreeExplorerImage.Folder,
+                SelectedImageIndex = (int)TreeExplorerImage.Folder
             };
             _fileTree.Nodes.Add(folderNode);
 
@@ -206,8 +206,8 @@ namespace ValdaNor
                 var fileNode = new TreeNode(fileName)
                 {
                     Tag = reader,
-                    ImageIndex = (int)(isErrorFree ? TreeExplorerImage.File : TreeExplorerImage.CorruptFile),
-                    SelectedImageIndex = (int)(isErrorFree ? TreeExplorerImage.File : TreeExplorerImage.CorruptFile)
+                    ImageIndex = (int)(isErrorFree ? TreeExplorerImage.TickOk : TreeExplorerImage.Error),
+                    SelectedImageIndex = (int)(isErrorFree ? TreeExplorerImage.TickOk : TreeExplorerImage.Error)
                 };
 
                 if (isErrorFree)

@@ -74,19 +74,19 @@ namespace ValdaNor
                 switch (di.DriveType)
                 {
                     case DriveType.Fixed:
-                        imageIndex = (int)TreeExplorerImage.Disk;
+                        imageIndex = (int)TreeExplorerImage.Hdd;
                         break;
                     case DriveType.CDRom:
-                        imageIndex = (int)TreeExplorerImage.CD;
+                        imageIndex = (int)TreeExplorerImage.CdRom;
                         break;
                     case DriveType.Network:
-                        imageIndex = (int)TreeExplorerImage.Network;
+                        imageIndex = (int)TreeExplorerImage.NetworkStorage;
                         break;
                     case DriveType.Removable:
-                        imageIndex = (int)TreeExplorerImage.Removable;
+                        imageIndex = (int)TreeExplorerImage.UsbDrive;
                         break;
                     case DriveType.Unknown:
-                        imageIndex = (int)TreeExplorerImage.Removable;
+                        imageIndex = (int)TreeExplorerImage.UsbDrive;
                         break;
                     default:
                         imageIndex = 0;

@@ -10,7 +10,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Threading;
 using System.Windows.Forms;
-using Equipment.DrillingRig;
 using ValdaNor.GeotechInterface;
 using System.IO;
 using FTD2XX_NET;
@@ -34,7 +33,7 @@ namespace ValdaNor
         int[] CptValuesTextLegth;
         List<Label> CptValueLabels = new List<Label>();
 
-        SGF.SgfListenerAndPrinter SGFlistenerAndPrinter;
+        global::SGF.SgfListenerAndPrinter SGFlistenerAndPrinter;
         FieldTest fieldTest;
         SoftwareUpdater.SoftwareUpdater softwareUpdater;
         bool depthConfirmationOpen;
@@ -73,10 +72,10 @@ namespace ValdaNor
             // The handlers are attached above before loading, so settings events raised during the
             // load reach this form.
             UserSettingsHandler.Load(ProgramVersion);
-            Equipment.Probespace.ProbeBundleHandler.Load();
-            Equipment.ConductivityAdapterBundleHandler.Load();
-            Equipment.DrillingRigBundleHandler.Load();
-            Comment.CommentCodeHandler.Load();
+            global::Equipment.Probespace.ProbeBundleHandler.Load();
+            global::Equipment.ConductivityAdapterBundleHandler.Load();
+            global::Equipment.DrillingRigBundleHandler.Load();
+            global::Comment.CommentCodeHandler.Load();
 
             ChartHandler.Init(LoggingChart, DissipationChart);
         }
@@ -156,7 +155,7 @@ namespace ValdaNor
             // raising events.
             softwareUpdater?.Dispose();
             softwareUpdater = null;
-            softwareUpdater = new SoftwareUpdater.SoftwareUpdater(UserSettingsHandler.UpdateChecksum, ProgramVersionText, UserSettingsHandler.ID, Equipment.Probespace.ProbeBundleHandler.SerialNumbers, Equipment.ConductivityAdapterBundleHandler.SerialNumbers, UserSettingsHandler.InterfaceSerial);
+            softwareUpdater = new SoftwareUpdater.SoftwareUpdater(UserSettingsHandler.UpdateChecksum, ProgramVersionText, UserSettingsHandler.ID, global::Equipment.Probespace.ProbeBundleHandler.SerialNumbers, global::Equipment.ConductivityAdapterBundleHandler.SerialNumbers, UserSettingsHandler.InterfaceSerial);
             softwareUpdater.OnDownloadProgressChanged += SoftwareUpdater_OnDownloadProgressChanged;
             softwareUpdater.OnStatusChange += softwareUpdater_OnStatusChange;
 
@@ -270,32 +269,40 @@ namespace ValdaNor
             }
             else if (button == EquipmentMenu)
             {
+#if EQUIPMENT_FORM
                 using (Forms.Equipment.EquipmentForm ip = new Forms.Equipment.EquipmentForm(CI))
                 {
                     ip.StartPosition = FormStartPosition.CenterParent;
                     ip.ShowDialog();
                 }
+#endif
             }
             else if (button == Presentation)
             {
+#if PRESENTATION_FORM
                 using (Forms.PresentationForm ip = new Forms.PresentationForm(CI))
                 {
                     ip.StartPosition = FormStartPosition.CenterParent;
                     ip.WindowState = FormWindowState.Maximized;
                     ip.ShowDialog();
                 }
+#endif
             }
             else if (button == BackupMemoryMenu)
             {
+#if MEMORY_MENU
                 using (Forms.MemoryMenu ip = new Forms.MemoryMenu(CI)) { ip.ShowDialog(); }
+#endif
             }
             else if (button == SettingsMenu)
             {
+#if SETTINGS_FORM
                 using (Settings.SettingsForm ip = new Settings.SettingsForm(CI, ProgramVersion, GeotechInterfaceConnection.ConnectionInfo == null))
                 {
                     ip.StartPosition = FormStartPosition.CenterParent;
                     ip.ShowDialog();
                 }
+#endif
             }
             else if (button == ExitMenu)
                 Environment.Exit(0);
@@ -435,10 +442,12 @@ namespace ValdaNor
 
 
             MainMenuPanel.Enabled = false;
+#if ALARM_FORM
             using (AlarmForm af = new AlarmForm(CI, e))
             {
                 af.ShowDialog();
             }
+#endif
             MainMenuPanel.Enabled = true;
 
             PenetrationHandler.OnAlarm += PenetrationHandler_OnAlarm;
@@ -452,16 +461,18 @@ namespace ValdaNor
 
         private void CommentLogging_Click(object sender, EventArgs e)
         {
+#if COMMENT_DIALOG
             using (CommentDialog cd = new CommentDialog(CI))
             {
                 cd.ShowDialog();
                 if (cd.DialogResult == DialogResult.OK)
                 {
-                    Comment.CommentCode comment = (Comment.CommentCode)cd.Tag;
+                    global::Comment.CommentCode comment = (global::Comment.CommentCode)cd.Tag;
                     // A comment is only added when the dialog returns OK.
                     SGFlistenerAndPrinter.AddComment(comment);
                 }
             }
+#endif
         }
         /// <summary>
         /// On tabPage2 (index 5) during a test, F8 returns to the logging page.
@@ -548,13 +559,14 @@ namespace ValdaNor
 
         async private void EndPushing_Click(object sender, EventArgs e)
         {
+#if END_TEST
             using (EndTest endTest = new EndTest(CI))
             {
                 endTest.ShowDialog();
                 // If the end-test dialog is dismissed, nothing is ended and pushing can continue.
                 if (endTest.DialogResult != DialogResult.OK)
                     return;
-                Comment.CommentCode comment = (Comment.CommentCode)endTest.Tag;
+                global::Comment.CommentCode comment = (global::Comment.CommentCode)endTest.Tag;
                 SGFlistenerAndPrinter.AddComment(comment);
             }
 
@@ -568,7 +580,7 @@ namespace ValdaNor
                 var dr = zeroEnd.ShowDialog();
                 if (dr == DialogResult.OK || dr == DialogResult.Cancel)
                 {
-                    Equipment.Probespace.ProbeBundleHandler.AddPenetration(new Equipment.Probespace.ProbePenetration
+                    global::Equipment.Probespace.ProbeBundleHandler.AddPenetration(new global::Equipment.Probespace.ProbePenetration
                     {
                         DateTime = DateTime.Now,
                         ProbeZeroBundle = PenetrationHandler.ProbeZeros,
@@ -581,6 +593,7 @@ namespace ValdaNor
                     using (var stream = new MemoryStream())
                     {
                         LoggingChart.Serializer.Save(stream);
+                        stream.Position = 0;
                         // The pushing chart is copied through the chart serializer, not shared.
                         PushingDone.Serializer.Load(stream);
                         // Every area gets the Y maximum of the first area, so the depth axes of
@@ -595,6 +608,7 @@ namespace ValdaNor
             {
                 SgfOld.SgfExportOld EO = new SgfOld.SgfExportOld(new SgfReader(new FileInfo(fieldTest.fileName + ".cpt")));
             }
+#endif
         }
 
         void Form1_SizeChanged(object sender, EventArgs e)
@@ -622,6 +636,7 @@ namespace ValdaNor
 
         void LoggingSettings_Click(object sender, EventArgs e)
         {
+#if SETTINGS_FORM
             using (ValdaNor.Settings.SettingsForm vss = new ValdaNor.Settings.SettingsForm(CI, ProgramVersion, true))
             {
                 vss.StartPosition = FormStartPosition.CenterParent;
@@ -630,6 +645,7 @@ namespace ValdaNor
                 // The pushing list is sent after the dialog closes, whatever the dialog result.
                 PenetrationHandler.SendPushingList();
             }
+#endif
         }
 
         async void PausePushing_Click(object sender, EventArgs e)
@@ -665,13 +681,13 @@ namespace ValdaNor
                 LoggingDepthValue.BackColor = Color.Yellow;
             }
         }
-        void ProbeDataUpdated(object sender, Equipment.Probespace.ProbeDataScaledEventArgs e)
+        void ProbeDataUpdated(object sender, global::Equipment.Probespace.ProbeDataScaledEventArgs e)
         {
             if (IsDisposed || !IsHandleCreated)
                 return;
             if (InvokeRequired)
             {
-                BeginInvoke(new Action<object, Equipment.Probespace.ProbeDataScaledEventArgs>(ProbeDataUpdated), new[] { sender, e });
+                BeginInvoke(new Action<object, global::Equipment.Probespace.ProbeDataScaledEventArgs>(ProbeDataUpdated), new[] { sender, e });
                 return;
             }
             LoggingPenetrationSpeedValue.Text = e.ProbeDataScaled.Speed;
@@ -916,6 +932,7 @@ namespace ValdaNor
         async void Newfield(FieldTest fTest = null)
         {
 
+#if START_PENETRATION
             var progressForm = new Forms.InterfaceProgressForm();
             progressForm.Show();
             this.Enabled = false;
@@ -924,7 +941,7 @@ namespace ValdaNor
 
             // Any running scan is ended before the start dialog is shown. The sleep blocks the UI
             // thread for 100 ms.
-            await GeotechInterfaceConnection.EndScan();
+            await GeotechInterfaceConnection.AbortScan();
             Thread.Sleep(100);
 
 
@@ -956,11 +973,11 @@ namespace ValdaNor
 
             if (fTest == null)
             {
-                SGFlistenerAndPrinter = new SGF.SgfListenerAndPrinter(fieldTest.fileName);
+                SGFlistenerAndPrinter = new global::SGF.SgfListenerAndPrinter(fieldTest.fileName);
             }
             else
             {
-                SGFlistenerAndPrinter = new SGF.SgfListenerAndPrinter(fieldTest.fileName);
+                SGFlistenerAndPrinter = new global::SGF.SgfListenerAndPrinter(fieldTest.fileName);
 
             }
 
@@ -1006,13 +1023,13 @@ namespace ValdaNor
                                 return;
                             }
                             var probeZeroswithOldStart = PenetrationHandler.ProbeZeros;
-                            var start = new Equipment.Probespace.ProbePenetration
+                            var start = new global::Equipment.Probespace.ProbePenetration
                             {
                                 DateTime = DateTime.Now,
                                 ProbeZeroBundle = probeZeroswithOldStart,
                                 Depth = 0
                             };
-                            Equipment.Probespace.ProbeBundleHandler.AddPenetration(start,
+                            global::Equipment.Probespace.ProbeBundleHandler.AddPenetration(start,
                                  SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PSerialNumber);
                         }
 
@@ -1049,22 +1066,22 @@ namespace ValdaNor
                 {
                     // For a new file the start zeros come from the header PZero values, converted
                     // to tenth millivolts. Pore and PorePressureScaled both come from PZero4.
-                    var probeZeroswitnoutStart = new Equipment.Probespace.ProbeZeroBundle
+                    var probeZeroswitnoutStart = new global::Equipment.Probespace.ProbeZeroBundle
                     {
                         ProbeSerialNumber = SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PSerialNumber,
-                        BatchResult = new Equipment.BatchResult
+                        BatchResult = new global::Equipment.BatchResult
                         {
 
-                            Pore = (new SGF.SgfValue(SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PZero4, null, SGF.SgfScale.Bar)).TenthMillivolt.ToString(),
-                            Temp = (new SGF.SgfValue(SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PZero5, null, SGF.SgfScale.MilliVoltage)).TenthMillivolt.ToString(),
-                            Friction = (new SGF.SgfValue(SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PZero2, null, SGF.SgfScale.Friction)).TenthMillivolt.ToString(),
-                            PointResistance = (new SGF.SgfValue(SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PZero1, null, SGF.SgfScale.Cone)).TenthMillivolt.ToString(),
-                            PorePressureScaled = (new SGF.SgfValue(SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PZero4, null, SGF.SgfScale.Bar)).TenthMillivolt.ToString(),
-                            TemperatureScaled = (new SGF.SgfValue(SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PZero5, null, SGF.SgfScale.MilliVoltage)).TenthMillivolt.ToString()
+                            Pore = (new global::SGF.SgfValue(SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PZero4, null, global::SGF.SgfScale.Bar)).TenthMillivolt.ToString(),
+                            Temp = (new global::SGF.SgfValue(SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PZero5, null, global::SGF.SgfScale.MilliVoltage)).TenthMillivolt.ToString(),
+                            Friction = (new global::SGF.SgfValue(SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PZero2, null, global::SGF.SgfScale.Friction)).TenthMillivolt.ToString(),
+                            PointResistance = (new global::SGF.SgfValue(SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PZero1, null, global::SGF.SgfScale.Cone)).TenthMillivolt.ToString(),
+                            PorePressureScaled = (new global::SGF.SgfValue(SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PZero4, null, global::SGF.SgfScale.Bar)).TenthMillivolt.ToString(),
+                            TemperatureScaled = (new global::SGF.SgfValue(SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PZero5, null, global::SGF.SgfScale.MilliVoltage)).TenthMillivolt.ToString()
 
                         }
                     };
-                    Equipment.Probespace.ProbeBundleHandler.AddPenetration(new Equipment.Probespace.ProbePenetration
+                    global::Equipment.Probespace.ProbeBundleHandler.AddPenetration(new global::Equipment.Probespace.ProbePenetration
                     {
                         DateTime = DateTime.Now,
                         ProbeZeroBundle = probeZeroswitnoutStart,
@@ -1085,7 +1102,7 @@ namespace ValdaNor
             }
 
             // Empty event args reset the value and signal displays before the new test.
-            ProbeDataUpdated(null, new Equipment.Probespace.ProbeDataScaledEventArgs());
+            ProbeDataUpdated(null, new global::Equipment.Probespace.ProbeDataScaledEventArgs());
             UpdateSignalValue(null, new SignalEventArgs());
             TestInfo.PerformClick();
             ChannelsDetected(null, new LoggingCollectionEventArgs(fieldTest.UserDetectedHardwareChannel));
@@ -1133,6 +1150,7 @@ namespace ValdaNor
 
                 await PenetrationHandler.InitializeRestore(restoreLog);
             }
+#endif
 
         }
 
@@ -1252,8 +1270,10 @@ namespace ValdaNor
 
         private void button1_Click_1(object sender, EventArgs e)
         {
+#if LOCATION_FORM
             Forms.LocationForm xx = new Forms.LocationForm();
             xx.ShowDialog();
+#endif
 
         }
 

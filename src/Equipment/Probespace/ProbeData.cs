@@ -31,6 +31,7 @@ namespace Equipment.Probespace
         public double Temperature { get; set; }
         public double Conductivity { get; set; }
         public int SignalStrength { get; set; }
+        public int DepthReversedTot { get; set; }
         /// <summary>
         /// Corrected point resistance qt; PorePressure is divided by 1000 to match Point's scale.
         /// Example: Point 5, PorePressure 200, AreaFactorA 0.8 gives 5 + 0.2 * 0.2 = 5.04.
@@ -48,9 +49,9 @@ namespace Equipment.Probespace
                 }
                 else
                 {
-                    // Computed as qt / Friction * 100 and rounded to two decimals; the sign is
-                    // dropped.
-                    double ratio = Math.Round(Math.Abs(Pointqt / Friction * 100.0), 2);
+                    // Sleeve friction (kPa) over corrected cone resistance qt (MPa, times 1000), in
+                    // percent, rounded to two decimals; the sign is dropped.
+                    double ratio = Math.Round(Math.Abs(Friction / (Pointqt * 1000.0) * 100.0), 2);
                     // Capped at 1000 so a near-zero friction cannot produce a huge ratio.
                     if (ratio > 1000)
                     {

@@ -140,7 +140,7 @@ namespace ValdaNor.Charts
                 var chartArea = new ChartArea(chartAreaName);
                 var title = new Title();
                 var series = new Series();
-                title.Text = chartChannels[serie].DisplayTextChart + " [ " + Constant.Unit.Description.Get((Enum)Enum.ToObject(chartChannels[serie].UnitType, chartChannels[serie].UnitValue)) + " ]";
+                title.Text = chartChannels[serie].DisplayTextChart + " [ " + Description.Get((Enum)Enum.ToObject(chartChannels[serie].UnitType, chartChannels[serie].UnitValue)) + " ]";
                 title.Font = new Font("Arial Narrow", 12.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
                 title.DockedToChartArea = chartAreaName;
                 title.IsDockedInsideChartArea = true;

@@ -10,12 +10,8 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Equipment.Probespace;
 using ValdaNor.Charts;
-using ValdaNor.CustomException;
-using ValdaNor.Error;
-using ValdaNor.Forms.Components;
 using ValdaNor.Resource;
-using ValdaNor.UserSettings;
-using SgfPDF;
+using UserSettings;
 using SgfOld;
 using Application = System.Windows.Forms.Application;
 

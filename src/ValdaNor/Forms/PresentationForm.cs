@@ -1,9 +1,6 @@
 using Newtonsoft.Json.Linq;
-using ValdaNor.AdapterDissipation;
-using ValdaNor.AdapterSgf;
 using ValdaNor.Charts;
-using ValdaNor.Presentation;
-using ValdaNor.UserSettings;
+using UserSettings;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;

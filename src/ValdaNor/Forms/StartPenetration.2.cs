@@ -1,11 +1,7 @@
-using CPTCommunication.Device;
 using Equipment;
 using Equipment.Probespace;
-using ValdaNor.Enumeration;
 using ValdaNor.Equipment;
-using ValdaNor.Equipment.Cone;
 using ValdaNor.Equipment.ProbeSpace;
-using ValdaNor.Report.Helpers;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,8 +1,3 @@
-using ValdaNor.Control.Resource;
-using ValdaNor.Rules;
-using ValdaNor.Drawings.Icon;
-using ValdaNor.Framework;
-using ValdaNor.Messaging;
 using ValdaNor.Resource;
 using System;
 using System.Drawing;
@@ -28,9 +23,7 @@ namespace ValdaNor.Forms
 
         private event EventHandler OnOpenFolder;
 
-        private ConnectionInfo ConnectionInfo => PeldarixInterfaceConnection.ConnectionInfo;
-        /// <summary>Test files to check for existence when filename or storage directory changes</summary>
-        private static readonly string[] TestFileExtensions = { ".sgf", ".sgf.rodlog", ".cfg", ".pdf", ".svg" };
+        private ConnectionInfo ConnectionInfo => GeotechInterfaceConnection.ConnectionInfo;
 
         private System.ComponentModel.IContainer components;
         private TabControlCustom MainTabControl;
@@ -335,7 +328,7 @@ namespace ValdaNor.Forms
 
             try
             {
-                rodlengthTemp = await PeldarixInterfaceConnection.CheckRodLength();
+                rodlengthTemp = await GeotechInterfaceConnection.CheckRodLength();
 
                 // A negative reply from the interface is shown as "-"; the length is in
                 // millimetres and converted to the user's depth unit.
@@ -370,12 +363,12 @@ namespace ValdaNor.Forms
 
                 // If the interface refuses the new length, the label stays empty and the value
                 // that was read earlier is kept.
-                if (await PeldarixInterfaceConnection.SetRodLength(rodlenght.length) == false)
+                if (await GeotechInterfaceConnection.SetRodLength(rodlenght.length) == false)
                     return;
 
                 // The length is read back from the interface so that the label shows the stored
                 // value, not the one typed in the dialog.
-                rodlengthTemp = await PeldarixInterfaceConnection.CheckRodLength();
+                rodlengthTemp = await GeotechInterfaceConnection.CheckRodLength();
                 lblRodlegth.Text = DepthConverter.ConvertFromMillimeterToUnitText(rodlengthTemp);
             }
         }

@@ -61,6 +61,12 @@ namespace ValdaNor.Resource {
             }
         }
         
+        internal static string ContinueExistingOrNewTest {
+            get {
+                return ResourceManager.GetString("ContinueExistingOrNewTest", resourceCulture);
+            }
+        }
+        
         internal static string Delete_ {
             get {
                 return ResourceManager.GetString("Delete?", resourceCulture);
@@ -94,6 +100,12 @@ namespace ValdaNor.Resource {
         internal static string FailedToWriteToIntererface {
             get {
                 return ResourceManager.GetString("FailedToWriteToIntererface", resourceCulture);
+            }
+        }
+        
+        internal static string InitializingPenetration {
+            get {
+                return ResourceManager.GetString("InitializingPenetration", resourceCulture);
             }
         }
         
@@ -133,9 +145,33 @@ namespace ValdaNor.Resource {
             }
         }
         
+        internal static string ThisFileHaldExisitngPenetrations_0_CreateNewFile {
+            get {
+                return ResourceManager.GetString("ThisFileHaldExisitngPenetrations_0_CreateNewFile", resourceCulture);
+            }
+        }
+        
         internal static string TipAreaError {
             get {
                 return ResourceManager.GetString("TipAreaError", resourceCulture);
+            }
+        }
+        
+        internal static string WaitingForDepthConfirmation {
+            get {
+                return ResourceManager.GetString("WaitingForDepthConfirmation", resourceCulture);
+            }
+        }
+        
+        internal static string WaitingForInterfaceConfirmation {
+            get {
+                return ResourceManager.GetString("WaitingForInterfaceConfirmation", resourceCulture);
+            }
+        }
+        
+        internal static string WaitingForTestZeros {
+            get {
+                return ResourceManager.GetString("WaitingForTestZeros", resourceCulture);
             }
         }
     }

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using GeotechInterface;
 using ValdaNor;
 using ValdaNor.Forms;
 using UserSettings;
@@ -414,8 +413,8 @@ namespace ValdaNor.Settings
             Populate.WithEnumDescription(ForceUnit, Unit.Force.KiloNewton);
             Populate.WithEnumDescription(TemperatureUnit, Unit.Temperature.Celsius);
             Populate.WithEnumDescription(ConductivityUnit, Unit.Conductivity.SiemensPerMeter);
-            Populate.WithEnumDescription(ForceAlarmUnit, Unit.ForceAlarm.Percentage);
-            Populate.WithEnumDescription(PointResitanceAlarmUnit, Unit.PointAlarm.Percentage);
+            Populate.WithEnumDescription(ForceAlarmUnit, Unit.ForceAlarm.DrillRigRangePercentage);
+            Populate.WithEnumDescription(PointResitanceAlarmUnit, Unit.PointAlarm.RangePercentage);
             Populate.WithEnumDescription(DissipationUnit, Unit.Pressure.MegaPascal);
             Populate.WithEnumDescription(SpeedSelection, SpeedMode.Standard);
             // Both colour lists are filled the same way, so a colour name matches in either one.

@@ -32,5 +32,10 @@ namespace System.Windows.Forms
                 Value = temp;
             }
         }
+
+        public void SetValue(double value)
+        {
+            Val = (decimal)value;
+        }
     }
 }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Equipment.Probespace;
 using global::Memory;
 using ValdaNor.Logging;
-using ValdaNor.ProbeSpace.HardwareAccess;
 using ValdaNor.ProbeSpace.Memory;
 using ValdaNor.Resource.Memory;
 using ProbeMemoryHandler = Equipment.Probespace.ProbeMemoryHandler;
@@ -693,7 +692,7 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
             }
 
             SgfReader.FieldTest.EndSecond = _probeZeros.EndCalculatedSecond;
-            new global::SGF.SgfPrinterRestored(dateFrom_DateTime: zeroFileName, sgfReaderPush:SgfReader, _penetrationCalculatedData: _penetrationCalculatedData, _dissipationCalculatedDataFinal: _dissipationCalculatedDataFinal);
+            new global::SGF.SgfPrinterRestored(filenameModification: zeroFileName, SGFreader: SgfReader, RestoredPushing: _penetrationCalculatedData, RestoredDissipation: _dissipationCalculatedDataFinal);
             return true;
         }
 

@@ -15,13 +15,13 @@ namespace ValdaNor
   /// This is static state: one shared Port, one response buffer and one handler flag. Calls are
   /// meant to run one at a time.
   /// </summary>
-  public static class PeldarixInterfaceConnection
+  public static class GeotechInterfaceConnection
   {
-    public static event EventHandler<PeldarixInterfaceLineEventArgs> OnPeldarixInterfaceLineReceived;
-    public static event EventHandler<PeldarixInterfaceInfoEventArgs> OnConnected;
-    public static event EventHandler<PeldarixInterfacePortSelectEventArgs> OnPortsDiscovered;
+    public static event EventHandler<GeotechInterfaceLineEventArgs> OnGeotechInterfaceLineReceived;
+    public static event EventHandler<GeotechInterfaceInfoEventArgs> OnConnected;
+    public static event EventHandler<GeotechInterfacePortSelectEventArgs> OnPortsDiscovered;
 
-    public static event EventHandler<PeldarixInterface.PeldarixInterfaceDebugArgs> OnDebugMessage;
+    public static event EventHandler<GeotechInterface.GeotechInterfaceDebugArgs> OnDebugMessage;
 
     public static Transmission ScanMode { get; set; }
     public static DepthEncoderMode DepthEncoderMode { get; set; }
@@ -37,7 +37,7 @@ namespace ValdaNor
     public static void GetAllSerialPorts(  string suggested)
     {
       var result = SerialPort.GetPortNames().ToList();
-      OnPortsDiscovered?.Invoke(null, new PeldarixInterfacePortSelectEventArgs(new Collection<string>(result),suggested));
+      OnPortsDiscovered?.Invoke(null, new GeotechInterfacePortSelectEventArgs(new Collection<string>(result),suggested));
     }
 
     public static System.Management.ConnectionOptions PrepareOptions()
@@ -113,11 +113,11 @@ namespace ValdaNor
     {
       //If it is not find within the task then we have not found it
       ConnectionInfo = null;
-      OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"Searching for interface..."));
+      OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Searching for interface..."));
 
       if (suggestedComport == Constant.Port.None)
       {
-        OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"No port selected"));
+        OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"No port selected"));
         return false;
       }
 
@@ -132,10 +132,10 @@ namespace ValdaNor
 
       string LIST = "";
       foreach (var a in all) { LIST = LIST + a.Name + ","; }
-      OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"Ports on computer = {LIST}"));
+      OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Ports on computer = {LIST}"));
       if (suggestedComport == Constant.Port.Auto) // Auto selection has been chosen
       {
-        OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"Auto port selected"));
+        OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Auto port selected"));
         var nativePorts = NativePorts;
 
         // Add Native ports to search bank
@@ -143,7 +143,7 @@ namespace ValdaNor
           SerialportsToSearch.Add(new SerialPort(port, 9600, Parity.None, 8, StopBits.One));
 
         // Add USB serial adapters to the search bank, skipping the probe port
-        string probePort = Equipment.Probespace.ProbeConnection.ProbeSerialPort;
+        string probePort = global::Equipment.Probespace.ProbeConnection.ProbeSerialPort;
         Console.WriteLine("Probe found on port {0}", probePort);
         var regex = new Regex("VID_067b.PID_|VID_0403.PID_", RegexOptions.IgnoreCase);
         foreach (PortInfo p in all)
@@ -163,12 +163,12 @@ namespace ValdaNor
       }
       else
       {
-        OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"Port selected = {suggestedComport}"));
+        OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Port selected = {suggestedComport}"));
         // A manually chosen port must appear in the WMI device list, or the search fails before
         // anything is opened.
         if (all.FirstOrDefault(x => x.Name == suggestedComport) == null)
         {
-          OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"Port not found"));
+          OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Port not found"));
           return false;
         }
 
@@ -184,13 +184,13 @@ namespace ValdaNor
         // Start a task to find the port for each item in SerialportsToSearch
         foreach (System.IO.Ports.SerialPort port in SerialportsToSearch)
         {
-          OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"Portsearch com + {port.PortName}"));
+          OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Portsearch com + {port.PortName}"));
           tasks.Add(Task.Run(() => FindPort(port, cts.Token), cts.Token));
         }
         // Wait for the tasks to return
         if (tasks.Count > 0)
         {
-          OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"Waiting"));
+          OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Waiting"));
 
           ConnectionInfo c = null;
           // We need to process tasks as they arrive and if we find a port then we must cancel the remaining tasks.
@@ -221,10 +221,10 @@ namespace ValdaNor
             }
             catch (Exception ex)
             {            
-              OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"Task error: " + ex.Message));
+              OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Task error: " + ex.Message));
             }
           }
-          OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"Waiting done"));
+          OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Waiting done"));
 
         }
         // Dispose any left over Serialobjects that are not used by the found port
@@ -239,16 +239,16 @@ namespace ValdaNor
         SerialportsToSearch.Clear();
 
         // OnConnected is raised on failure as well, with a null ConnectionInfo.
-        OnConnected?.Invoke(null, new PeldarixInterfaceInfoEventArgs(ConnectionInfo));
+        OnConnected?.Invoke(null, new GeotechInterfaceInfoEventArgs(ConnectionInfo));
 
         if (Port != null)
         {
-          OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"Port found = {Port.PortName}"));
+          OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Port found = {Port.PortName}"));
 
         }
         else
         {         
-          OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"Port not found"));
+          OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Port not found"));
         }
         return (Port != null);
       }
@@ -296,7 +296,7 @@ namespace ValdaNor
         {
           _port.Open();
           openedByUs = true;
-          OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"Opened serial port: {_port.PortName}"));
+          OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Opened serial port: {_port.PortName}"));
         }
 
         // Send initialization sequence. It is important not to return until the port is fully stimulated to go into
@@ -315,7 +315,7 @@ namespace ValdaNor
           Thread.Sleep(80);
           _port.Write(c.ToString());
         }
-        OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"Sent initialization sequence to port: {_port.PortName}"));
+        OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Sent initialization sequence to port: {_port.PortName}"));
 
         string buffer = "";
         // Groups are "M" plus three digits (reported as firmware) and the digits between the first
@@ -330,14 +330,14 @@ namespace ValdaNor
           if (ct.IsCancellationRequested)
           {
             // Log cancellation and cleanup any opened resources
-            OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"Operation cancelled while probing port: {_port.PortName}"));
+            OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Operation cancelled while probing port: {_port.PortName}"));
 
             // Only a port this method opened is closed. A port that was already open is left as it
             // was.
             if (openedByUs && _port.IsOpen)
             {
               _port.Close();
-              OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"Closed serial port: {_port.PortName} due to cancellation"));
+              OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Closed serial port: {_port.PortName} due to cancellation"));
             }
 
             // Cancellation returns an empty ConnectionInfo instead of throwing, so the search loop
@@ -350,12 +350,12 @@ namespace ValdaNor
           {
             // The buffer keeps growing until the pattern matches or the search is cancelled.
             buffer += _port.ReadExisting();
-            OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"[Port: {_port.PortName}] Current buffer: \"{buffer}\""));
+            OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"[Port: {_port.PortName}] Current buffer: \"{buffer}\""));
 
             Match m = regex.Match(buffer);
             if (m.Success)
             {
-              OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"[Port: {_port.PortName}] Interface detected. Firmware: {m.Groups[1].Value}, Serial: {m.Groups[2].Value}"));
+              OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"[Port: {_port.PortName}] Interface detected. Firmware: {m.Groups[1].Value}, Serial: {m.Groups[2].Value}"));
               return new ConnectionInfo(_port, m.Groups[2].Value, m.Groups[1].Value);
             }
           }
@@ -367,7 +367,7 @@ namespace ValdaNor
       }
       catch (Exception ex)
       {
-        OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"Exception while probing port {_port.PortName}: {ex.GetType().Name} - {ex.Message}"));
+        OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Exception while probing port {_port.PortName}: {ex.GetType().Name} - {ex.Message}"));
 
         // Log error and cleanup port
         if (openedByUs && _port.IsOpen)
@@ -375,11 +375,11 @@ namespace ValdaNor
           try
           {
             _port.Close();
-            OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"Closed serial port: {_port.PortName} due to exception"));
+            OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Closed serial port: {_port.PortName} due to exception"));
           }
           catch (Exception closeEx)
           {
-            OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"Error closing port {_port.PortName}: {closeEx.Message}"));
+            OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Error closing port {_port.PortName}: {closeEx.Message}"));
           }
         }
 
@@ -487,6 +487,17 @@ namespace ValdaNor
       Console.WriteLine(" Port.DataReceived += new SerialDataReceivedEventHandler(interfacePort_DataReceived)");
       Port.DataReceived += new SerialDataReceivedEventHandler(interfacePort_DataReceived);
       isEventHandlerStarted = true;
+      // Mono never raises DataReceived: while the handler is attached, call it whenever bytes wait.
+      if (Type.GetType("Mono.Runtime") != null)
+        Task.Run(async () =>
+        {
+          var port = Port;
+          while (isEventHandlerStarted && port == Port)
+          {
+            try { if (port.IsOpen && port.BytesToRead > 0) { interfacePort_DataReceived(port, null); continue; } } catch (Exception) { }
+            await Task.Delay(20);
+          }
+        });
     }
 
     /// <summary>
@@ -590,7 +601,7 @@ namespace ValdaNor
               if (buffer.Contains('>') || buffer.Contains('-'))
               {
                 Port.DiscardInBuffer();
-                OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"InterfaceCommand.Stop - OK"));
+                OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"InterfaceCommand.Stop - OK"));
                 return 1;
               }
 
@@ -653,7 +664,7 @@ namespace ValdaNor
             }
             break;
           case InterfaceCommand.RodLength:
-            OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"InterfaceCommand.RodLength"));
+            OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"InterfaceCommand.RodLength"));
             commandAndArument = Description.Get(cmd);
             break;
           default:
@@ -676,7 +687,7 @@ namespace ValdaNor
           // it was sent.
           if (Regex.IsMatch(buffer, commandAndArument))
           {
-            OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"WriteCommand - OK"));
+            OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"WriteCommand - OK"));
             Console.WriteLine("commandAndArument = " + commandAndArument);
             
             // Only Scan re-attaches the line handler. After any other command the port stays in
@@ -688,16 +699,16 @@ namespace ValdaNor
             return 1;
           }
         }
-        OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"WriteCommand - Error"));
-        OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"commandAndArument = {commandAndArument}"));
-        OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"buffer = {buffer}"));
+        OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"WriteCommand - Error"));
+        OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"commandAndArument = {commandAndArument}"));
+        OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"buffer = {buffer}"));
         Port.DiscardInBuffer();
         buffer = "";
         return -4;
       }
       catch (Exception error)
       {
-        OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"portWriteError = {error.Message}"));
+        OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"portWriteError = {error.Message}"));
         return -5;
       }
     }
@@ -713,7 +724,7 @@ namespace ValdaNor
 
       string data = "";
 
-      OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"."));
+      OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"."));
       try
       {
         ReadingPort = true;
@@ -730,7 +741,7 @@ namespace ValdaNor
       }
 
       // If ReadLine failed, data is still "" and an empty line is raised.
-      OnPeldarixInterfaceLineReceived?.Invoke(null, new PeldarixInterfaceLineEventArgs(data.TrimEnd(new char[] { '\r', '\n' }), DateTime.Now));
+      OnGeotechInterfaceLineReceived?.Invoke(null, new GeotechInterfaceLineEventArgs(data.TrimEnd(new char[] { '\r', '\n' }), DateTime.Now));
 
     }
 
@@ -868,7 +879,7 @@ namespace ValdaNor
       // serial, or any exception.
       if (Port == null || !Port.IsOpen)
       {
-        OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs("GetProbeSetup: Port not available"));
+        OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs("GetProbeSetup: Port not available"));
         return null;
       }
 
@@ -896,7 +907,7 @@ namespace ValdaNor
 
         if (!Regex.IsMatch(response, "[>-]"))
         {
-          OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs("GetProbeSetup: No prompt found"));
+          OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs("GetProbeSetup: No prompt found"));
           return null;
         }
         Port.DiscardInBuffer();
@@ -933,7 +944,7 @@ namespace ValdaNor
 
         response = fmodeResponse;
 
-        OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"GetProbeSetup fmode response: {response}"));
+        OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"GetProbeSetup fmode response: {response}"));
 
         // Verify serial number from FMODE response
         onProgress?.Invoke(3, "Verifying probe serial number...");
@@ -945,7 +956,7 @@ namespace ValdaNor
           {
             if (hwSn != expectedSerialNumber)
             {
-              OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs(
+              OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs(
                 $"GetProbeSetup: Serial mismatch. Expected {expectedSerialNumber}, got {hwSn}"));
               return null;
             }
@@ -953,7 +964,7 @@ namespace ValdaNor
         }
         else
         {
-          OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs("GetProbeSetup: Could not read serial number from fmode response"));
+          OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs("GetProbeSetup: Could not read serial number from fmode response"));
           return null;
         }
 
@@ -965,7 +976,7 @@ namespace ValdaNor
         bool threeCharPrompt = response.Contains("-");
         if (!response.Contains(">") && !threeCharPrompt)
         {
-          OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs("GetProbeSetup: No > or - prompt after fmode"));
+          OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs("GetProbeSetup: No > or - prompt after fmode"));
           return null;
         }
         Port.DiscardInBuffer(); // Clear the prompt before entering setup mode
@@ -979,14 +990,14 @@ namespace ValdaNor
           response = Port.ReadExisting();
           if (!response.Contains("-"))
           {
-            OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs("GetProbeSetup: Failed to enter setup mode (no - prompt)"));
+            OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs("GetProbeSetup: Failed to enter setup mode (no - prompt)"));
             return null;
           }
         }
         else
         {
           // Already in setup mode (- prompt) - no need to send PC command
-          OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs("GetProbeSetup: Already in setup mode, skipping PC command"));
+          OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs("GetProbeSetup: Already in setup mode, skipping PC command"));
         }
 
         // Clear the prompt buffer before sending ST command
@@ -1025,12 +1036,12 @@ namespace ValdaNor
 
         if (!responseComplete)
         {
-          OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs(
+          OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs(
             "GetProbeSetup: Status response did not end with prompt"));
         }
 
         response = statusResponse;
-        OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"GetProbeSetup status response: {response}"));
+        OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"GetProbeSetup status response: {response}"));
 
         // Parse channels from the ID line
         // Format: ID\t    AP  BC  CC  DC  EP  FP
@@ -1070,12 +1081,12 @@ namespace ValdaNor
             }
           }
 
-          OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs(
+          OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs(
             $"GetProbeSetup: Detected channels from ID line: {string.Join(", ", letters)}"));
         }
         else
         {
-          OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs("GetProbeSetup: Could not find ID line in status response"));
+          OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs("GetProbeSetup: Could not find ID line in status response"));
         }
 
         // Exit setup mode and return to interface prompt
@@ -1097,7 +1108,7 @@ namespace ValdaNor
       }
       catch (Exception ex)
       {
-        OnDebugMessage?.Invoke(null, new PeldarixInterface.PeldarixInterfaceDebugArgs($"GetProbeSetup error: {ex.Message}"));
+        OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"GetProbeSetup error: {ex.Message}"));
         return null;
       }
     }

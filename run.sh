@@ -1,0 +1,10 @@
+#!/bin/bash
+# Starts the program under Mono (inside Xvfb when no display is set) from the working folder run/,
+# where the serial port links COM<n> are made.
+cd "$(dirname "$0")"
+root=$PWD
+mkdir -p run && cd run
+export MONO_IOMAP=all LD_PRELOAD="$root/stubs/native/libptyfix.so"
+exe="$root/src/bin/Debug/net48/ValdaNor.exe"
+[ -n "$DISPLAY" ] && exec mono "$exe" "$@"
+exec xvfb-run -a -s "-screen 0 1280x1024x24" mono "$exe" "$@"
