@@ -7,4 +7,5 @@ if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command
 fi
 bash stubs/build.sh
 dotnet build -nologo -v q src/ValdaNor.csproj
+dotnet build -nologo -v q stubs/UpdateServer/UpdateServer.csproj
 dotnet build -nologo -v q tests/Tests.csproj

@@ -14,7 +14,7 @@ namespace ValdaNor.SoftwareUpdater
 {
     public class SoftwareUpdater : IDisposable
     {
-        private readonly Uri URI = new Uri("http://gateway.updates.example/ValdaNorCpt/Version.php");
+        private readonly Uri URI = new Uri(System.Configuration.ConfigurationManager.AppSettings["UpdateUrl"] ?? "http://gateway.updates.example/ValdaNorCpt/Version.php");
         private Uri LinkForNewSoftware;
 
         public EventHandler<DownloadProgressChangedEventArgs> OnDownloadProgressChanged;
