@@ -8,4 +8,5 @@ fi
 bash stubs/build.sh
 dotnet build -nologo -v q src/ValdaNor.csproj
 dotnet build -nologo -v q stubs/UpdateServer/UpdateServer.csproj
+dotnet build -nologo -v q stubs/DeviceSimulator/DeviceSimulator.csproj
 dotnet build -nologo -v q tests/Tests.csproj

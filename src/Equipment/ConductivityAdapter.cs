@@ -139,10 +139,7 @@ namespace Equipment
         public ConductivityAdapter(string serial, string scalingFactorA, string scalingFactorB)
         {
             this.SerialNumber = int.TryParse(serial, out int serialInt) ? serialInt : -1;
-            // Factor A is parsed with the current culture, while factor B uses the invariant
-            // culture. The same text, for example "1,5", can therefore give different values
-            // depending on the machine's locale.
-            this.ScalingFactorA = double.TryParse(scalingFactorA, out double scalingFactorAFloat) ? scalingFactorAFloat : double.NaN;
+            this.ScalingFactorA = double.TryParse(scalingFactorA, NumberStyles.Any, CultureInfo.InvariantCulture, out double scalingFactorAFloat) ? scalingFactorAFloat : double.NaN;
             this.ScalingFactorB = double.TryParse(scalingFactorB, NumberStyles.Any, CultureInfo.InvariantCulture, out scalingFactorAFloat) ? scalingFactorAFloat : double.NaN;
         }
     }

@@ -311,11 +311,10 @@ namespace ValdaNor
             chart.Series[2].Name = channels.PorePressure;
             foreach (global::Equipment.Probespace.ProbePenetration item in penetrations)
             {
-                // Every series receives the same PointResistance value at the start-zero time,
-                // whatever its series name.
+                // Each series receives its own channel's start zero at the start-zero time.
                 chart.Series[0].Points.AddXY(item.ProbeZeroBundle.StartDigital.DT, item.ProbeZeroBundle.StartDigital.PointResistance);
-                chart.Series[1].Points.AddXY(item.ProbeZeroBundle.StartDigital.DT, item.ProbeZeroBundle.StartDigital.PointResistance);
-                chart.Series[2].Points.AddXY(item.ProbeZeroBundle.StartDigital.DT, item.ProbeZeroBundle.StartDigital.PointResistance);
+                chart.Series[1].Points.AddXY(item.ProbeZeroBundle.StartDigital.DT, item.ProbeZeroBundle.StartDigital.Friction);
+                chart.Series[2].Points.AddXY(item.ProbeZeroBundle.StartDigital.DT, item.ProbeZeroBundle.StartDigital.PorePressure);
             }
 
         }

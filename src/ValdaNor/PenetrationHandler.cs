@@ -519,9 +519,9 @@ namespace ValdaNor
 
         public static void BeginReadStartZeros()
         {
+            ClearZeros();
             DecodingState = DecodingState.StartZero;
             PenetrationLog.AddLoggingMessage(LoggingMessage.Zero);
-            ClearZeros();
         }
 
         /// <summary>

@@ -269,24 +269,20 @@ namespace ValdaNor
             }
             else if (button == EquipmentMenu)
             {
-#if EQUIPMENT_FORM
                 using (Forms.Equipment.EquipmentForm ip = new Forms.Equipment.EquipmentForm(CI))
                 {
                     ip.StartPosition = FormStartPosition.CenterParent;
                     ip.ShowDialog();
                 }
-#endif
             }
             else if (button == Presentation)
             {
-#if PRESENTATION_FORM
                 using (Forms.PresentationForm ip = new Forms.PresentationForm(CI))
                 {
                     ip.StartPosition = FormStartPosition.CenterParent;
                     ip.WindowState = FormWindowState.Maximized;
                     ip.ShowDialog();
                 }
-#endif
             }
             else if (button == BackupMemoryMenu)
             {
@@ -442,12 +438,10 @@ namespace ValdaNor
 
 
             MainMenuPanel.Enabled = false;
-#if ALARM_FORM
             using (AlarmForm af = new AlarmForm(CI, e))
             {
                 af.ShowDialog();
             }
-#endif
             MainMenuPanel.Enabled = true;
 
             PenetrationHandler.OnAlarm += PenetrationHandler_OnAlarm;
@@ -461,7 +455,6 @@ namespace ValdaNor
 
         private void CommentLogging_Click(object sender, EventArgs e)
         {
-#if COMMENT_DIALOG
             using (CommentDialog cd = new CommentDialog(CI))
             {
                 cd.ShowDialog();
@@ -472,7 +465,6 @@ namespace ValdaNor
                     SGFlistenerAndPrinter.AddComment(comment);
                 }
             }
-#endif
         }
         /// <summary>
         /// On tabPage2 (index 5) during a test, F8 returns to the logging page.
@@ -559,7 +551,6 @@ namespace ValdaNor
 
         async private void EndPushing_Click(object sender, EventArgs e)
         {
-#if END_TEST
             using (EndTest endTest = new EndTest(CI))
             {
                 endTest.ShowDialog();
@@ -608,7 +599,6 @@ namespace ValdaNor
             {
                 SgfOld.SgfExportOld EO = new SgfOld.SgfExportOld(new SgfReader(new FileInfo(fieldTest.fileName + ".cpt")));
             }
-#endif
         }
 
         void Form1_SizeChanged(object sender, EventArgs e)
@@ -1270,10 +1260,8 @@ namespace ValdaNor
 
         private void button1_Click_1(object sender, EventArgs e)
         {
-#if LOCATION_FORM
             Forms.LocationForm xx = new Forms.LocationForm();
             xx.ShowDialog();
-#endif
 
         }
 

@@ -341,9 +341,10 @@ namespace Equipment.Probespace {
                   catch {
                      OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs("Failed to open port!", true));
                      System.Console.WriteLine("Failed Open");
+                     Port = null;
                   }
 
-                  if (Port.IsOpen) {
+                  if (Port != null) {
                      OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs("Getting Serial...", true));
 
                      // GetProbeInfo closes the port before returning, which is why every later

@@ -96,16 +96,17 @@ namespace ValdaNor.Charts
         }
 
         /// <summary>
-        /// Series[0] must already exist, because it is cleared before the null check. A null test
-        /// leaves the chart empty and without titles.
+        /// Series[0] must already exist, because it is cleared before the null check. Only the depth
+        /// title of an earlier test is removed, so a null test leaves the chart empty with the
+        /// designer's titles.
         /// </summary>
         public void PrintDissipation(DissipationTest dissipation)
         {
-            Chart.Titles.Clear();
+            for (int i = Chart.Titles.Count - 1; i >= 0; i--) if (Chart.Titles[i].Name == "Depth") Chart.Titles.RemoveAt(i);
             Chart.Series[0].Points.Clear();
             if (ReferenceEquals(dissipation, null))
                 return;
-            Chart.Titles.Add(dissipation.DepthText);
+            Chart.Titles.Add(dissipation.DepthText).Name = "Depth";
             // With fewer than two samples only the depth title is shown. X is the number of
             // seconds since the first sample, so the first point is always at 0.
             if (dissipation.Data.Count < 2)

@@ -4,7 +4,6 @@ using UserSettings;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
-using System.DirectoryServices;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -171,10 +170,9 @@ namespace ValdaNor.Forms
             DissipationSelect.DataSource = null;
             DissipationSelect.Refresh();
             ChartLayoutPanel.RowStyles.Clear();
-            // The designer chart must have at least one series. Its points are cleared while the
-            // series and its styling stay.
-            DissipationChart.Series[0].Points.Clear();
-            DissipationChart.Titles.Clear();
+            // The designer chart must have at least one series. Its points and the depth title are
+            // cleared while the series, its styling and the designer's titles stay.
+            new ChartHandlerPresentation(DissipationChart).PrintDissipation(null);
             DetectedPoint.Checked = DetectedTilt.Checked = DetectedVoltage.Checked = DetectedFriction.Checked = DetectedSpeed.Checked = DetectedConductivity.Checked = DetectedPorePressure.Checked = DetectedTemperature.Checked = DetectedForce.Checked = false;
             InfoDate.Text = InfoOperator.Text = InfoProjectName.Text = InfoProjectNumber.Text = InfoBorehole.Text = InfoPreDrillingDepth.Text = InfoWaterJob.Text = InfoCasing.Text = InfoCoordinateX.Text = InfoCoordinateY.Text = InfoCoordinateZ.Text = InfoHeight.Text = InfoLeft.Text = InfoRight.Text = "";
             ProbeSerial.Text = PointScalingFactor.Text = FrictionScalingFactor.Text = PorePressureScalingFactor.Text = TiltScalingFactor.Text = TemperatureScalingFactor.Text = "";
@@ -203,10 +201,9 @@ namespace ValdaNor.Forms
             {
                 return;
             }
-            // The report gets the pushing charts first and the dissipation charts after them.
-            // Charts is emptied only in PresentPushingChart.
-            Charts.AddRange(DissipationCharts);
-            ReportCreator.Create(Reader.FieldTest.fileName, new List<TableLayoutPanel> { Page1 }, Charts);
+            // The report gets the pushing charts first and the dissipation charts after them, joined
+            // in a new list so Charts keeps only the pushing charts for the next report.
+            ReportCreator.Create(Reader.FieldTest.fileName, new List<TableLayoutPanel> { Page1 }, Charts.Concat(DissipationCharts).ToList());
             // The PDF path is the test file's full path with its extension replaced by "pdf", so
             // the report sits in the same folder with the same base name.
             using (var report = new Report(Path.ChangeExtension(Reader.FieldTest.fileName.FullName, "pdf")))
@@ -290,7 +287,6 @@ namespace ValdaNor.Forms
         private System.ComponentModel.IContainer components;
         private TreeView TreeViewFolderSelect;
         private TableLayoutPanel tableLayoutPanel3;
-        private DirectoryEntry directoryEntry1;
         private Button ExportToOldFormat;
         private TreeView TreeViewFileSelect;
         private ImageList TreeExplorer;

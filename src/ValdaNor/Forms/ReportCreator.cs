@@ -96,6 +96,8 @@ namespace ValdaNor.Forms
         /// <param name="page"></param>
         private static void AddPageNumber(XGraphics gfx, PdfPage page)
         {
+            // Linux has no font lookup PDFsharp knows; the package's failsafe resolver is set once, before the first font.
+            PdfSharp.Fonts.GlobalFontSettings.FontResolver ??= new PdfSharp.Snippets.Font.FailsafeFontResolver();
             XFont font = new XFont("Verdana", 8);
             XBrush brush = XBrushes.Black; // Color
             // The footer box is one font height tall and flush with the bottom edge, spanning the
@@ -144,9 +146,9 @@ namespace ValdaNor.Forms
             stream.Seek(0, SeekOrigin.Begin);
             XImage image = XImage.FromStream(stream);
             XGraphics gfx = XGraphics.FromPdfPage(page);
-            // Drawn without a size, so the image takes its size from its own resolution, which
-            // makes the 96 dpi bitmap match the A4 page.
-            gfx.DrawImage(image, 0, 0);
+            // The bitmap is A4 at 96 dpi; it is drawn at the page size because Mono's PNG carries
+            // no resolution and would be read as 72 dpi, a third larger than the page.
+            gfx.DrawImage(image, 0, 0, paperSize.Width, paperSize.Height);
 
             AddPageNumber(gfx, page);
 

@@ -159,8 +159,8 @@ namespace ValdaNor.Forms
                 FieldTest.TipAreaReverse = string.Empty;
                 penetrationConfig.LoggingInterval = 20;
                 penetrationConfig.ScanMode = GetTransmission();
-                // Without full flow, top pushing maps to Standard and side clamp to ClampOnBoom.
-                penetrationConfig.DepthEncoderMode = TopPushing.Checked ? DepthEncoderMode.Standard : DepthEncoderMode.ClampOnBoom;
+                // Without full flow, top pushing maps to TopMounted and side clamp to SideClamp.
+                penetrationConfig.DepthEncoderMode = TopPushing.Checked ? DepthEncoderMode.TopMounted : DepthEncoderMode.SideClamp;
             }
 
 

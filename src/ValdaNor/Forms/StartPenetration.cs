@@ -218,30 +218,30 @@ namespace ValdaNor.Forms
 
             OnOpenFolder += StartPenetration_OnOpenFolder;
 
-            UseFullFlow.Check = Rules.UserSettings.UserSettingsHandler.UseFullFlow;
+            UseFullFlow.Check = UserSettings.UserSettingsHandler.UseFullFlow;
             UseFullFlow.Update();
-            UseForce.Check = Rules.UserSettings.UserSettingsHandler.UseForce;
+            UseForce.Check = UserSettings.UserSettingsHandler.UseForce;
             BidirectionalGroup.Visible = UseFullFlow.Checked;
-            ControlHandler.SetValue(FullFlowTipAreaDown, Rules.UserSettings.UserSettingsHandler.FullFlowSetting.TipArea);
+            ControlHandler.SetValue(FullFlowTipAreaDown, UserSettings.UserSettingsHandler.FullFlowSetting.TipArea);
             // A stored reverse tip area of zero is replaced by 90 and written back to the
             // settings, so the reverse field never opens at zero.
-            if (Rules.UserSettings.UserSettingsHandler.FullFlowSetting.TipAreaReverse == 0)
+            if (UserSettings.UserSettingsHandler.FullFlowSetting.TipAreaReverse == 0)
             {
-                Rules.UserSettings.UserSettingsHandler.FullFlowSetting.TipAreaReverse = 90;
-                Rules.UserSettings.UserSettingsHandler.SaveSettings();
+                UserSettings.UserSettingsHandler.FullFlowSetting.TipAreaReverse = 90;
+                UserSettings.UserSettingsHandler.SaveSettings();
             }
-            ControlHandler.SetValue(FullFlowTipAreaReverse, Rules.UserSettings.UserSettingsHandler.FullFlowSetting.TipAreaReverse);
+            ControlHandler.SetValue(FullFlowTipAreaReverse, UserSettings.UserSettingsHandler.FullFlowSetting.TipAreaReverse);
 
-            Rules.Populate.WithConductivityAdapters(ConductivitySelect, global::Equipment.ConductivityAdapterBundleHandler.SerialNumbers, Rules.UserSettings.UserSettingsHandler.DoPreselectConductivity ? Rules.UserSettings.UserSettingsHandler.PreselectedConductivity : -1);
-            Rules.Populate.WithDrillingRigs(DrillRigSelect, global::Equipment.DrillingRigBundleHandler.SerialNumbers, Rules.UserSettings.UserSettingsHandler.DoPreselectDrillRig ? Rules.UserSettings.UserSettingsHandler.PreslectedDrillRig : -1);
+            Populate.WithConductivityAdapters(ConductivitySelect, global::Equipment.ConductivityAdapterBundleHandler.SerialNumbers, UserSettings.UserSettingsHandler.DoPreselectConductivity ? UserSettings.UserSettingsHandler.PreselectedConductivity : -1);
+            Populate.WithDrillingRigs(DrillRigSelect, global::Equipment.DrillingRigBundleHandler.SerialNumbers, UserSettings.UserSettingsHandler.DoPreselectDrillRig ? UserSettings.UserSettingsHandler.PreslectedDrillRig : -1);
             // Detach ProbeSelected while the list is filled, so the preselection done by Populate
             // does not run the probe handler before the form has its FieldTest; EquipmentSelect
             // runs it later from ApplyToForm.
             ProbeSelect.SelectedIndexChanged -= ProbeSelected;
-            Rules.Populate.WithProbes(ProbeSelect, global::Equipment.Probespace.ProbeBundleHandler.SerialNumbers, Rules.UserSettings.UserSettingsHandler.DoPreselectProbe ? Rules.UserSettings.UserSettingsHandler.PreslectedProbe : -1);
+            Populate.WithProbes(ProbeSelect, global::Equipment.Probespace.ProbeBundleHandler.SerialNumbers, UserSettings.UserSettingsHandler.DoPreselectProbe ? UserSettings.UserSettingsHandler.PreslectedProbe : -1);
             ProbeSelect.SelectedIndexChanged += ProbeSelected;
-            Rules.Populate.WithEnumDescription(TestInfoPreDrillingUnit, Unit.Depth.Meter);
-            TestInfoPreDrillingUnit.SelectedValue = Rules.UserSettings.UserSettingsHandler.Depth;
+            Populate.WithEnumDescription(TestInfoPreDrillingUnit, Unit.Depth.Meter);
+            TestInfoPreDrillingUnit.SelectedValue = UserSettings.UserSettingsHandler.Depth;
 
             // Connection info is applied before the saved field test is put on the form, so the
             // force and full flow switches are already limited to what the interface supports when
@@ -259,7 +259,7 @@ namespace ValdaNor.Forms
         }
         private void StartPenetration_OnOpenFolder(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("explorer.exe", Rules.UserSettings.UserSettingsHandler.StoringDirectory);
+            System.Diagnostics.Process.Start("explorer.exe", UserSettings.UserSettingsHandler.StoringDirectory);
         }
 
         private void ApplyConnectionInfo()

@@ -3119,7 +3119,7 @@ namespace ValdaNor.Forms.Equipment
             // EquipmentForm
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
-            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
             ClientSize = new System.Drawing.Size(1373, 938);
             ControlBox = false;

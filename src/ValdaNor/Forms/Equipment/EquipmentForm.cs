@@ -1,5 +1,4 @@
 using ValdaNor;
-using Resource = ValdaNor.Resource.Equipment.Equipment;
 using System;
 using System.Drawing;
 using System.Globalization;
@@ -14,6 +13,8 @@ using Equipment;
 
 namespace ValdaNor.Forms.Equipment
 {
+    using Resource = ValdaNor.Resource.Equipment.Equipment;
+
     public partial class EquipmentForm : ThemedForm
     {
         private readonly CultureInfo CI;
@@ -517,6 +518,12 @@ namespace ValdaNor.Forms.Equipment
             SetDualCertiface(EnableDualCertificate.Checked);
         }
 
+        private void EnableDualCertificate_CheckedChanged_1(object sender, EventArgs e)
+        {
+            // A click also raises CheckStateChanged, whose handler above sets the visibility, so it
+            // is not set twice here; ProbeEdit sets it itself after setting Checked.
+        }
+
         private void ProbeSelectEdit_SelectedIndexChanged(object sender, EventArgs e)
         {
             // SelectedIndex is -1 when nothing is selected, and editing is then disabled.
@@ -594,6 +601,185 @@ namespace ValdaNor.Forms.Equipment
             // DrillRigSelectEdit_SelectedIndexChanged.
             DrillRigSelectEdit.SelectedIndex = -1;
             DrillRigSelectEdit.Refresh();
+        }
+
+        private void DrillRigSave_Click(object sender, EventArgs e)
+        {
+            if (!int.TryParse(DrillRigSerialnumber.Text, out int snr))
+            {
+                MessageBox.Show(Resource.IncorectSerialNumber);
+                return;
+            }
+            var rig = new DrillingRig { SerialNumber = snr, Range = (int)RiggRange.Value, ScalingFactor = (double)RiggScalingFactor.Value, Calibration = RiggCalibration.Value };
+            // As in ProbeSave, a read-only serial field means an existing rig is being edited.
+            if (DrillRigSerialnumber.ReadOnly)
+            {
+                MessageBox.Show(DrillingRigBundleHandler.UpdateInfo(rig) ? Resource.UpdatedOK : Resource.ErrorUpdating);
+                return;
+            }
+            if (DrillingRigBundleHandler.Exists(snr))
+            {
+                MessageBox.Show(Resource.AlreadyExists);
+                return;
+            }
+            if (!DrillingRigBundleHandler.Add(rig))
+            {
+                MessageBox.Show(Resource.ErrorAdding);
+                return;
+            }
+            DrillRigSerialnumber.ReadOnly = true;
+            DrillRigDelete.Enabled = true;
+            MessageBox.Show(Resource.Added);
+        }
+
+        private void DrillRigDelete_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show(Resource.ConfirmationDelete, Resource.CaptionDelete, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            {
+                return;
+            }
+            if (!int.TryParse(DrillRigSerialnumber.Text, out int snr) || !DrillingRigBundleHandler.Delete(snr))
+            {
+                MessageBox.Show(Resource.ErrorDeleting, Resource.CaptionDelete, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            DrillRigSerialnumber.Clear();
+        }
+
+        private void ConductivityAdapterNew_Click(object sender, EventArgs e)
+        {
+            EquipmentTabControl.SelectedIndex = 3;
+            ConductivityAdapterDelete.Enabled = false;
+            foreach (var not in ConductivityNumericUpDown) { not.Value = 0M; }
+            ConductivityAdapterCalibration.Value = DateTime.Now;
+            ConductivityAdapterSerialNumber.Clear();
+            ConductivityAdapterSerialNumber.ReadOnly = false;
+            ConductivityAdapterSerialNumber.Focus();
+        }
+
+        private void ConductivityAdapterEdit_Click(object sender, EventArgs e)
+        {
+            var a = ConductivityAdapterBundleHandler.Get(ConductivitySelectEdit.Text);
+            ConductivityAdapterSerialNumber.ReadOnly = true;
+            ConductivityAdapterSerialNumber.Text = a.SerialNumber.ToString(StringCulture);
+            ControlHandler.SetValue(ConductivityRange, a.Range);
+            ControlHandler.SetValue(ConductivityScalingFactorA, a.ScalingFactorA);
+            ControlHandler.SetValue(ConductivityScalingFactorB, a.ScalingFactorB);
+            ControlHandler.SetValue(ConductivityAdapterCalibration, a.Calibration);
+            ConductivityAdapterDelete.Enabled = true;
+            EquipmentTabControl.SelectedIndex = 3;
+        }
+
+        private void CoductivitySelectEdit_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ConductivityAdapterEdit.Enabled = (ConductivitySelectEdit.SelectedIndex >= 0);
+        }
+
+        private void ConductivityAdapterBack_Click(object sender, EventArgs e)
+        {
+            EquipmentTabControl.SelectedIndex = 0;
+            ConductivityAdapterSerialNumber.ReadOnly = true;
+            ConductivityAdapterSerialNumber.Clear();
+            foreach (var not in ConductivityNumericUpDown) { not.Value = 0M; }
+            ConductivitySelectEdit.SelectedIndex = -1;
+            ConductivitySelectEdit.Refresh();
+        }
+
+        private void ConductivityAdapterSave_Click(object sender, EventArgs e)
+        {
+            if (!int.TryParse(ConductivityAdapterSerialNumber.Text, out int snr))
+            {
+                MessageBox.Show(Resource.IncorectSerialNumber);
+                return;
+            }
+            var adapter = new ConductivityAdapter(ConductivityAdapterSerialNumber.Text, ConductivityScalingFactorA.Value.ToString(CultureInfo.InvariantCulture), ConductivityScalingFactorB.Value.ToString(CultureInfo.InvariantCulture))
+            {
+                Range = (int)ConductivityRange.Value,
+                Calibration = ConductivityAdapterCalibration.Value
+            };
+            if (ConductivityAdapterSerialNumber.ReadOnly)
+            {
+                MessageBox.Show(ConductivityAdapterBundleHandler.UpdateInfo(adapter) ? Resource.UpdatedOK : Resource.ErrorUpdating);
+                return;
+            }
+            if (ConductivityAdapterBundleHandler.Exists(snr))
+            {
+                MessageBox.Show(Resource.AlreadyExists);
+                return;
+            }
+            if (!ConductivityAdapterBundleHandler.Add(adapter))
+            {
+                MessageBox.Show(Resource.ErrorAdding);
+                return;
+            }
+            ConductivityAdapterSerialNumber.ReadOnly = true;
+            ConductivityAdapterDelete.Enabled = true;
+            MessageBox.Show(Resource.Added);
+        }
+
+        private void ConductivityAdapterDelete_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show(Resource.ConfirmationDelete, Resource.CaptionDelete, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            {
+                return;
+            }
+            if (!int.TryParse(ConductivityAdapterSerialNumber.Text, out int snr) || !ConductivityAdapterBundleHandler.Delete(snr))
+            {
+                MessageBox.Show(Resource.ErrorDeleting, Resource.CaptionDelete, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            ConductivityAdapterSerialNumber.Clear();
+        }
+
+        private void EquipmentSelectBack_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        /// <summary>
+        /// Stops typing in the combo box; Escape clears the selection instead.
+        /// </summary>
+        private void ReadOnlyAndDeselectComboBox_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (sender is ComboBox && (int)e.KeyChar == (int)Keys.Escape)
+            {
+                ((ComboBox)sender).SelectedIndex = -1;
+            }
+            e.Handled = true;
+        }
+
+        private void AllowOnlyDigits_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar);
+        }
+
+        private void AllowOnlyInt_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar) && e.KeyChar != '-';
+        }
+
+        /// <summary>
+        /// Like AllowOnlyInt, plus one decimal separator: ',' or '.' is typed as the current
+        /// culture's separator, which the NumericUpDown parses.
+        /// </summary>
+        private void AllowOnlyOneComma_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            string separator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            if (e.KeyChar == ',' || e.KeyChar == '.')
+            {
+                e.KeyChar = separator[0];
+                e.Handled = ((Control)sender).Text.Contains(separator);
+                return;
+            }
+            AllowOnlyInt_KeyPress(sender, e);
+        }
+
+        private void EquipmentForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Mirrors the constructor's subscriptions; the handlers are static events.
+            ProbeBundleHandler.OnBundleChanged -= ProbesUpdated;
+            ConductivityAdapterBundleHandler.OnBundleChanged -= AdaptersUpdated;
+            DrillingRigBundleHandler.OnBundleChanged -= DrillRigsUpdated;
         }
     }
 }
