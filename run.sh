@@ -4,7 +4,7 @@
 cd "$(dirname "$0")"
 root=$PWD
 mkdir -p run && cd run
-export MONO_IOMAP=all LD_PRELOAD="$root/stubs/native/libptyfix.so"
+export MONO_IOMAP=all LD_PRELOAD="$root/stubs/native/libptyfix.so" FTDI_PROBE_PORT="${FTDI_PROBE_PORT:-COM7}"
 exe="$root/src/bin/Debug/net48/ValdaNor.exe"
 [ -n "$DISPLAY" ] && exec mono "$exe" "$@"
 exec xvfb-run -a -s "-screen 0 1280x1024x24" mono "$exe" "$@"

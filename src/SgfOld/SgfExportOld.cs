@@ -60,9 +60,8 @@ namespace SgfOld
             this.detectedChannels = sgfFile.DetectedHardwareChannels;
 
             // The same stamp is used for both files so the .cpt and .dpt of one export share a
-            // name. The pattern has hours in 12-hour form and no minutes, so two exports with the
-            // same hour and second within a day get the same name and append to the earlier file.
-            string date = DateTime.Now.ToString("yyyyMMddhhss", CultureInfo.InvariantCulture);
+            // name.
+            string date = DateTime.Now.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture);
             string filename = Path.GetFileNameWithoutExtension(this.FieldTest.fileName.FullName);
             this.CPTfile = new FileInfo(
                 this.FieldTest.fileName.DirectoryName + "\\" + filename + "_EXP" + date + ".cpt");
@@ -178,8 +177,7 @@ namespace SgfOld
 
                     isFirstLine = false;
 
-                    // The last sample of each test is not written, because of the "- 1" bound.
-                    for (int j = 0; j < test.Data.Count - 1; j++)
+                    for (int j = 0; j < test.Data.Count; j++)
                     {
                         // Elapsed time is counted from the test start, e.g. a sample taken 12.34 s
                         // after start is written as 12.3.

@@ -1114,6 +1114,20 @@ namespace ValdaNor
     }
 
     /// <summary>
+    /// Brings the interface to the start of a test in the ScanMode and DepthEncoderMode the caller
+    /// set from the test's configuration: the probe on the interface is checked against the test's
+    /// probe, then the depth counter is cleared and scanning starts with the encoder off. Returns
+    /// the probe's channels, or null when they could not be read.
+    /// </summary>
+    public static async Task<DetectedHardwareChannel> Setup(FieldTest fieldTest, Action<int, string> onProgress)
+    {
+      var channels = await GetProbeSetup(fieldTest.ProbeCertificate.SerialNumber, onProgress);
+      if (!await ResetDepthencoderAndStartScan(onProgress, 7))
+        throw new InvalidOperationException("The interface did not start scanning.");
+      return channels;
+    }
+
+    /// <summary>
     /// Sends ESC to immediately stop the scan and return the interface to the idle prompt.
     /// </summary>
     public static async Task AbortScan()

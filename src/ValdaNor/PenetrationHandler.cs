@@ -619,6 +619,7 @@ namespace ValdaNor
             {
                 ExtendedZero.CreateZeroTextAndWriteToFile(FieldTest.fileName.FullName, point, friction, porePressure, tilt, temperature, detectedChannels, "2");
             }
+            PenetrationLog.PrintQueue();
             PenetrationLog = null;
         }
 

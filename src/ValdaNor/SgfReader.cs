@@ -176,6 +176,23 @@ namespace ValdaNor
         }
 
         /// <summary>
+        /// Deletes the test's files (.cpt, .dpt, .log, .logx) so that it can start anew. When a file
+        /// cannot be deleted the rows stay.
+        /// </summary>
+        public void DeletePenetrations()
+        {
+            try
+            {
+                foreach (var type in new[] { FileType.Cpt, FileType.Dissipation, FileType.Log, FileType.Logx })
+                    File.Delete(Path.ChangeExtension(FieldTest.fileName.FullName, type.Get()));
+                FieldTest.Pushing.Clear();
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
         /// Marks a channel as present when the first pushing row has a value that is not NaN for
         /// it; later rows are not looked at.
         /// </summary>

@@ -620,6 +620,7 @@ namespace ValdaNor
             this.LoggingComment.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
             this.LoggingComment.ForeColor = System.Drawing.Color.FromArgb(209, 180, 100);
             this.LoggingComment.Name = "LoggingComment";
+            this.LoggingComment.Click += new System.EventHandler(this.CommentLogging_Click);
 
             resources.ApplyResources(this.SignalGroup, "SignalGroup");
             this.SignalGroup.Controls.Add(this.SignalStregthDisplay, 0, 1);

@@ -597,7 +597,7 @@ namespace ValdaNor
             PenetrationHandler.End();
             if (UserSettingsHandler.DoAutomaticExportToOldSGf)
             {
-                SgfOld.SgfExportOld EO = new SgfOld.SgfExportOld(new SgfReader(new FileInfo(fieldTest.fileName + ".cpt")));
+                new SgfOld.SgfExportOld(new SgfReader(new FileInfo(Path.ChangeExtension(fieldTest.fileName.FullName, ".cpt")))).Export();
             }
         }
 
@@ -922,8 +922,7 @@ namespace ValdaNor
         async void Newfield(FieldTest fTest = null)
         {
 
-#if START_PENETRATION
-            var progressForm = new Forms.InterfaceProgressForm();
+            var progressForm = new Forms.InterfaceProgressForm(11);
             progressForm.Show();
             this.Enabled = false;
 
@@ -934,20 +933,40 @@ namespace ValdaNor
             await GeotechInterfaceConnection.AbortScan();
             Thread.Sleep(100);
 
-
-            var penetrationForm = new Forms.StartPenetration(fTest)
-            {
-                ProgramVersion = ProgramVersion
-            };
+            var penetrationForm = new Forms.StartPenetration(CI, fTest ?? new FieldTest());
             PenetrationConfig penetrationConfig = new global::ValdaNor.PenetrationConfig();
+            SgfReader existing = null;
+            ValdaNor.Log.RestoreLogX restoreLog = null;
 
             penetrationForm.StartPosition = FormStartPosition.CenterParent;
-            if (penetrationForm.ShowDialog() == DialogResult.OK)
+            var startResult = penetrationForm.ShowDialog();
+            if (startResult == DialogResult.OK)
             {
                 penetrationConfig = penetrationForm.PenetrationConfig;
+                fieldTest = penetrationForm.FieldTest;
             }
-            else
+            else if (startResult == DialogResult.Retry)
             {
+                // Restore: the chosen file's header and rows, and the configuration the test was
+                // started with from its .logx.
+                existing = new SgfReader(penetrationForm.RestoreFileName);
+                fieldTest = existing.FieldTest;
+                restoreLog = ValdaNor.Log.RestoreLogXHandler.ReadRestoreLogX(fieldTest.fileName);
+                if (restoreLog != null)
+                {
+                    penetrationConfig.ScanMode = penetrationConfig.DecodeMode = restoreLog.Transmission;
+                    penetrationConfig.DepthEncoderMode = restoreLog.DepthEncoderMode;
+                    penetrationConfig.IsBidirectional = restoreLog.DepthEncoderMode == DepthEncoderMode.Bidirectional;
+                    penetrationConfig.FullFlowCorrectionFactorDownward = restoreLog.FFlA;
+                    penetrationConfig.FullFlowCorrectionFactorReverse = restoreLog.FFlB;
+                    penetrationConfig.LoggingInterval = restoreLog.LoggingInterval.GetValueOrDefault(20);
+                }
+            }
+            if ((startResult != DialogResult.OK && startResult != DialogResult.Retry)
+                || (startResult == DialogResult.Retry && (existing.Errors.Count > 0 || restoreLog == null)))
+            {
+                if (startResult == DialogResult.Retry)
+                    MessageBox.Show(Messages.SelectFileToRestore, "Restore", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 progressForm?.Close();
                 this.Enabled = true;
                 MainMenuPanel.SelectedIndex = 0;
@@ -956,35 +975,20 @@ namespace ValdaNor
                 return;
             }
 
-            fieldTest = penetrationConfig.FieldTest;
-
             SGFlistenerAndPrinter?.Dispose();
             SGFlistenerAndPrinter = null;
 
-            if (fTest == null)
-            {
-                SGFlistenerAndPrinter = new global::SGF.SgfListenerAndPrinter(fieldTest.fileName);
-            }
-            else
-            {
-                SGFlistenerAndPrinter = new global::SGF.SgfListenerAndPrinter(fieldTest.fileName);
-
-            }
-
-
-
             ProgressFormReport(2, Messages.InitializingPenetration);
-            SgfReader existingPenetrationComments = null;
-            ValdaNor.Log.RestoreLogX restoreLog = null;
+            bool continuing = false;
             try
             {
-                if (SGFlistenerAndPrinter.SgfReader.SgfPenentration.Count > 0)
+                if (existing != null && existing.FieldTest.Pushing.Count > 0)
                 {
                     var answer = MessageBox.Show(Messages.ContinueExistingOrNewTest + fieldTest.fileName.Name + " ?", "Continue", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                     if (answer == DialogResult.No)
                     {
-                        SGFlistenerAndPrinter.SgfReader.DeletePenetrations();
-                        if (SGFlistenerAndPrinter.SgfReader.SgfPenentration.Count > 0)
+                        existing.DeletePenetrations();
+                        if (existing.FieldTest.Pushing.Count > 0)
                         {
                             var answer2 = MessageBox.Show(string.Format(Messages.ThisFileHaldExisitngPenetrations_0_CreateNewFile, fieldTest.fileName.Name), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                             // If the penetrations could not be deleted, the process ends here
@@ -994,94 +998,59 @@ namespace ValdaNor
                     }
                     else
                     {
-                        using (var bcf = new ZeroStart())
-                        {
-                            ProgressFormReport(0, Messages.WaitingForTestZeros);
-                            PenetrationHandler.BeginReadInitialZeros();
-                            var dr = bcf.ShowDialog();
-
-                            // On Cancel the existing data is only shown on the logging page.
-                            // BeginNew is not called, so no new logging starts.
-                            if (dr == DialogResult.Cancel)
-                            {
-
-                                MainMenuPanel.SelectedIndex = 1;
-                                ChartHandler.ReadSGF(SGFlistenerAndPrinter.SgfReader);
-                                Logging.SelectedIndex = 2;
-                                progressForm?.Close();
-                                this.Enabled = true;
-                                return;
-                            }
-                            var probeZeroswithOldStart = PenetrationHandler.ProbeZeros;
-                            var start = new global::Equipment.Probespace.ProbePenetration
-                            {
-                                DateTime = DateTime.Now,
-                                ProbeZeroBundle = probeZeroswithOldStart,
-                                Depth = 0
-                            };
-                            global::Equipment.Probespace.ProbeBundleHandler.AddPenetration(start,
-                                 SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PSerialNumber);
-                        }
-
-                        new Log.RestoreLog(SGFlistenerAndPrinter.SgfReader).Restore();
-                        var restoreProgressForm = new Forms.InterfaceProgressForm();
-                        try
-                        {
-                            void restoreProgressFormReport(int step, string msg) => restoreProgressForm.UpdateProgress(step, msg);
-
-                            restoreProgressForm.Show();
-                            restoreProgressForm.TopMost = true;
-                            restoreProgressForm.StartPosition = FormStartPosition.CenterScreen;
-                            // The order matters: the interface is started, then set up for this
-                            // test, and only then asked to restore the penetration.
-                            await GeotechInterfaceConnection.ForceStartAndInitialize(restoreProgressFormReport);
-                            await GeotechInterfaceConnection.Setup(fieldTest, restoreProgressFormReport);
-                            restoreProgressFormReport(6, Messages.WaitingForInterfaceConfirmation);
-                            restoreLog = await GeotechInterfaceConnection.RestorePenetration(restoreProgressFormReport);
-
-                        }
-                        finally
-                        {
-                            // The restore progress window is closed even when one of the interface
-                            // steps throws.
-                            restoreProgressForm?.Close();
-                            restoreProgressForm = null;
-                        }
-
-                        existingPenetrationComments = SGFlistenerAndPrinter.SgfReader;
+                        continuing = true;
                     }
                 }
 
+                // The configuration reaches the interface, which is then set up for this test and
+                // scanning before the handler starts the penetration log and the zeros are read.
+                GeotechInterfaceConnection.ScanMode = penetrationConfig.ScanMode;
+                GeotechInterfaceConnection.DepthEncoderMode = penetrationConfig.DepthEncoderMode;
+                var channels = await GeotechInterfaceConnection.Setup(fieldTest, ProgressFormReport);
+                ProgressFormReport(6, Messages.WaitingForInterfaceConfirmation);
+                if (continuing)
+                {
+                    SGFlistenerAndPrinter = new global::SGF.SgfListenerAndPrinter(fieldTest, existing.DetectedHardwareChannels, penetrationConfig.IsBidirectional);
+                    PenetrationHandler.StartRestored(fieldTest, existing.DetectedHardwareChannels, restoreLog, ProgramVersionText);
+                }
                 else
                 {
-                    // For a new file the start zeros come from the header PZero values, converted
-                    // to tenth millivolts. Pore and PorePressureScaled both come from PZero4.
-                    var probeZeroswitnoutStart = new global::Equipment.Probespace.ProbeZeroBundle
-                    {
-                        ProbeSerialNumber = SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PSerialNumber,
-                        BatchResult = new global::Equipment.BatchResult
-                        {
-
-                            Pore = (new global::SGF.SgfValue(SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PZero4, null, global::SGF.SgfScale.Bar)).TenthMillivolt.ToString(),
-                            Temp = (new global::SGF.SgfValue(SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PZero5, null, global::SGF.SgfScale.MilliVoltage)).TenthMillivolt.ToString(),
-                            Friction = (new global::SGF.SgfValue(SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PZero2, null, global::SGF.SgfScale.Friction)).TenthMillivolt.ToString(),
-                            PointResistance = (new global::SGF.SgfValue(SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PZero1, null, global::SGF.SgfScale.Cone)).TenthMillivolt.ToString(),
-                            PorePressureScaled = (new global::SGF.SgfValue(SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PZero4, null, global::SGF.SgfScale.Bar)).TenthMillivolt.ToString(),
-                            TemperatureScaled = (new global::SGF.SgfValue(SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PZero5, null, global::SGF.SgfScale.MilliVoltage)).TenthMillivolt.ToString()
-
-                        }
-                    };
-                    global::Equipment.Probespace.ProbeBundleHandler.AddPenetration(new global::Equipment.Probespace.ProbePenetration
-                    {
-                        DateTime = DateTime.Now,
-                        ProbeZeroBundle = probeZeroswitnoutStart,
-                        Depth = 0
-                    }, SGFlistenerAndPrinter.SgfReader.SgfCptHeader.PSerialNumber);
+                    PenetrationHandler.StartNew(fieldTest, ProgramVersionText, penetrationConfig.LoggingInterval);
+                    PenetrationHandler.IsBidirectionalPenetration = penetrationConfig.IsBidirectional;
+                    PenetrationHandler.FullFlowCorrectionFactorDownward = penetrationConfig.FullFlowCorrectionFactorDownward;
+                    PenetrationHandler.FullFlowCorrectionFactorReverse = penetrationConfig.FullFlowCorrectionFactorReverse;
+                    SGFlistenerAndPrinter = new global::SGF.SgfListenerAndPrinter(fieldTest, channels, penetrationConfig.IsBidirectional);
+                    SGFlistenerAndPrinter.CreateFiles();
                 }
-                PenetrationHandler.BeginNew(SGFlistenerAndPrinter);
+                PenetrationHandler.DecodeMode = penetrationConfig.DecodeMode;
 
+                using (var bcf = new ZeroStart())
+                {
+                    ProgressFormReport(0, Messages.WaitingForTestZeros);
+                    PenetrationHandler.BeginReadStartZeros();
+                    var dr = bcf.ShowDialog();
 
-
+                    // On Cancel no logging starts; an existing test is only shown on the logging
+                    // page.
+                    if (dr == DialogResult.Cancel)
+                    {
+                        PenetrationHandler.End();
+                        SGFlistenerAndPrinter.Dispose();
+                        await GeotechInterfaceConnection.AbortScan();
+                        MainMenuPanel.SelectedIndex = continuing ? 1 : 0;
+                        Logging.SelectedIndex = 0;
+                        return;
+                    }
+                    if (continuing)
+                    {
+                        global::Equipment.Probespace.ProbeBundleHandler.AddPenetration(new global::Equipment.Probespace.ProbePenetration
+                        {
+                            DateTime = DateTime.Now,
+                            ProbeZeroBundle = PenetrationHandler.ProbeZeros,
+                            Depth = 0
+                        }, fieldTest.ProbeCertificate.SerialNumber);
+                    }
+                }
             }
             finally
             {
@@ -1092,19 +1061,20 @@ namespace ValdaNor
             }
 
             // Empty event args reset the value and signal displays before the new test.
-            ProbeDataUpdated(null, new global::Equipment.Probespace.ProbeDataScaledEventArgs());
-            UpdateSignalValue(null, new SignalEventArgs());
+            ProbeDataUpdated(null, new global::Equipment.Probespace.ProbeDataScaledEventArgs(global::Equipment.Probespace.ProbeDataConversion.ConvertToUnit(new global::Equipment.Probespace.ProbeData())));
+            UpdateSignalValue(null, new SignalEventArgs(0, false));
+            MainMenuPanel.SelectedIndex = 1;
+            Logging.SelectedIndex = 0;
+            IsTestStarted = true;
             TestInfo.PerformClick();
-            ChannelsDetected(null, new LoggingCollectionEventArgs(fieldTest.UserDetectedHardwareChannel));
             ToggleButton(StartPushing, true);
             ToggleButton(PausePushing, false);
             PausePushing.BackColor = Color.White;
             ToggleButton(EndPushing, true);
             StartPushing.Focus();
 
-            if (fieldTest.DepthResetRequired)
+            if (PenetrationHandler.DepthResetPending)
             {
-                ProgressFormReport(8, Messages.WaitingForDepthConfirmation);
                 // Yielding lets the UI finish its pending updates before the modal depth dialog
                 // opens.
                 await Task.Yield();
@@ -1112,35 +1082,9 @@ namespace ValdaNor
             }
 
             ToggleButton(PausePushing, false);
-            if (GeotechInterfaceConnection.ConnectionInfo == null)
-            {
-                ConnectionInfo.Text = Resource.Messages.SearchingForInterFace;
-                bool connectionInfo = await GeotechInterfaceConnection.FindInterface(UserSettingsHandler.InterfaceComport);
-                PenetrationButton.Enabled = true;
-                if (!connectionInfo)
-                {
-                    ConnectionInfo.Text = Resource.Messages.InterfaceNotConnected;
-                }
-            }
             PausePushing.Enabled = true;
-            if (existingPenetrationComments != null)
-            {
-                ChartHandler.ReadSGF(existingPenetrationComments);
-                Logging.SelectedIndex = 0;
-            }
-            // The reader's comments, zeros and scaled values are replaced by the restored log
-            // before the handler resumes from it.
-            if(restoreLog != null)
-            {
-                SGFlistenerAndPrinter.SgfReader.SgfComment = restoreLog.SgfComments;
-                SGFlistenerAndPrinter.SgfReader.SgfZeroPenetration.Clear();
-                SGFlistenerAndPrinter.SgfReader.SgfZeroPenetration.AddRange(restoreLog.ProbeZeros);
-                SGFlistenerAndPrinter.SgfReader.SgfPenentration.Clear();
-                SGFlistenerAndPrinter.SgfReader.SgfPenentration.AddRange(restoreLog.ScaledValues);
-
-                await PenetrationHandler.InitializeRestore(restoreLog);
-            }
-#endif
+            // The logged rows of a continued test are drawn again.
+            PenetrationHandler.SendPushingList();
 
         }
 
