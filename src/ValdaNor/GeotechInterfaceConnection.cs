@@ -349,7 +349,7 @@ namespace ValdaNor
           if (_port.IsOpen)
           {
             // The buffer keeps growing until the pattern matches or the search is cancelled.
-            buffer += _port.ReadExisting();
+            buffer += ReadAvailable(_port);
             OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"[Port: {_port.PortName}] Current buffer: \"{buffer}\""));
 
             Match m = regex.Match(buffer);
@@ -482,6 +482,9 @@ namespace ValdaNor
       Port.DiscardInBuffer();
     }
 
+    // Mono's ReadExisting waits for data when none is there; this returns "" at once instead.
+    private static string ReadAvailable(SerialPort port) => port.BytesToRead > 0 ? port.ReadExisting() : "";
+
     private static void StartEventHandlerForPort()
     {
       Console.WriteLine(" Port.DataReceived += new SerialDataReceivedEventHandler(interfacePort_DataReceived)");
@@ -548,7 +551,7 @@ namespace ValdaNor
       for (int i = 0; i < 10; i++)
       {
         await Task.Delay(100);
-        buffer += Port.ReadExisting();
+        buffer += ReadAvailable(Port);
 
         if (reg.IsMatch(buffer))
           return true;
@@ -595,7 +598,7 @@ namespace ValdaNor
 
             for (int i = 0; i < 10; i++)
             {
-              buffer += Port.ReadExisting();
+              buffer += ReadAvailable(Port);
               // '>' is the interface prompt and '-' the setup prompt. Either one counts as
               // stopped.
               if (buffer.Contains('>') || buffer.Contains('-'))
@@ -682,7 +685,7 @@ namespace ValdaNor
         for (int i = 0; i < 10; i++)
         {
           await Task.Delay(delay / 10);
-          buffer += Port.ReadExisting();
+          buffer += ReadAvailable(Port);
           // The echoed command text is used as a regex pattern against everything received since
           // it was sent.
           if (Regex.IsMatch(buffer, commandAndArument))
@@ -777,7 +780,7 @@ namespace ValdaNor
       for (int i = 0; i < 10; i++)
       {
         await Task.Delay(100);
-        buffer += Port.ReadExisting();
+        buffer += ReadAvailable(Port);
 
         if (reg.IsMatch(buffer))
           return int.Parse(reg.Match(buffer).Groups[1].Value);
@@ -799,8 +802,7 @@ namespace ValdaNor
     {
       if (await WriteCommand(InterfaceCommand.Stop) < 0) return -1;
       if (await WriteCommand(InterfaceCommand.RodLength) < 0) return -2;
-      // The reply is divided by ten using integer division, so 1235 gives 123.
-      return await GetNumberResponseFromPort() / 10;
+      return await GetNumberResponseFromPort();
     }
 
 
@@ -835,7 +837,7 @@ namespace ValdaNor
           if (await WriteCommand(InterfaceCommand.SC) > 0)
           {
             await Task.Delay(500);
-            buffer += Port.ReadExisting();
+            buffer += ReadAvailable(Port);
             // Setup is considered entered only if a '-' prompt shows up within 500 ms of SC.
             return Regex.IsMatch(buffer, @"[-]");
           }
@@ -903,7 +905,7 @@ namespace ValdaNor
         string ESC = Convert.ToChar(27).ToString();
         await PortWrite(ESC);
         await Task.Delay(400);
-        string response = Port.ReadExisting();
+        string response = ReadAvailable(Port);
 
         if (!Regex.IsMatch(response, "[>-]"))
         {
@@ -928,7 +930,7 @@ namespace ValdaNor
         while (DateTime.UtcNow < fmodeDeadline)
         {
           await Task.Delay(50);
-          string chunk = Port.ReadExisting();
+          string chunk = ReadAvailable(Port);
           if (!string.IsNullOrEmpty(chunk))
           {
             fmodeResponse += chunk;
@@ -971,7 +973,7 @@ namespace ValdaNor
         // Send CR to get the final prompt
         await PortWrite("\r\n");
         await Task.Delay(200);
-        response = Port.ReadExisting();
+        response = ReadAvailable(Port);
         // A '-' here means the interface is already in setup mode, so PC is skipped.
         bool threeCharPrompt = response.Contains("-");
         if (!response.Contains(">") && !threeCharPrompt)
@@ -987,7 +989,7 @@ namespace ValdaNor
           onProgress?.Invoke(4, "Entering setup mode...");
           await PortWrite(Description.Get(InterfaceCommand.PC) + "\r\n");
           await Task.Delay(500);
-          response = Port.ReadExisting();
+          response = ReadAvailable(Port);
           if (!response.Contains("-"))
           {
             OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs("GetProbeSetup: Failed to enter setup mode (no - prompt)"));
@@ -1016,7 +1018,7 @@ namespace ValdaNor
         while (DateTime.UtcNow < statusDeadline)
         {
           await Task.Delay(50);
-          string chunk = Port.ReadExisting();
+          string chunk = ReadAvailable(Port);
           if (!string.IsNullOrEmpty(chunk))
           {
             statusResponse += chunk;
@@ -1093,14 +1095,14 @@ namespace ValdaNor
         onProgress?.Invoke(7, "Exiting setup...");
         await PortWrite(Description.Get(InterfaceCommand.Exit) + "\r\n");
         await Task.Delay(200);
-        Port.ReadExisting();
+        ReadAvailable(Port);
 
         // Send ESC twice to ensure we're back at the interface prompt (and not in transmit mode)
         await PortWrite(ESC);
         await Task.Delay(130);
         await PortWrite(ESC);
         await Task.Delay(200);
-        Port.ReadExisting();
+        ReadAvailable(Port);
 
         // The event handler will be re-attached by the next WriteCommand(InterfaceCommand.Scan) call.
 

@@ -42,7 +42,7 @@ namespace ValdaNor.Settings
             foreach (ChartChannelSetting channel in e.ChartChannels) {
                 ChartChannelsList.Items.Add(channel, channel.IsChecked);
             }
-            ChartChannelsList.ValueMember = "DisplayText";
+            ChartChannelsList.DisplayMember = "DisplayText";
             ChartChannelsList.SelectedIndex = SelectedItemIndex;
         }
         /// <summary>
@@ -311,7 +311,7 @@ namespace ValdaNor.Settings
             // A negative pulse count means the read failed. Setup mode is exited and the button is
             // enabled again before returning.
             if (pulses < 0) {
-                MessageBox.Show("Failed to get value {(0)}", pulses.ToString());
+                MessageBox.Show($"Failed to get value ({pulses})");
                 SetPulses.Enabled = true;
                 await GeotechInterfaceConnection.ExitSetup();
                 return;

@@ -2424,7 +2424,7 @@ namespace ValdaNor.Settings
 			label22.Location = new System.Drawing.Point(0, 0);
 			label22.Margin = new System.Windows.Forms.Padding(0);
 			label22.Name = "label22";
-			label22.Padding = new System.Windows.Forms.Padding(11, 9, 11, 9);
+			label22.Padding = new System.Windows.Forms.Padding(11, 0, 11, 0);
 			label22.Size = new System.Drawing.Size(343, 55);
 			label22.TabIndex = 25;
 			label22.Text = "Speed";

@@ -251,6 +251,7 @@ namespace ValdaNor.Settings
             FrictionUnit.SelectedValue = e.UserSettings.Friction;
             PorepressureUnit.SelectedValue = e.UserSettings.PorePressure;
             TemperatureUnit.SelectedValue = e.UserSettings.Temperature;
+            ConductivityUnit.SelectedValue = e.UserSettings.Conductivity;
             ForceUnit.SelectedValue = e.UserSettings.Force;
             DepthUnit.SelectedValue = e.UserSettings.Depth;
             SpeedSelection.SelectedValue = e.UserSettings.SpeedMode;
