@@ -292,13 +292,11 @@ namespace ValdaNor
             }
             else if (button == SettingsMenu)
             {
-#if SETTINGS_FORM
                 using (Settings.SettingsForm ip = new Settings.SettingsForm(CI, ProgramVersion, GeotechInterfaceConnection.ConnectionInfo == null))
                 {
                     ip.StartPosition = FormStartPosition.CenterParent;
                     ip.ShowDialog();
                 }
-#endif
             }
             else if (button == ExitMenu)
                 Environment.Exit(0);
@@ -626,7 +624,6 @@ namespace ValdaNor
 
         void LoggingSettings_Click(object sender, EventArgs e)
         {
-#if SETTINGS_FORM
             using (ValdaNor.Settings.SettingsForm vss = new ValdaNor.Settings.SettingsForm(CI, ProgramVersion, true))
             {
                 vss.StartPosition = FormStartPosition.CenterParent;
@@ -635,7 +632,6 @@ namespace ValdaNor
                 // The pushing list is sent after the dialog closes, whatever the dialog result.
                 PenetrationHandler.SendPushingList();
             }
-#endif
         }
 
         async void PausePushing_Click(object sender, EventArgs e)
