@@ -3,7 +3,8 @@
 # where the serial port links COM<n> are made.
 cd "$(dirname "$0")"
 root=$PWD
-mkdir -p run && cd run
+dir="${RUN_DIR:-$root/run}"
+mkdir -p "$dir" && cd "$dir"
 export MONO_IOMAP=all LD_PRELOAD="$root/stubs/native/libptyfix.so" FTDI_PROBE_PORT="${FTDI_PROBE_PORT:-COM7}"
 exe="$root/src/bin/Debug/net48/ValdaNor.exe"
 [ -n "$DISPLAY" ] && exec mono "$exe" "$@"

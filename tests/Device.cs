@@ -29,7 +29,20 @@ static class Device
 
     static void Script(string name) => Process.Start(new ProcessStartInfo("bash", $"{root}/stubs/DeviceSimulator/{name} {Dir}") { UseShellExecute = false }).WaitForExit();
 
-    public static void Control(string command) => File.AppendAllText(Path.Combine(Dir, "ctl"), command + "\n");
+    public static void Control(string command)
+    {
+        using (var fifo = new StreamWriter(new FileStream(Path.Combine(Dir, "ctl"), FileMode.Open, FileAccess.Write)))
+            fifo.WriteLine(command);
+    }
+
+    // Runs a test that builds the main window in an application domain of its own, so that the
+    // window's subscriptions to the static handlers end with it.
+    public static void InOwnDomain(CrossAppDomainDelegate test)
+    {
+        var domain = AppDomain.CreateDomain("window", null, AppDomain.CurrentDomain.SetupInformation);
+        try { domain.DoCallBack(test); }
+        finally { AppDomain.Unload(domain); }
+    }
 
     public static string Log => File.ReadAllText(Path.Combine(Dir, "sim.log"));
 }

@@ -11,7 +11,9 @@ public class StartTests
     static object Member(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
     [Fact]
-    public void WindowWritesRegistersAndSwitchesLanguage()
+    public void WindowWritesRegistersAndSwitchesLanguage() => Device.InOwnDomain(WindowRun);
+
+    static void WindowRun()
     {
         using (var window = new ValdanorCpt())
         {

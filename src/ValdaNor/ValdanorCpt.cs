@@ -286,9 +286,7 @@ namespace ValdaNor
             }
             else if (button == BackupMemoryMenu)
             {
-#if MEMORY_MENU
                 using (Forms.MemoryMenu ip = new Forms.MemoryMenu(CI)) { ip.ShowDialog(); }
-#endif
             }
             else if (button == SettingsMenu)
             {

@@ -11,6 +11,27 @@ namespace Equipment.Probespace
     public static class ProbeMemoryHandler
     {
         /// <summary>
+        /// Keeps each download that holds a header as a .mem file under MemoryPath, named as
+        /// MemoryFileInfo reads it (the end rounded up to the minute, so the name covers the last
+        /// row; the measured clock offset as -P/-N seconds) with the offset as MemoryFile's first line.
+        /// </summary>
+        public static FileInfo LastMemoryFile { get; private set; }
+        static ProbeMemoryHandler()
+        {
+            ProbeConnection.OnMemoryDumped += (s, e) =>
+            {
+                LastMemoryFile = null;
+                if (e.First.Year == 2000) return;
+                var ci = System.Globalization.CultureInfo.InvariantCulture;
+                var diff = e.Diff == TimeSpan.MaxValue ? TimeSpan.Zero : e.Diff;
+                var sec = (long)Math.Round(diff.TotalSeconds);
+                var name = $"{e.Serial}-{e.First.ToString("yyyyMMddHHmm", ci)}-{e.Last.AddTicks(TimeSpan.TicksPerMinute - 1).ToString("yyyyMMddHHmm", ci)}-{DateTime.Now.ToString("yyyyMMddHHmmss", ci)}{(e.Diff == TimeSpan.MaxValue ? "" : (sec < 0 ? "-N" : "-P") + Math.Abs(sec))}.mem";
+                Directory.CreateDirectory(Constants.Files.MemoryPath);
+                LastMemoryFile = new FileInfo(Path.Combine(Constants.Files.MemoryPath, name));
+                File.WriteAllLines(LastMemoryFile.FullName, new[] { diff.TotalSeconds.ToString() }.Concat(e.Memory));
+            };
+        }
+        /// <summary>
         /// Runs the blocking erase on a thread-pool thread so the caller's UI thread stays
         /// responsive.
         /// </summary>

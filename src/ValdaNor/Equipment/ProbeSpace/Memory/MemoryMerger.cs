@@ -340,7 +340,7 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
             // The file suffix marks the source (memory or log) plus the local time. The same
             // suffix is passed to the report printer.
             var zeroFileName = (UseMemory ? "_MEM" : "_LOG")
-                + DateTime.Now.ToString("yyyyMMddHHss", new System.Globalization.CultureInfo("sv"));
+                + DateTime.Now.ToString("yyyyMMddHHmmss", new System.Globalization.CultureInfo("sv"));
             var sgfName = Path.GetFileNameWithoutExtension(SgfReader.FieldTest.fileName.FullName);
 
             var zeroFilePath = SgfReader.FieldTest.fileName.DirectoryName + "\\" + sgfName + zeroFileName + ".txt";
@@ -487,7 +487,7 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
                         _probeZeros.EndDigitalSecond = new ProbeZero(pt_float.AverageDigital(), f_float.AverageDigital(), u_float.AverageDigital(), DT);
 
                         _probeZeros.EndCalculatedSecond = new ProbeZero(pt_float.Average(), f_float.Average(), u_float.Average(), DT);
-
+                        endzero3 = true;
 
                         if (extendedZero)
                         {

@@ -1,0 +1,185 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Comment;
+using SGF;
+using UserSettings;
+using ValdaNor;
+using ValdaNor.Log;
+using Xunit;
+
+// A penetration against the device stand-in, through the classes the main window joins.
+public class PenetrationTests
+{
+    static SgfReader Read(Penetration p) => new SgfReader(new FileInfo(p.Cpt));
+
+    [Fact]
+    public async Task NewTestIsPushedPausedAndPushedAgainIntoItsFiles()
+    {
+        using (var p = await Penetration.Start("N1"))
+        {
+            await p.Push(3000);
+            await p.Push(3000);
+            var back = Read(p);
+            Assert.Empty(back.Errors);
+            Assert.Equal("Quay", back.FieldTest.ProjectName);
+            var depths = back.FieldTest.Pushing.Select(x => x.KeyDepth).ToList();
+            Assert.True(depths.Count >= 4);
+            Assert.Equal(depths.OrderBy(x => x), depths);
+            Assert.True(back.FieldTest.Pushing.Last().Point > 0);
+            foreach (var type in new[] { ".dpt", ".log", ".logx" })
+                Assert.True(File.Exists(Path.ChangeExtension(p.Cpt, type)), type);
+            Assert.Contains("<ZERO>", File.ReadAllText(Path.ChangeExtension(p.Cpt, ".log")));
+        }
+    }
+
+    [Fact]
+    public async Task DissipationWhilePausedGoesToTheDpt()
+    {
+        using (var p = await Penetration.Start("D1"))
+        {
+            await p.Push(2000);
+            PenetrationHandler.StartDissipation();
+            await Task.Delay(3000);
+            PenetrationHandler.StopDissipation();
+            var tests = new DissipationReader(new FileInfo(p.Cpt), 0.8, 1).Tests;
+            Assert.Single(tests);
+            Assert.True(tests[0].Data.Count >= 4);
+            Assert.Single(tests[0].Data.Select(x => x.KeyDepth).Distinct());
+        }
+    }
+
+    [Fact]
+    public async Task CommentsGoOnTheNextRow()
+    {
+        using (var p = await Penetration.Start("C1"))
+        {
+            await p.Push(1500);
+            p.Printer.AddComment(new CommentCode { Number = 12 });
+            p.Printer.AddComment(new CommentCode { Number = -1, Text = "water at 2 m" });
+            await p.Push(2000);
+            var comments = Read(p).FieldTest.Pushing.Where(x => x.Comments != null).SelectMany(x => x.Comments).ToList();
+            Assert.Contains(comments, x => x.Number == 12);
+            Assert.Contains(comments, x => x.Text == "water at 2 m");
+        }
+    }
+
+    [Fact]
+    public void AlarmSwitchesTheRelayOff() => Device.InOwnDomain(() => AlarmRun().Wait());
+
+    static async Task AlarmRun()
+    {
+        var window = new ValdanorCpt();
+        // The window makes this thread's context its message loop, which nothing runs here.
+        System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+        using (window)
+        using (var p = await Penetration.Start("A1"))
+        {
+            AlarmEventArgs alarm = null;
+            EventHandler<AlarmEventArgs> seen = (s, e) => alarm = e;
+            PenetrationHandler.OnAlarm += seen;
+            UserSettingsHandler.DoUsePointAlarm = true;
+            try
+            {
+                Device.Control("alarm point");
+                await p.Push(4000);
+            }
+            finally
+            {
+                UserSettingsHandler.DoUsePointAlarm = false;
+                PenetrationHandler.OnAlarm -= seen;
+            }
+            Assert.Contains(Channel.PointResistance, alarm.Channels);
+            Assert.Contains("relay pulses", Device.Log);
+        }
+    }
+
+    [Fact]
+    public async Task DepthCounterRestartIsConfirmedAndLoggingGoesOn()
+    {
+        using (var p = await Penetration.Start("R1"))
+        {
+            await p.Push(3000);
+            var reset = false;
+            EventHandler required = (s, e) => reset = true;
+            PenetrationHandler.OnDepthResetRequired += required;
+            Device.Control("powerloss");
+            Assert.True(await GeotechInterfaceConnection.StartDepthEncoder() > 0);
+            PenetrationHandler.StartLogging(true);
+            for (int i = 0; i < 50 && !reset; i++) await Task.Delay(100);
+            PenetrationHandler.OnDepthResetRequired -= required;
+            Assert.True(reset);
+            Assert.True(await GeotechInterfaceConnection.ResetDepthencoderAndStartScan());
+            PenetrationHandler.ConfirmDepthReset(500);
+            await p.Push(4000);
+            Assert.True(Read(p).FieldTest.Pushing.Last().KeyDepth > 500);
+        }
+    }
+
+    [Fact]
+    public async Task EndReadsBothEndZerosAndExportsTheOldFormat()
+    {
+        using (var p = await Penetration.Start("E1"))
+        {
+            await p.Push(3000);
+            Device.Control("surface");
+            await p.End();
+            var back = Read(p);
+            Assert.False(double.IsNaN(back.FieldTest.End.PointResistance));
+            Assert.False(double.IsNaN(back.FieldTest.EndSecond.Friction));
+            new SgfOld.SgfExportOld(back).Export();
+            Assert.Single(Directory.GetFiles(Path.GetDirectoryName(p.Cpt), "E1_EXP*.cpt"));
+        }
+    }
+
+    [Fact]
+    public async Task InterruptedTestContinuesAtItsLastDepth()
+    {
+        string cpt;
+        int rows, depth;
+        using (var p = await Penetration.Start("K1"))
+        {
+            await p.Push(3000);
+            cpt = p.Cpt;
+        }
+        // The program starts again and the same file is chosen: continue at its last row.
+        var reader = new SgfReader(new FileInfo(cpt));
+        rows = reader.FieldTest.Pushing.Count;
+        depth = reader.FieldTest.FinalDepth;
+        Device.Start();
+        using (var p = new Penetration { Test = reader.FieldTest })
+        {
+            Assert.True(await GeotechInterfaceConnection.FindInterface("COM5"));
+            await GeotechInterfaceConnection.Setup(reader.FieldTest, null);
+            p.Printer = new SgfListenerAndPrinter(reader.FieldTest, reader.DetectedHardwareChannels, false);
+            PenetrationHandler.StartRestored(reader.FieldTest, reader.DetectedHardwareChannels, RestoreLogXHandler.ReadRestoreLogX(reader.FieldTest.fileName), "2.16");
+            Assert.Equal(depth, PenetrationHandler.HighestAcceptedDepth);
+            await Penetration.Zero(h => PenetrationHandler.OnStartZero += h, h => PenetrationHandler.OnStartZero -= h, PenetrationHandler.BeginReadStartZeros);
+            PenetrationHandler.ReadingStartZerosDone();
+            await p.Push(3000);
+        }
+        var pushing = new SgfReader(new FileInfo(cpt)).FieldTest.Pushing;
+        Assert.True(pushing.Count > rows + 1);
+        Assert.Equal(depth, pushing[rows - 1].KeyDepth);
+        Assert.True(pushing.Last().KeyDepth > depth);
+    }
+
+    [Fact]
+    public async Task AnsweringNoStartsTheFileAnew()
+    {
+        string cpt;
+        using (var p = await Penetration.Start("K2"))
+        {
+            await p.Push(2000);
+            cpt = p.Cpt;
+        }
+        var reader = new SgfReader(new FileInfo(cpt));
+        reader.DeletePenetrations();
+        Assert.Empty(reader.FieldTest.Pushing);
+        Assert.False(File.Exists(cpt));
+        Assert.False(File.Exists(Path.ChangeExtension(cpt, ".log")));
+        new SgfListenerAndPrinter(reader.FieldTest, null, false).CreateFiles();
+        Assert.True(File.Exists(cpt));
+    }
+}
