@@ -1,6 +1,6 @@
 #!/bin/bash
 # Starts the program under Mono (inside Xvfb when no display is set) from the working folder run/,
-# where the serial port links COM<n> are made.
+# where the serial port links COM<n> are made (RUN_DIR names another folder).
 cd "$(dirname "$0")"
 root=$PWD
 dir="${RUN_DIR:-$root/run}"
