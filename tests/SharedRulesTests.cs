@@ -50,6 +50,27 @@ public class SharedRulesTests
     }
 
     [Fact]
+    public void MissingFactorsCountOnlyForChannelsInTheFile()
+    {
+        var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()));
+        var test = new FieldTest
+        {
+            fileName = new FileInfo(Path.Combine(dir.FullName, "T2.cpt")),
+            ProbeCertificate = new ProbeCertificate { SerialNumber = 1, ScalingFactorPoint = 1, ScalingFactorFriction = double.NaN, ScalingFactorPorePressure = double.NaN },
+            Start = new ProbeZero(0.1, 2, double.NaN, DateTime.Now), End = new ProbeZero(0.2, 4, double.NaN, DateTime.Now),
+        };
+        File.WriteAllText(test.fileName.FullName, "");
+        var reader = new SgfReader(test.fileName) { FieldTest = test };
+        reader.DetectedHardwareChannels.PointResistance = reader.DetectedHardwareChannels.Friction = true;
+        var rows = new List<ProbeData> { new ProbeData { KeyDepth = 0, Point = 1, Friction = 9 }, new ProbeData { KeyDepth = 20, Point = 2, Friction = 8 } };
+        new SGF.SgfPrinterRestored("_X", reader, rows, new List<DissipationTest>());
+
+        var back = new SgfReader(new FileInfo(Path.Combine(dir.FullName, "T2_X.cpt")));
+        // The friction channel is in the file without its factor; there is no pore pressure channel.
+        Assert.Equal(SgfReadResultError.ScalingFriction, Assert.Single(back.Errors));
+    }
+
+    [Fact]
     public void UnitsConvertFromStoredValues()
     {
         var data = new ProbeData { Point = 5, Friction = 50, PorePressure = 0, Speed = 20, Depth = 1234, AreaFactorA = 0.8 };
