@@ -15,7 +15,7 @@ using Xunit;
 // working folder, so that the ports COM5 (interface) and COM7 (probe) are found there.
 static class Device
 {
-    public static readonly string Dir = Path.Combine(Path.GetTempPath(), "valdanor-device");
+    public static readonly string Dir = Path.Combine(Path.GetTempPath(), "valdanor-device-" + Process.GetCurrentProcess().Id);
     static readonly string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
 
     public static void Start()

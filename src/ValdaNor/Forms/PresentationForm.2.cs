@@ -459,24 +459,28 @@ namespace ValdaNor.Forms
         {
             // CustomText slots 0–3 match text boxes 1–4.
             UserSettingsHandler.CustomText[0] = CustomText1.Text;
+            UserSettingsHandler.SaveSettings();
             GetCustomText();
         }
 
         private void CustomText2_Leave(object sender, EventArgs e)
         {
             UserSettingsHandler.CustomText[1] = CustomText2.Text;
+            UserSettingsHandler.SaveSettings();
             GetCustomText();
         }
 
         private void CustomText3_Leave(object sender, EventArgs e)
         {
             UserSettingsHandler.CustomText[2] = CustomText3.Text;
+            UserSettingsHandler.SaveSettings();
             GetCustomText();
         }
 
         private void CustomText4_Leave(object sender, EventArgs e)
         {
             UserSettingsHandler.CustomText[3] = CustomText4.Text;
+            UserSettingsHandler.SaveSettings();
             GetCustomText();
         }
 
