@@ -160,7 +160,7 @@ public class PenetrationTests
             await p.Push(3000);
         }
         var pushing = new SgfReader(new FileInfo(cpt)).FieldTest.Pushing;
-        Assert.True(pushing.Count > rows + 1);
+        Assert.True(pushing[rows].KeyDepth > depth);
         Assert.Equal(depth, pushing[rows - 1].KeyDepth);
         Assert.True(pushing.Last().KeyDepth > depth);
     }

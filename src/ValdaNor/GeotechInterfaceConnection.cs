@@ -37,6 +37,9 @@ namespace ValdaNor
     public static void GetAllSerialPorts(  string suggested)
     {
       var result = SerialPort.GetPortNames().ToList();
+      // Mono lists only /dev/tty*: the serial ports here are the COM<n> links in the working folder.
+      if (Type.GetType("Mono.Runtime") != null)
+        result.AddRange(System.IO.Directory.GetFiles(".", "COM*").Select(System.IO.Path.GetFileName));
       OnPortsDiscovered?.Invoke(null, new GeotechInterfacePortSelectEventArgs(new Collection<string>(result),suggested));
     }
 

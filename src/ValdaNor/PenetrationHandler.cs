@@ -235,6 +235,8 @@ namespace ValdaNor
         private static double HighestPointPressure { get; set; }
         private static DecodingState decodingStateWhenStartDissipation;
         private static ProbeData probeData;
+        /// <summary>Rows a restored test read back from its file: they are written already.</summary>
+        private static int restoredRows;
         private static double RangePoint { get; set; }
         public static DecodingState DecodingState { get; private set; }
         public static ProbeChannelZero point { get; set; }
@@ -346,6 +348,7 @@ namespace ValdaNor
 
             FieldTest = fieldTest;
             DepthOffset = FieldTest.FinalDepth;
+            restoredRows = FieldTest.Pushing.Count;
             lastDepthMeasured = DepthOffset;
             ForceZero = restored.ForceZero;
             RangePoint = restored.RangePoint;
@@ -405,6 +408,7 @@ namespace ValdaNor
 
             FieldTest = fieldTest;
             RangePoint = fieldTest.ProbeCertificate.RangePoint;
+            restoredRows = 0;
             DepthOffset = FieldTest.Predrilling;
             PenetrationLog?.PrintQueue();
             PenetrationLog = null;
@@ -1265,7 +1269,7 @@ namespace ValdaNor
                             probeData.KeyDepth = probeData.Depth;
                             FieldTest.Pushing.Add(probeData);
                             lastDepthMeasured = probeData.Depth;
-                            if (FieldTest.Pushing.Count > 2)
+                            if (FieldTest.Pushing.Count > Math.Max(2, restoredRows + 1))
                             {
                                 // Raised for the next-to-last row, not the newest one, so a row is
                                 // only printed once a later row exists after it.
@@ -1287,7 +1291,7 @@ namespace ValdaNor
                             // the last step.
                             FieldTest.Pushing.Add(probeData);
 
-                            if (FieldTest.Pushing.Count > 2)
+                            if (FieldTest.Pushing.Count > Math.Max(2, restoredRows + 1))
                             {
                                 // Raised for the next-to-last row, as in the interval-zero branch,
                                 // so printing stays one row behind the newest one.

@@ -399,7 +399,9 @@ namespace ValdaNor
                     {
                         adjustedFont = new Font(label.Font.FontFamily, size, label.Font.Style);
 
-                        if (TextRenderer.MeasureText(label.Text, adjustedFont).Width <= label.ClientSize.Width)
+                        // Mono draws no line that is taller than the label, so the height must fit too.
+                        var textSize = TextRenderer.MeasureText(label.Text, adjustedFont);
+                        if (textSize.Width <= label.ClientSize.Width && textSize.Height <= label.ClientSize.Height)
                             break;
                     }
                     // Every value label ends up with the smallest fitted size, so all the readings
@@ -1043,6 +1045,10 @@ namespace ValdaNor
                             ProbeZeroBundle = PenetrationHandler.ProbeZeros,
                             Depth = 0
                         }, fieldTest.ProbeCertificate.SerialNumber);
+                        // The zeros just read (the probe stands in the ground) only go to its history: the
+                        // test goes on with the zeros it was started with, in memory and in its .logx.
+                        PenetrationHandler.ProbeZeros = new global::Equipment.Probespace.ProbeZeroBundle { StartDigital = restoreLog.ProbeZero };
+                        ValdaNor.Log.RestoreLogXHandler.CreateRestoreLog(fieldTest.fileName, restoreLog);
                     }
                 }
             }

@@ -224,6 +224,9 @@ namespace Equipment.Probespace {
 
          OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs("Getting Time", true));
 
+         // Replies left from an earlier command (SetTime reads none) must not pass for this one.
+         Port.DiscardInBuffer();
+
          string command = "\r\nrdtime\r\n";
          for (int i = 0; i < command.Length; i++) {
             var c = command[i];

@@ -303,8 +303,10 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
             #endregion Match the different records from Log and Memory
 
             // With nothing matched, no report is written.
-            if (t_float.Count == 0)
+            if (t_float.Count == 0 || (UseMemory && t_float.All(x => x.MemoryLine == null)))
             {
+                MergeFailureReason = $"No memory row lies within {MaxTimeDiffMs} ms of a log line: check the memory time offset.";
+                OnMergeUpdate?.Invoke(null, new MemoryMergeEventArgs(MergeFailureReason));
                 return false;
             }
             var _previousDecodingState = t_float[0].LogLine.DecodingState;
