@@ -27,7 +27,7 @@ static class Device
 
     public static void Stop() => Script("stop.sh");
 
-    static void Script(string name) => Process.Start(new ProcessStartInfo("bash", $"{root}/stubs/DeviceSimulator/{name} {Dir}") { UseShellExecute = false }).WaitForExit();
+    static void Script(string name) => Process.Start(new ProcessStartInfo("bash", $"{root}/stubs/DeviceSimulator/{name} {Dir}") { UseShellExecute = false }).WaitForExit(120000);
 
     public static void Control(string command)
     {
@@ -111,7 +111,7 @@ class Penetration : IDisposable
     public void Dispose()
     {
         Printer.Dispose();
-        GeotechInterfaceConnection.AbortScan().Wait();
+        Task.Run(GeotechInterfaceConnection.AbortScan).Wait(10000);
         PenetrationHandler.End();
         Device.Stop();
     }

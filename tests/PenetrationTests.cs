@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Comment;
 using SGF;
 using UserSettings;
@@ -66,32 +68,64 @@ public class PenetrationTests
     }
 
     [Fact]
-    public void AlarmSwitchesTheRelayOff() => Device.InOwnDomain(() => AlarmRun().Wait());
-
-    static async Task AlarmRun()
+    public void AlarmShowsOneDialogAtATimeAndSwitchesTheRelayOff() => Device.InOwnDomain(() =>
     {
-        var window = new ValdanorCpt();
-        // The window makes this thread's context its message loop, which nothing runs here.
-        System.Threading.SynchronizationContext.SetSynchronizationContext(null);
-        using (window)
+        // This thread is the window's and runs its messages, as Application.Run would, but late, as a
+        // window busy drawing charts does: alarms go on arriving meanwhile.
+        using (var window = new ValdanorCpt())
+        {
+            Assert.NotEqual(IntPtr.Zero, window.Handle);
+            var run = Task.Run(() => AlarmRun(window));
+            for (var end = DateTime.Now.AddMinutes(2); !run.IsCompleted && DateTime.Now < end; Thread.Sleep(700)) Application.DoEvents();
+            Assert.True(run.IsCompleted);
+            run.GetAwaiter().GetResult();
+        }
+    });
+
+    static async Task<bool> Until(Func<bool> done, int milliseconds)
+    {
+        for (var end = DateTime.Now.AddMilliseconds(milliseconds); !done() && DateTime.Now < end;) await Task.Delay(100);
+        return done();
+    }
+
+    static async Task AlarmRun(ValdanorCpt window)
+    {
+        AlarmForm[] Dialogs() => (AlarmForm[])window.Invoke(new Func<AlarmForm[]>(() => Application.OpenForms.OfType<AlarmForm>().ToArray()));
+        int Pulses() => Device.Log.Split('\n').Count(x => x.Contains("relay pulses"));
         using (var p = await Penetration.Start("A1"))
         {
-            AlarmEventArgs alarm = null;
-            EventHandler<AlarmEventArgs> seen = (s, e) => alarm = e;
-            PenetrationHandler.OnAlarm += seen;
+            // An alarm at every line.
             UserSettingsHandler.DoUsePointAlarm = true;
+            UserSettingsHandler.AlarmInterval = 0;
             try
             {
-                Device.Control("alarm point");
-                await p.Push(4000);
+                Device.Control("alarm point 2000");
+                Assert.True(await GeotechInterfaceConnection.StartDepthEncoder() > 0);
+                PenetrationHandler.StartLogging(true);
+                for (int alarm = 0; alarm < 2; alarm++)
+                {
+                    // While the dialog is open, alarms go on arriving and none is handled.
+                    Assert.True(await Until(() => Dialogs().Length == 1, 20000));
+                    var pulses = Pulses();
+                    Assert.True(pulses > 0);
+                    await Task.Delay(3000);
+                    var open = Dialogs();
+                    Assert.Single(open);
+                    Assert.Equal(pulses, Pulses());
+                    window.Invoke(new Action(open[0].Close));
+                    Assert.True(await Until(() => Dialogs().Length == 0, 5000));
+                }
+                PenetrationHandler.PauseLogging();
+                Assert.True(await GeotechInterfaceConnection.PauseDepthEncoder() > 0);
             }
             finally
             {
                 UserSettingsHandler.DoUsePointAlarm = false;
-                PenetrationHandler.OnAlarm -= seen;
+                UserSettingsHandler.AlarmInterval = 5;
             }
-            Assert.Contains(Channel.PointResistance, alarm.Channels);
-            Assert.Contains("relay pulses", Device.Log);
+            // Each line the interface sent is logged whole: none empty, split or run together.
+            var lines = File.ReadAllLines(Path.ChangeExtension(p.Cpt, ".log")).Select(x => x.Split(';')[3]).Where(x => !x.StartsWith("<"));
+            Assert.All(lines, x => Assert.Equal(6, x.Split(',').Length));
         }
     }
 

@@ -438,8 +438,10 @@ namespace ValdaNor
     {
       try
       {
-        while (ReadingPort)
+        while (ReadingPort || !pollLoop.IsCompleted)
         {
+          // Lowered on each pass, so that under Mono the poll loop starts no further read and ends.
+          isEventHandlerStarted = false;
           // The same timeout trick as StopPort, but restoring 500 ms. Each pass also discards
           // input so a half-read scan line is not left for the next command.
           Port.ReadTimeout = 1; // Make the port timeout in the event that we are waiting on a scan
@@ -479,7 +481,7 @@ namespace ValdaNor
       // so the method waits for ReadingPort to clear plus 100 ms before discarding input.
       Port.DataReceived -= new SerialDataReceivedEventHandler(interfacePort_DataReceived);
       isEventHandlerStarted = false;
-      while (ReadingPort)
+      while (ReadingPort || !pollLoop.IsCompleted)
         await Task.Delay(50);
       await Task.Delay(100);
       Port.DiscardInBuffer();
@@ -488,14 +490,17 @@ namespace ValdaNor
     // Mono's ReadExisting waits for data when none is there; this returns "" at once instead.
     private static string ReadAvailable(SerialPort port) => port.BytesToRead > 0 ? port.ReadExisting() : "";
 
+    // Mono's stand-in for the DataReceived event: one loop at a time, as the event gives one reader.
+    private static Task pollLoop = Task.CompletedTask;
+
     private static void StartEventHandlerForPort()
     {
       Console.WriteLine(" Port.DataReceived += new SerialDataReceivedEventHandler(interfacePort_DataReceived)");
       Port.DataReceived += new SerialDataReceivedEventHandler(interfacePort_DataReceived);
       isEventHandlerStarted = true;
       // Mono never raises DataReceived: while the handler is attached, call it whenever bytes wait.
-      if (Type.GetType("Mono.Runtime") != null)
-        Task.Run(async () =>
+      if (Type.GetType("Mono.Runtime") != null && pollLoop.IsCompleted)
+        pollLoop = Task.Run(async () =>
         {
           var port = Port;
           while (isEventHandlerStarted && port == Port)

@@ -419,6 +419,9 @@ namespace ValdaNor
         }
         async void PenetrationHandler_OnAlarm(object sender, AlarmEventArgs e)
         {
+            // From this alarm until its dialog is closed, further alarms are not handled at all,
+            // with no relay-off and no second dialog, until this handler subscribes again.
+            PenetrationHandler.OnAlarm -= PenetrationHandler_OnAlarm;
             // The relay is switched off before the thread check. When the alarm arrives off the UI
             // thread, it is therefore switched off once there and once more on the re-entered
             // call.
@@ -430,10 +433,6 @@ namespace ValdaNor
                 BeginInvoke(new Action<object, AlarmEventArgs>(PenetrationHandler_OnAlarm), new[] { sender, e });
                 return;
             }
-            // While the alarm dialog is open, further alarms are not handled at all, with no
-            // relay-off and no second dialog, until this handler subscribes again.
-            PenetrationHandler.OnAlarm -= PenetrationHandler_OnAlarm;
-
 
             MainMenuPanel.Enabled = false;
             using (AlarmForm af = new AlarmForm(CI, e))
