@@ -14,7 +14,7 @@ namespace ValdaNor.Forms
             Text = "Report";
             StartPosition = FormStartPosition.CenterParent;
             Size = new Size(600, 140);
-            var path = new Label { Text = pdfPath, Dock = DockStyle.Top, Height = 40, Padding = new Padding(8) };
+            var path = new Label { Text = pdfPath, Dock = DockStyle.Top, AutoSize = true, Padding = new Padding(8) };
             var open = new Button { Text = "Open", Location = new Point(8, 50), Size = new Size(100, 28) };
             open.Click += (s, e) =>
             {

@@ -444,6 +444,7 @@ namespace ValdaNor.Forms.Equipment
 
             ProbeSerialNumber.Clear();
             calibrationDateDTp.Value = DateTime.Now;
+            EnableDualCertificate.Check = MemoryProbe.Check = false;
             SetDualCertiface(false);
 
             // A writable serial field puts the page in new mode for ProbeSave. Delete and sync
