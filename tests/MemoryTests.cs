@@ -32,8 +32,14 @@ public class MemoryTests
             Assert.Equal(8270, new MemoryFileInfo(all.FI).Probe);
             // Up to the header of the second block: only the first block's rows.
             var second = all.Data.Where(x => x.Line.EndsWith(",1")).ElementAt(1).DT;
+            var last = DateTime.MinValue;
+            EventHandler<MemoryDumpDataEventArgs> dumped = (s, e) => last = e.Last;
+            ProbeConnection.OnMemoryDumped += dumped;
             var span = await Download(ProbeMemoryHandler.DumpMemory(all.Data[0].DT, second.AddMilliseconds(-1)));
+            ProbeConnection.OnMemoryDumped -= dumped;
             Assert.NotEmpty(span.Data);
+            // The span ends at its last row's block, not at the header past it.
+            Assert.InRange(last, span.Data.Last().DT, span.Data.Last().DT.AddSeconds(1));
             Assert.True(span.Data.Count < all.Data.Count);
             Assert.All(span.Data, x => Assert.True(x.DT < second));
             var aborted = ProbeMemoryHandler.DumpMemory();

@@ -71,6 +71,27 @@ public class SharedRulesTests
     }
 
     [Fact]
+    public void FlagsSurviveWriteAndReadBack()
+    {
+        var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()));
+        var test = new FieldTest
+        {
+            fileName = new FileInfo(Path.Combine(dir.FullName, "T3.cpt")),
+            ProbeCertificate = new ProbeCertificate { SerialNumber = 1, ScalingFactorPoint = 1 },
+            Start = new ProbeZero(0.1, 2, 3, DateTime.Now), End = new ProbeZero(0.2, 4, 6, DateTime.Now),
+        };
+        File.WriteAllText(test.fileName.FullName, "");
+        var reader = new SgfReader(test.fileName) { FieldTest = test };
+        reader.DetectedHardwareChannels.PointResistance = true;
+        var rows = new List<ProbeData> { new ProbeData { KeyDepth = 0, Point = 1, DissipationStart = true, DepthUnchangedFor5Second = true }, new ProbeData { KeyDepth = 20, Point = 2, PointResitanceAlarm = true, TiltDerivativeAlarm = true } };
+        new SGF.SgfPrinterRestored("_X", reader, rows, new List<DissipationTest>());
+
+        var back = new SgfReader(new FileInfo(Path.Combine(dir.FullName, "T3_X.cpt"))).FieldTest.Pushing;
+        Assert.True(back[0].DissipationStart && back[0].DepthUnchangedFor5Second && !back[0].PointResitanceAlarm && !back[0].TiltDerivativeAlarm);
+        Assert.True(back[1].PointResitanceAlarm && back[1].TiltDerivativeAlarm && !back[1].DissipationStart && !back[1].DepthUnchangedFor5Second);
+    }
+
+    [Fact]
     public void UnitsConvertFromStoredValues()
     {
         var data = new ProbeData { Point = 5, Friction = 50, PorePressure = 0, Speed = 20, Depth = 1234, AreaFactorA = 0.8 };

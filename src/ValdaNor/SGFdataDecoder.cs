@@ -47,6 +47,14 @@ namespace ValdaNor
         {Description.Get(SgfData.Text),                 (ref ProbeData x, string s) => (x.Comments ?? (x.Comments = new List<CommentCode>()))
                                                                             .Add(new CommentCode
                                                                                 {Number =  -1, Text = s })},
+        {"F",                                           (ref ProbeData x, string s) =>
+                                                                            {
+                                                                              x.TiltDerivativeAlarm      |= "F=" + s == Description.Get(SgfFlag.TiltDerivativeAlarm);
+                                                                              x.PointResitanceAlarm      |= "F=" + s == Description.Get(SgfFlag.PointresitanceAlarm);
+                                                                              x.DepthUnchangedFor5Second |= "F=" + s == Description.Get(SgfFlag.DepthUnchangedFor5Second);
+                                                                              x.TransmissionLost         |= "F=" + s == Description.Get(SgfFlag.TransmissionLost);
+                                                                              x.DissipationStart         |= "F=" + s == Description.Get(SgfFlag.DissipationStart);
+                                                                            }},
       };
     }
 

@@ -956,6 +956,7 @@ namespace ValdaNor
                     penetrationConfig.FullFlowCorrectionFactorDownward = restoreLog.FFlA;
                     penetrationConfig.FullFlowCorrectionFactorReverse = restoreLog.FFlB;
                     penetrationConfig.LoggingInterval = restoreLog.LoggingInterval.GetValueOrDefault(20);
+                    fieldTest.ProbeCertificate.RangePoint = restoreLog.RangePoint;
                 }
             }
             if ((startResult != DialogResult.OK && startResult != DialogResult.Retry)

@@ -650,6 +650,11 @@ namespace Equipment.Probespace {
                memoryHeader = new MemoryHeader(messageBuffer);
 
                if (memoryHeader.IsParseOK) {
+                  // A header past the span ends the read without moving first or last.
+                  if (memoryHeader.DT > readTo && !all) {
+                     DoRead = false;
+                     continue;
+                  }
                   if (first.Year == 2000) first = new DateTime(memoryHeader.DT.Ticks);
                   if (memoryHeader.DT > last) last = new DateTime(memoryHeader.DT.Ticks);
 
@@ -657,8 +662,6 @@ namespace Equipment.Probespace {
                   if (counter % 10 == 0) OnMemoryDumpProgress?.Invoke(null, new MemoryDumpProgressEventArgs(counter, "Running", memoryHeader.DT));
 
                   counter++;
-
-                  if (memoryHeader.DT > readTo && !all) DoRead = false;
                }
             }
          }
