@@ -73,9 +73,13 @@ public class PenetrationTests
         // This thread is the window's and runs its messages, as Application.Run would, but late, as a
         // window busy drawing charts does: alarms go on arriving meanwhile.
         using (var window = new ValdanorCpt())
+        using (var closer = new System.Windows.Forms.Timer { Interval = 500 })
         {
             Assert.NotEqual(IntPtr.Zero, window.Handle);
             var run = Task.Run(() => AlarmRun(window));
+            // Once the run has ended, dialogs still open are closed, so that this thread leaves their loops.
+            closer.Tick += (s, e) => { if (run.IsCompleted) foreach (var open in Application.OpenForms.OfType<AlarmForm>().ToArray()) open.Close(); };
+            closer.Start();
             for (var end = DateTime.Now.AddMinutes(2); !run.IsCompleted && DateTime.Now < end; Thread.Sleep(700)) Application.DoEvents();
             Assert.True(run.IsCompleted);
             run.GetAwaiter().GetResult();
