@@ -152,15 +152,20 @@ public class SettingsTests : IDisposable
     }
 
     [Fact]
-    public void DarkThemeRestylesTheOpenWindows()
+    public void DarkThemeRestylesTheOpenWindows() => Device.InOwnDomain(DarkThemeRun);
+
+    // In a domain of its own: windows that earlier tests disposed unclosed stay subscribed to the theme.
+    static void DarkThemeRun()
     {
         var other = new ValdaNor.Forms.PulseValue(new CultureInfo("en"), 1);
         other.Show();
-        Open();
-        Get<CheckBox>("DarkMode").Checked = true;
+        var t = new SettingsTests();
+        t.Open();
+        t.Get<CheckBox>("DarkMode").Checked = true;
         Assert.True(UserSettingsHandler.UseDarkTheme);
-        Assert.Equal(ThemeManager.Dark_Background, form.BackColor);
+        Assert.Equal(ThemeManager.Dark_Background, t.form.BackColor);
         Assert.Equal(ThemeManager.Dark_Background, other.BackColor);
         other.Close();
+        t.Dispose();
     }
 }

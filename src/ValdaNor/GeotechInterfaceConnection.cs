@@ -438,16 +438,22 @@ namespace ValdaNor
     {
       try
       {
-        while (ReadingPort || !pollLoop.IsCompleted)
+        // Lowered first, so that under Mono the poll loop starts no further read and ends.
+        isEventHandlerStarted = false;
+        while (ReadingPort)
         {
-          // Lowered on each pass, so that under Mono the poll loop starts no further read and ends.
-          isEventHandlerStarted = false;
           // The same timeout trick as StopPort, but restoring 500 ms. Each pass also discards
           // input so a half-read scan line is not left for the next command.
           Port.ReadTimeout = 1; // Make the port timeout in the event that we are waiting on a scan
           await Task.Delay(200);
           Port.ReadTimeout = 500; //ForSpeed.
           Port.DiscardInBuffer();
+        }
+        // Under Mono, the next loop starts only once this one has ended.
+        while (!pollLoop.IsCompleted)
+        {
+          isEventHandlerStarted = false;
+          await Task.Delay(20);
         }
       }
       catch
