@@ -145,7 +145,7 @@ public class PenetrationTests
             Device.Control("powerloss");
             Assert.True(await GeotechInterfaceConnection.StartDepthEncoder() > 0);
             PenetrationHandler.StartLogging(true);
-            for (int i = 0; i < 50 && !reset; i++) await Task.Delay(100);
+            await Until(() => reset, 5000);
             PenetrationHandler.OnDepthResetRequired -= required;
             Assert.True(reset);
             Assert.True(await GeotechInterfaceConnection.ResetDepthencoderAndStartScan());

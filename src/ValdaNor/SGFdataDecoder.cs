@@ -49,11 +49,12 @@ namespace ValdaNor
                                                                                 {Number =  -1, Text = s })},
         {"F",                                           (ref ProbeData x, string s) =>
                                                                             {
-                                                                              x.TiltDerivativeAlarm      |= "F=" + s == Description.Get(SgfFlag.TiltDerivativeAlarm);
-                                                                              x.PointResitanceAlarm      |= "F=" + s == Description.Get(SgfFlag.PointresitanceAlarm);
-                                                                              x.DepthUnchangedFor5Second |= "F=" + s == Description.Get(SgfFlag.DepthUnchangedFor5Second);
-                                                                              x.TransmissionLost         |= "F=" + s == Description.Get(SgfFlag.TransmissionLost);
-                                                                              x.DissipationStart         |= "F=" + s == Description.Get(SgfFlag.DissipationStart);
+                                                                              var flag = "F=" + s;
+                                                                              x.TiltDerivativeAlarm      |= flag == Description.Get(SgfFlag.TiltDerivativeAlarm);
+                                                                              x.PointResitanceAlarm      |= flag == Description.Get(SgfFlag.PointresitanceAlarm);
+                                                                              x.DepthUnchangedFor5Second |= flag == Description.Get(SgfFlag.DepthUnchangedFor5Second);
+                                                                              x.TransmissionLost         |= flag == Description.Get(SgfFlag.TransmissionLost);
+                                                                              x.DissipationStart         |= flag == Description.Get(SgfFlag.DissipationStart);
                                                                             }},
       };
     }
