@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -68,42 +69,61 @@ public class PenetrationTests
     }
 
     [Fact]
-    public void AlarmShowsOneDialogAtATimeAndSwitchesTheRelayOff() => Device.InOwnDomain(() =>
+    public void AlarmShowsOneDialogAtATimeAndSwitchesTheRelayOff() => Device.InOwnDomain(() => OnWindow(AlarmRun, 700, false));
+
+    [Fact]
+    public void PauseAtAnAlarmPausesAndTheTestGoesOnToItsEnd() => Device.InOwnDomain(() => OnWindow(PauseAtAlarmRun, 20, true));
+
+    // This thread is the window's and runs its messages every pump ms, as Application.Run would, but
+    // late, as a window busy drawing charts does: alarms go on arriving meanwhile. Alarm dialogs are
+    // closed once the run has ended (or at once), so that this thread leaves their loops.
+    static void OnWindow(Func<ValdanorCpt, Task> test, int pump, bool closeAtOnce)
     {
-        // This thread is the window's and runs its messages, as Application.Run would, but late, as a
-        // window busy drawing charts does: alarms go on arriving meanwhile.
         using (var window = new ValdanorCpt())
         using (var closer = new System.Windows.Forms.Timer { Interval = 500 })
         {
             Assert.NotEqual(IntPtr.Zero, window.Handle);
-            var run = Task.Run(() => AlarmRun(window));
-            // Once the run has ended, dialogs still open are closed, so that this thread leaves their loops.
-            closer.Tick += (s, e) => { if (run.IsCompleted) foreach (var open in Application.OpenForms.OfType<AlarmForm>().ToArray()) open.Close(); };
+            var run = Task.Run(() => test(window));
+            closer.Tick += (s, e) => { if (closeAtOnce || run.IsCompleted) foreach (var open in Application.OpenForms.OfType<AlarmForm>().ToArray()) open.Close(); };
             closer.Start();
-            for (var end = DateTime.Now.AddMinutes(2); !run.IsCompleted && DateTime.Now < end; Thread.Sleep(700)) Application.DoEvents();
+            for (var end = DateTime.Now.AddMinutes(2); !run.IsCompleted && DateTime.Now < end; Thread.Sleep(pump)) Application.DoEvents();
             Assert.True(run.IsCompleted);
             run.GetAwaiter().GetResult();
         }
-    });
+    }
 
     static async Task<bool> Until(Func<bool> done, int milliseconds)
     {
-        for (var end = DateTime.Now.AddMilliseconds(milliseconds); !done() && DateTime.Now < end;) await Task.Delay(100);
+        for (var end = DateTime.Now.AddMilliseconds(milliseconds); !done() && DateTime.Now < end;) await Task.Delay(20);
         return done();
+    }
+
+    static int Pulses() => Device.Log.Split('\n').Count(x => x.Contains("relay pulses"));
+
+    // An alarm at every line while the run goes.
+    static async Task WithAlarms(Func<Task> run)
+    {
+        UserSettingsHandler.DoUsePointAlarm = true;
+        UserSettingsHandler.AlarmInterval = 0;
+        try
+        {
+            Device.Control("alarm point 2000");
+            await run();
+        }
+        finally
+        {
+            UserSettingsHandler.DoUsePointAlarm = false;
+            UserSettingsHandler.AlarmInterval = 5;
+        }
     }
 
     static async Task AlarmRun(ValdanorCpt window)
     {
         AlarmForm[] Dialogs() => (AlarmForm[])window.Invoke(new Func<AlarmForm[]>(() => Application.OpenForms.OfType<AlarmForm>().ToArray()));
-        int Pulses() => Device.Log.Split('\n').Count(x => x.Contains("relay pulses"));
         using (var p = await Penetration.Start("A1"))
         {
-            // An alarm at every line.
-            UserSettingsHandler.DoUsePointAlarm = true;
-            UserSettingsHandler.AlarmInterval = 0;
-            try
+            await WithAlarms(async () =>
             {
-                Device.Control("alarm point 2000");
                 Assert.True(await GeotechInterfaceConnection.StartDepthEncoder() > 0);
                 PenetrationHandler.StartLogging(true);
                 for (int alarm = 0; alarm < 2; alarm++)
@@ -121,15 +141,34 @@ public class PenetrationTests
                 }
                 PenetrationHandler.PauseLogging();
                 Assert.True(await GeotechInterfaceConnection.PauseDepthEncoder() > 0);
-            }
-            finally
-            {
-                UserSettingsHandler.DoUsePointAlarm = false;
-                UserSettingsHandler.AlarmInterval = 5;
-            }
+            });
             // Each line the interface sent is logged whole: none empty, split or run together.
             var lines = File.ReadAllLines(Path.ChangeExtension(p.Cpt, ".log")).Select(x => x.Split(';')[3]).Where(x => !x.StartsWith("<"));
             Assert.All(lines, x => Assert.Equal(6, x.Split(',').Length));
+        }
+    }
+
+    // Pause is pressed as an alarm's relay-off begins; the test is then paused, pushed again and ended.
+    static async Task PauseAtAlarmRun(ValdanorCpt window)
+    {
+        bool Enabled(string button) => (bool)window.Invoke(new Func<bool>(() => ((Button)typeof(ValdanorCpt).GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window)).Enabled));
+        async Task Click(string handler, string then)
+        {
+            window.Invoke(new Action(() => typeof(ValdanorCpt).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty })));
+            Assert.True(await Until(() => Enabled(then), 10000), then);
+        }
+        using (var p = await Penetration.Start("P1"))
+        {
+            await WithAlarms(async () =>
+            {
+                await Click("StartPushing_Click", "PausePushing");
+                Assert.True(await Until(() => Pulses() > 0, 20000));
+                await Click("PausePushing_Click", "StartPushing");
+            });
+            await Click("StartPushing_Click", "PausePushing");
+            await Click("PausePushing_Click", "StartPushing");
+            Device.Control("surface");
+            await p.End();
         }
     }
 

@@ -504,6 +504,8 @@ namespace ValdaNor
       Console.WriteLine(" Port.DataReceived += new SerialDataReceivedEventHandler(interfacePort_DataReceived)");
       Port.DataReceived += new SerialDataReceivedEventHandler(interfacePort_DataReceived);
       isEventHandlerStarted = true;
+      // A line the handler starts to read, or a prompt without a line end, is given up after 500 ms.
+      Port.ReadTimeout = 500;
       // Mono never raises DataReceived: while the handler is attached, call it whenever bytes wait.
       if (Type.GetType("Mono.Runtime") != null && pollLoop.IsCompleted)
         pollLoop = Task.Run(async () =>
@@ -535,7 +537,7 @@ namespace ValdaNor
     /// <summary>
     /// Calls interface and writes that the depth encoder should start
     /// </summary>
-    public static async Task<int> StartDepthEncoder()
+    public static Task<int> StartDepthEncoder() => OneAtATime(async () =>
     {     
       // Each negative code names the step that failed: -1 Stop, -2 DepthOn, -3 no OK, -4 Scan.
       if (await WriteCommand(InterfaceCommand.Stop) < 0) return -1;
@@ -543,12 +545,12 @@ namespace ValdaNor
       if (!await GetOKResponseFromPort()) return -3;            
       if (await WriteCommand(InterfaceCommand.Scan) < 0) return -4;
       return 1;
-    }
+    });
 
     /// <summary>
     /// Pause depth encoder
     /// </summary>
-    static public async Task<int> PauseDepthEncoder()
+    static public Task<int> PauseDepthEncoder() => OneAtATime(async () =>
     {    
       if (await WriteCommand(InterfaceCommand.Stop) < 0) return -1;
       if (await WriteCommand(InterfaceCommand.DepthOff) < 0) return -2;
@@ -556,6 +558,17 @@ namespace ValdaNor
       if (await WriteCommand(InterfaceCommand.Scan)< 0) return -4;         
       return 1;
      
+    });
+
+    // A relay-off for an alarm comes off the UI thread, or between the steps of the UI's start or
+    // pause: each of these, and the end's stop, has the port to itself until its last reply.
+    private static readonly SemaphoreSlim commandGate = new SemaphoreSlim(1, 1);
+
+    private static async Task<T> OneAtATime<T>(Func<Task<T>> commands)
+    {
+      await commandGate.WaitAsync();
+      try { return await commands(); }
+      finally { commandGate.Release(); }
     }
 
     static private async Task<bool> GetOKResponseFromPort()
@@ -873,7 +886,7 @@ namespace ValdaNor
     /// </summary>
     public static async Task RelayOff()
     {
-      await WriteCommand(InterfaceCommand.RelayOff);
+      await OneAtATime(() => WriteCommand(InterfaceCommand.RelayOff));
     }
 
     
@@ -1148,7 +1161,7 @@ namespace ValdaNor
     /// </summary>
     public static async Task AbortScan()
     {
-      await WriteCommand(InterfaceCommand.Stop);
+      await OneAtATime(() => WriteCommand(InterfaceCommand.Stop));
     }
 
     /// <summary>
