@@ -79,6 +79,28 @@ public class EquipmentTests
     }
 
     [Fact]
+    public void ReadWhileEditingKeepsTheEditedSerial() => Device.InOwnDomain(ReadEditRun);
+
+    static void ReadEditRun()
+    {
+        Device.Start();
+        try
+        {
+            form = Open();
+            ProbeBundleHandler.AddProbe(new Probe("", 5123, new ProbeCertificate(), new ProbeCertificate(), DateTime.Now));
+            ProbeBundleHandler.Load();
+            Get<ComboBox>("ProbeSelectEdit").SelectedItem = 5123;
+            Click("ProbeEdit_Click");
+            Click("ReadFromProbe_Click");
+            for (int i = 0; i < 100 && ProbeConnection.ConnectionInfo == null; i++) { Application.DoEvents(); Thread.Sleep(100); }
+            Application.DoEvents();
+            Assert.Equal(("8270", "5123"), (ProbeConnection.ConnectionInfo.SerialNumber, Get<TextBox>("ProbeSerialNumber").Text));
+            ProbeBundleHandler.Delete(5123);
+        }
+        finally { Device.Stop(); }
+    }
+
+    [Fact]
     public void SynchronizeSetsTheProbeClockAndStoresTheDifference() => Device.InOwnDomain(SyncRun);
 
     static void SyncRun()

@@ -37,9 +37,9 @@ public class PresentationTests
         var c = reader.DetectedHardwareChannels;
         c.PointResistance = c.Friction = c.PorePressure = true;
         var t = DateTime.Now;
-        ProbeData Row(int depth, int s) => new ProbeData { KeyDepth = depth, Point = 5 + s, Friction = 50, PorePressure = 100 - s, Speed = 20, DateTime = t.AddSeconds(s) };
+        ProbeData Row(int depth, int s, bool alarm = false) => new ProbeData { KeyDepth = depth, Point = 5 + s, Friction = 50, PorePressure = 100 - s, Speed = 20, DateTime = t.AddSeconds(s), PointResitanceAlarm = alarm };
         var tests = new[] { 1000, 1500 }.Select(d => new DissipationTest { Data = Enumerable.Range(0, 4).Select(s => Row(d, s)).ToList() }).ToList();
-        new SGF.SgfPrinterRestored("1", reader, new List<ProbeData> { Row(1000, 0), Row(1500, 1), Row(2000, 2) }, tests);
+        new SGF.SgfPrinterRestored("1", reader, new List<ProbeData> { Row(1000, 0), Row(1500, 1, true), Row(2000, 2) }, tests);
         seed.Delete();
         var good = File.ReadAllText(Path.Combine(dir, "T1.cpt"));
         File.WriteAllText(Path.Combine(dir, "BAD.cpt"), good.Remove(good.IndexOf('£'), good.IndexOf('#') - good.IndexOf('£')));
@@ -106,6 +106,20 @@ public class PresentationTests
         }
         for (int i = 0; i < list.Count; i++) list[i].IsChecked = was[i];
         UserSettingsHandler.NumberOfChartAreas = 4;
+    }
+
+    [Fact]
+    public void AlarmFlagMarksTheFlaggedPointWhenShown()
+    {
+        var dir = Files();
+        var point = UserSettingsHandler.PresentationChannels.Single(x => x.Channel == Channel.PointResistance);
+        point.DisplayFlag = true;
+        using (var form = Open(dir, "T1"))
+        {
+            var series = ((List<Chart>)F(form, "Charts")).SelectMany(c => c.Series).Single(s => s.Name == "PointResistance");
+            Assert.Equal(new[] { false, true, false }, series.Points.Select(p => p.MarkerStyle == MarkerStyle.Circle));
+        }
+        point.DisplayFlag = false;
     }
 
     [Fact]

@@ -17,6 +17,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public enum AreaAlignmentStyles { None, AxesView }
     public enum AreaAlignmentOrientations { None, Horizontal }
     public enum ScrollBarButtonStyles { SmallScroll }
+    public enum MarkerStyle { None = 0, Circle = 2 }
 
     [Serializable] public abstract class ChartElement
     {
@@ -161,13 +162,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
         internal double YValue;
         public double XValue { get; set; }
         public bool IsEmpty { get; set; }
+        public MarkerStyle MarkerStyle { get; set; }
+        public int MarkerSize { get; set; } = 5;
+        public Color MarkerColor { get; set; } = Color.Empty; // Empty: the series colour
     }
 
     [Serializable] public class DataPointCollection : Collection<DataPoint>
     {
         readonly Series series;
         internal DataPointCollection(Series s) { series = s; }
-        public void AddXY(double xValue, double yValue) => Add(new DataPoint { XValue = xValue, YValue = yValue });
+        public int AddXY(double xValue, double yValue) { Add(new DataPoint { XValue = xValue, YValue = yValue }); return Count - 1; }
         public void AddXY(DateTime xValue, double yValue) => AddXY(xValue.ToOADate(), yValue);
         protected override void InsertItem(int index, DataPoint item) { base.InsertItem(index, item); series.Owner?.Invalidate(); }
         protected override void ClearItems() { base.ClearItems(); series.Owner?.Invalidate(); }

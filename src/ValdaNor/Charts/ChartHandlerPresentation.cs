@@ -257,8 +257,7 @@ namespace ValdaNor.Charts
                     {
                         case Channel.PointResistance:
                             value = ProbeDataConversion.ToUnit(chartChannels[serie].Channel, FieldTest.Pushing[i], (Unit.Pressure)chartChannels[serie].UnitValue);
-                            // The alarm flag is computed only when DisplayFlag is set, but
-                            // AddDataToChart does not use the flag yet.
+                            // The alarm flag is computed only when DisplayFlag is set.
                             bool flag = chartChannels[serie].DisplayFlag ? FieldTest.Pushing[i].PointResitanceAlarm : false;
                             AddDataToChart(serie, depthValue, value, flag);
                             break;
@@ -329,7 +328,14 @@ namespace ValdaNor.Charts
             if (double.IsNaN(value))
                 return;
 
-            Chart.Series[serie].Points.AddXY(value, depth);
+            int index = Chart.Series[serie].Points.AddXY(value, depth);
+            // A flagged row's point is marked with a red circle on the line.
+            if (flag)
+            {
+                Chart.Series[serie].Points[index].MarkerStyle = MarkerStyle.Circle;
+                Chart.Series[serie].Points[index].MarkerSize = 9;
+                Chart.Series[serie].Points[index].MarkerColor = Color.Red;
+            }
         }
     }
 }

@@ -413,10 +413,10 @@ namespace ValdaNor.Forms.Equipment
             if (await ProbeConnection.ConnectToProbe())
             {
                 Console.WriteLine($"Read from probe  OK!!!");
-                if (ProbeConnection.ConnectionInfo != null)
+                // A read-only serial field marks edit mode (see ProbeSave): the edited probe's serial
+                // stays, and only a new probe's serial is filled.
+                if (ProbeConnection.ConnectionInfo != null && !ProbeSerialNumber.ReadOnly)
                 {
-                    // Text can be set from code even while the field is read-only, so a read from
-                    // the probe can overwrite the serial of a probe being edited.
                     ProbeSerialNumber.Text = ProbeConnection.ConnectionInfo.SerialNumber;
                 }
             }
