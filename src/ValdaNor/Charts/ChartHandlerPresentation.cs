@@ -328,13 +328,14 @@ namespace ValdaNor.Charts
             if (double.IsNaN(value))
                 return;
 
-            int index = Chart.Series[serie].Points.AddXY(value, depth);
+            var points = Chart.Series[serie].Points;
+            int index = points.AddXY(value, depth);
             // A flagged row's point is marked with a red circle on the line.
             if (flag)
             {
-                Chart.Series[serie].Points[index].MarkerStyle = MarkerStyle.Circle;
-                Chart.Series[serie].Points[index].MarkerSize = 9;
-                Chart.Series[serie].Points[index].MarkerColor = Color.Red;
+                points[index].MarkerStyle = MarkerStyle.Circle;
+                points[index].MarkerSize = 9;
+                points[index].MarkerColor = Color.Red;
             }
         }
     }
