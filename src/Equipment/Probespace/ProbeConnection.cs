@@ -175,39 +175,42 @@ namespace Equipment.Probespace {
 
          IsRunning = true;
 
-         if (!Port.IsOpen) Port.Open();
+         try {
+            if (!Port.IsOpen) Port.Open();
 
-         OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs("Setting Time", true));
+            OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs("Setting Time", true));
 
-         Port.Write(Convert.ToChar(27).ToString());
-         await Task.Delay(50);
+            Port.Write(Convert.ToChar(27).ToString());
+            await Task.Delay(50);
 
-         Port.Write(Convert.ToChar(27).ToString());
-         await Task.Delay(50);
+            Port.Write(Convert.ToChar(27).ToString());
+            await Task.Delay(50);
 
-         // Date and time go as two separate commands, with DateTime.Now sampled anew for each.
-         var command = $"\r\ndate {DateTime.Now.ToString("yyMMdd")}\r\n";
-         for (int i = 0; i < command.Length; i++) {
-            var c = command[i];
-            await Task.Delay(1);
-            Port.Write(c.ToString());
+            // Date and time go as two separate commands, with DateTime.Now sampled anew for each.
+            var command = $"\r\ndate {DateTime.Now.ToString("yyMMdd")}\r\n";
+            for (int i = 0; i < command.Length; i++) {
+               var c = command[i];
+               await Task.Delay(1);
+               Port.Write(c.ToString());
+            }
+
+            await Task.Delay(50);
+
+            // Time is sent 1.7 s ahead, giving the one-character-at-a-time send time to land before
+            // the probe applies it; e.g. at 14:05:30.400 the probe receives 140532.
+            command = $"\r\ntime {DateTime.Now.AddMilliseconds(1700).ToString("HHmmss")}\r\n";
+
+            for (int i = 0; i < command.Length; i++) {
+               var c = command[i];
+               await Task.Delay(1);
+               Port.Write(c.ToString());
+            }
+
+            Port.Close();
          }
-
-         await Task.Delay(50);
-
-         // Time is sent 1.7 s ahead, giving the one-character-at-a-time send time to land before
-         // the probe applies it; e.g. at 14:05:30.400 the probe receives 140532.
-         command = $"\r\ntime {DateTime.Now.AddMilliseconds(1700).ToString("HHmmss")}\r\n";
-
-         for (int i = 0; i < command.Length; i++) {
-            var c = command[i];
-            await Task.Delay(1);
-            Port.Write(c.ToString());
+         finally {
+            IsRunning = false;
          }
-
-         Port.Close();
-
-         IsRunning = false;
 
          return true;
       }
@@ -220,72 +223,75 @@ namespace Equipment.Probespace {
 
          IsRunning = true;
 
-         if (!Port.IsOpen) Port.Open();
+         try {
+            if (!Port.IsOpen) Port.Open();
 
-         OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs("Getting Time", true));
+            OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs("Getting Time", true));
 
-         // Replies left from an earlier command (SetTime reads none) must not pass for this one.
-         Port.DiscardInBuffer();
+            // Replies left from an earlier command (SetTime reads none) must not pass for this one.
+            Port.DiscardInBuffer();
 
-         string command = "\r\nrdtime\r\n";
-         for (int i = 0; i < command.Length; i++) {
-            var c = command[i];
-            await Task.Delay(1);
-            Port.Write(c.ToString());
-         }
+            string command = "\r\nrdtime\r\n";
+            for (int i = 0; i < command.Length; i++) {
+               var c = command[i];
+               await Task.Delay(1);
+               Port.Write(c.ToString());
+            }
 
-         System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"\d{6},\d{6}");
+            System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"\d{6},\d{6}");
 
-         var _buffer = string.Empty;
+            var _buffer = string.Empty;
 
-         // MaxValue marks "no time read" for both the event text and the return value.
-         TimeDiff = TimeSpan.MaxValue;
+            // MaxValue marks "no time read" for both the event text and the return value.
+            TimeDiff = TimeSpan.MaxValue;
 
-         // Polls up to 20 times at 200 ms, so the read gives up after about 4 s.
-         for (int i = 0; i < 20; i++) {
-            await Task.Delay(200);
+            // Polls up to 20 times at 200 ms, so the read gives up after about 4 s.
+            for (int i = 0; i < 20; i++) {
+               await Task.Delay(200);
 
-            OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs(".", false));
+               OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs(".", false));
 
-            _buffer += Port.ReadExisting();
+               _buffer += Port.ReadExisting();
 
-            if (reg.IsMatch(_buffer)) {
-               // Matches a reply such as "240315,140530", which joins to 240315140530 and parses
-               // as yyMMddHHmmss.
-               if (DateTime.TryParseExact(reg.Match(_buffer).ToString().Replace(",", ""), "yyMMddHHmmss", CI, DateTimeStyles.None, out DateTime dateTime)) {
-                  OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs(string.Format("\r\nProbe Date and Time {0} {1} ", dateTime.ToLongDateString(), dateTime.ToLongTimeString()), true));
+               if (reg.IsMatch(_buffer)) {
+                  // Matches a reply such as "240315,140530", which joins to 240315140530 and parses
+                  // as yyMMddHHmmss.
+                  if (DateTime.TryParseExact(reg.Match(_buffer).ToString().Replace(",", ""), "yyMMddHHmmss", CI, DateTimeStyles.None, out DateTime dateTime)) {
+                     OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs(string.Format("\r\nProbe Date and Time {0} {1} ", dateTime.ToLongDateString(), dateTime.ToLongTimeString()), true));
 
-                  // Positive when the probe clock is behind the PC.
-                  TimeDiff = DateTime.Now - dateTime;
+                     // Positive when the probe clock is behind the PC.
+                     TimeDiff = DateTime.Now - dateTime;
 
-                  break;
+                     break;
+                  }
                }
             }
+
+            if (TimeDiff.Ticks == TimeSpan.MaxValue.Ticks) {
+               OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs("\r\nFailed to read time!", true));
+            }
+
+            // ESC and blank lines return the probe to its prompt before the port is closed.
+            Port.Write(Convert.ToChar(27).ToString());
+            await Task.Delay(50);
+
+            Port.Write(Convert.ToChar(27).ToString());
+            await Task.Delay(100);
+
+            command = "\r\n\r\n";
+            for (int i = 0; i < command.Length; i++) {
+               var c = command[i];
+               await Task.Delay(1);
+               Port.Write(c.ToString());
+            }
+
+            await Task.Delay(100);
+
+            Port.Close();
          }
-
-         if (TimeDiff.Ticks == TimeSpan.MaxValue.Ticks) {
-            OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs("\r\nFailed to read time!", true));
+         finally {
+            IsRunning = false;
          }
-
-         // ESC and blank lines return the probe to its prompt before the port is closed.
-         Port.Write(Convert.ToChar(27).ToString());
-         await Task.Delay(50);
-
-         Port.Write(Convert.ToChar(27).ToString());
-         await Task.Delay(100);
-
-         command = "\r\n\r\n";
-         for (int i = 0; i < command.Length; i++) {
-            var c = command[i];
-            await Task.Delay(1);
-            Port.Write(c.ToString());
-         }
-
-         await Task.Delay(100);
-
-         Port.Close();
-
-         IsRunning = false;
 
          return TimeDiff.Ticks == TimeSpan.MaxValue.Ticks ? false : true;
       }
@@ -352,7 +358,14 @@ namespace Equipment.Probespace {
 
                      // GetProbeInfo closes the port before returning, which is why every later
                      // operation reopens it.
-                     var info = await Task.Run(() => GetProbeInfo(Port, cts.Token));
+                     ConnectionInfo info;
+                     try {
+                        info = await Task.Run(() => GetProbeInfo(Port, cts.Token));
+                     }
+                     catch {
+                        try { if (Port.IsOpen) Port.Close(); } catch { }
+                        info = new ConnectionInfo(null, null, null);
+                     }
 
                      // Port stays null unless GetProbeInfo returns a port, i.e. the VER reply
                      // arrived before the timeout.
