@@ -206,10 +206,11 @@ namespace Presentation
             if (Reader.FieldTest.fileName == null) return;
             // Charts already holds the pushing charts built by PresentPushingChart. The
             // dissipation charts, and the full-flow chart when it decoded, are appended so the
-            // report gets all of them.
-            Charts.AddRange(DissipationCharts);
-            if (Reader.FullFlowReader.IsDecodedOK) Charts.Add(FullFlowChart);
-            ReportCreator.Create(Reader.FieldTest.fileName, new List<TableLayoutPanel>() { Page1 }, Charts);
+            // report gets all of them. They go into a copy, so Charts keeps only the pushing charts.
+            List<Chart> reportCharts = new List<Chart>(Charts);
+            reportCharts.AddRange(DissipationCharts);
+            if (Reader.FullFlowReader.IsDecodedOK) reportCharts.Add(FullFlowChart);
+            ReportCreator.Create(Reader.FieldTest.fileName, new List<TableLayoutPanel>() { Page1 }, reportCharts);
             // The PDF path is the test file's path with its extension changed to pdf.
             using (Report Report = new Report(Path.ChangeExtension(Reader.FieldTest.fileName.FullName, "pdf")))
             {
@@ -500,7 +501,8 @@ namespace Presentation
         /// </summary>
         private void PopulateFiles(string path, CancellationToken ct)
         {
-            sgfFiles = new Dictionary<FileInfo, SgfReader>();
+            Dictionary<FileInfo, SgfReader> scannedFiles = new Dictionary<FileInfo, SgfReader>();
+            sgfFiles = scannedFiles;
             IEnumerable<FileInfo> filesEnumerated;
             try
             {
@@ -521,7 +523,7 @@ namespace Presentation
                 Parallel.ForEach(filesEnumerated, z =>
                 {
                     SgfReader sgfReader = new SgfReader(z);
-                    lock (threadlock) sgfFiles.Add(z, sgfReader);
+                    lock (threadlock) scannedFiles.Add(z, sgfReader);
                     Console.WriteLine(z.FullName);
 
                 }
@@ -534,7 +536,7 @@ namespace Presentation
 
             // Files with fewer errors are listed first. OrderBy is stable for files with the same
             // count.
-            var sgfFilesSorted = sgfFiles.OrderBy(x => x.Value.Errors.Count);
+            var sgfFilesSorted = scannedFiles.OrderBy(x => x.Value.Errors.Count);
             // This method runs on a worker thread started by Task.Run, so every tree change is
             // marshalled to the UI thread with Invoke. Nothing is drawn while the form has no
             // handle.
@@ -763,8 +765,11 @@ namespace Presentation
             {
                 using (FileStream imageStream = new FileStream(files[0], FileMode.Open, FileAccess.Read))
                 {
-                    Logo.BackgroundImage = Image.FromStream(imageStream);
-                    LogoSelect.BackgroundImage = Image.FromStream(imageStream);
+                    using (Image image = Image.FromStream(imageStream))
+                    {
+                        Logo.BackgroundImage = new Bitmap(image);
+                        LogoSelect.BackgroundImage = new Bitmap(image);
+                    }
                 }
             }
         }
