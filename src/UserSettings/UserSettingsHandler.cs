@@ -1102,15 +1102,15 @@ namespace UserSettings
             }
 
             var fileContent = File.ReadAllText(Constants.Files.Setting);
-            // Only JsonSerializationException falls back to defaults. Other exceptions from
-            // reading or parsing propagate out of Load. The damaged content is passed to the error
+            // Only JsonException and its subtypes fall back to defaults. Other exceptions from
+            // reading propagate out of Load. The damaged content is passed to the error
             // dump before it is replaced.
             try
             {
                 Settings = JsonConvert.DeserializeObject<UserSettings>(fileContent);
 
             }
-            catch (JsonSerializationException e)
+            catch (JsonException e)
             {
                 ErrorHandler.DumpError("LoadSettings", e, null, fileContent);
 
