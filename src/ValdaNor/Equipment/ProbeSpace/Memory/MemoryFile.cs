@@ -39,13 +39,13 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
             List<MemoryFileRow> memoryFileRows = new List<MemoryFileRow>();
             DateTime lastDate= new DateTime(0);
 
-            // Assumes at least one line; an empty file throws on lines[0].
+            // An empty file leaves the offset at zero and yields no rows.
             List<string> lines = File.ReadAllLines(fi.FullName, System.Text.Encoding.UTF8).ToList();
             Content = String.Join("\r\n", lines.ToArray());
 
             // First line holds the clock offset in seconds; if it does not parse, TimeDiff stays
             // zero.
-            double.TryParse(lines[0], out timeDiffSec);
+            if (lines.Count > 0) double.TryParse(lines[0], NumberStyles.Float, CultureInfo.InvariantCulture, out timeDiffSec);
             TimeDiff = TimeSpan.FromSeconds(timeDiffSec);
 
 
