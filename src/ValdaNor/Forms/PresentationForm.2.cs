@@ -51,6 +51,7 @@ namespace ValdaNor.Forms
                         // Position.Width is a percentage of the chart, so this turns it into
                         // pixels.
                         float width = chart.ChartAreas[i].Position.Width * chart.ClientSize.Width / 100;
+                        if (width <= 0) continue;
                         // The first area keeps 50 px on the left for its axis labels; later areas
                         // keep 40 px.
                         float innerWidth = i == 0 ? 50 : 40; // i == 0 is first chart
