@@ -45,9 +45,9 @@ namespace ValdaNor.Forms
                 {
                     UserSettingsHandler.PreslectedProbe = probe.SerialNumber;
                 }
-                // Certificate2 is used whenever Certificate1 is unchecked, even when the
-                // certificate selector is hidden for single-certificate probes.
-                var certificate = Certificate1.Checked ? probe.Certificate1 : probe.Certificate2;
+                // Certificate2 is used only for dual-certificate probes when Certificate1 is
+                // unchecked; single-certificate probes always use Certificate1.
+                var certificate = (Certificate1.Checked || !probe.IsDualCertificateUsed) ? probe.Certificate1 : probe.Certificate2;
 
                 lblNewRangeQc.Text = certificate.RangePoint.ToString(StringCulture);
                 lblNewRangeFs.Text = certificate.RangeFriction.ToString(StringCulture);
