@@ -126,6 +126,7 @@ namespace ValdaNor
 
       // The current port is closed first so its COM port can be reopened for probing.
       await StopPort();
+      Port = null;
 
       SerialportsToSearch.Clear();  // Empty the lit of serial ports in case the function is called more than once
 
@@ -463,7 +464,8 @@ namespace ValdaNor
       {
         // A new delegate for the same static method compares equal, so this removes the existing
         // subscription.
-        Port.DataReceived -= new SerialDataReceivedEventHandler(interfacePort_DataReceived);
+        if (Port != null)
+          Port.DataReceived -= new SerialDataReceivedEventHandler(interfacePort_DataReceived);
 
 
         isEventHandlerStarted = false;
@@ -1076,7 +1078,7 @@ namespace ValdaNor
         // Format: ID\t    AP  BC  CC  DC  EP  FP
         onProgress?.Invoke(6, "Parsing channels...");
         // Match the ID line that is directly followed by the CHA line
-        var idRegex = new Regex(@"ID[\t ]+([A-F][A-F ]+)\s*\r?\nCHA[\t ]", RegexOptions.Multiline);
+        var idRegex = new Regex(@"ID[\t ]+([A-Za-z][A-Za-z ]+)\s*\r?\nCHA[\t ]", RegexOptions.Multiline);
         // If no ID line is found, channels stays null, which the caller cannot tell apart from a
         // failed read.
         DetectedHardwareChannel channels = null;
