@@ -563,6 +563,7 @@ namespace ValdaNor
             probeData.Force = 0.0;
             probeData.Friction = 0.0;
             probeData.Point = 0.0;
+            HighestPointPressure = 0;
             probeData.PorePressure = 0.0;
             DecodingState = DecodingState.LoggingPaused;
             PenetrationLog.AddLoggingMessage(LoggingMessage.ZeroStop);
@@ -1269,6 +1270,7 @@ namespace ValdaNor
                             probeData.KeyDepth = probeData.Depth;
                             FieldTest.Pushing.Add(probeData);
                             lastDepthMeasured = probeData.Depth;
+                            HighestPointPressure = 0;
                             if (FieldTest.Pushing.Count > Math.Max(2, restoredRows + 1))
                             {
                                 // Raised for the next-to-last row, not the newest one, so a row is
@@ -1299,9 +1301,8 @@ namespace ValdaNor
                             }
                             probeData.ClearFlags();
                             lastDepthMeasured += LoggingInterval * direction;
-                            // HighestPointPressure is reset on each interval step, but never in
-                            // the interval-zero branch. There it keeps growing until a depth
-                            // reset.
+                            // HighestPointPressure is reset on each interval step, as it is for
+                            // each row in the interval-zero branch.
                             HighestPointPressure = 0;
                             exportPushingData = true;
                         }
