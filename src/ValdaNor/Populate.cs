@@ -274,9 +274,10 @@ namespace ValdaNor
             comboBox.Items.Clear();
             foreach (DictionaryEntry entry in resourceSet)
             {
-                // Non-string resources are added as null entries, and the resource set's
+                // Non-string resources are skipped, and the resource set's
                 // enumeration order is not guaranteed.
-                comboBox.Items.Add(entry.Value as string);
+                if (entry.Value is string text)
+                    comboBox.Items.Add(text);
             }
             // A preselect that matches no entry gives -1 and clears the selection.
             comboBox.SelectedIndex = comboBox.Items.Cast<string>().ToList().FindIndex(x => x == preselect);
@@ -314,7 +315,7 @@ namespace ValdaNor
                 return;
 
             // Items are appended without clearing, so repeated calls produce duplicates.
-            foreach (PropertyInfo color in typeof(Color).GetProperties())
+            foreach (PropertyInfo color in typeof(SystemColors).GetProperties())
             {
                 if (color.PropertyType.FullName == "System.Drawing.Color")
                     comboBox.Items.Add(color.Name);
