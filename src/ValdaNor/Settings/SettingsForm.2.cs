@@ -292,11 +292,16 @@ namespace ValdaNor.Settings
             lblRodlegth.Text = string.Empty;
             using (RodLength rodlength = new RodLength(CI, rodlengthTemp)) {
                 if (rodlength.ShowDialog() == DialogResult.OK) {
-                    if (await GeotechInterfaceConnection.SetRodLength(rodlength.length)) {
-                            // After a successful write, the length is read back so the label shows
-                            // the device's value.
-                            rodlengthTemp = await GeotechInterfaceConnection.CheckRodLength();
-                            lblRodlegth.Text = DepthConverter.ConvertFromMillimeterToUnitText(rodlengthTemp);
+                    try {
+                        if (await GeotechInterfaceConnection.SetRodLength(rodlength.length)) {
+                                // After a successful write, the length is read back so the label shows
+                                // the device's value.
+                                rodlengthTemp = await GeotechInterfaceConnection.CheckRodLength();
+                                lblRodlegth.Text = DepthConverter.ConvertFromMillimeterToUnitText(rodlengthTemp);
+                        }
+                    }
+                    catch (Exception) {
+                        lblRodlegth.Text = "-";
                     }
                 }
                 else {
