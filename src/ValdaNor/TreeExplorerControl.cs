@@ -115,6 +115,15 @@ namespace ValdaNor
                         SelectedImageIndex = (int)TreeExplorerImage.Error
                     });
                 }
+                catch (IOException)
+                {
+                    node.Nodes.Add(new TreeNode("Error reading folder")
+                    {
+                        ForeColor = System.Drawing.Color.Red,
+                        ImageIndex = (int)TreeExplorerImage.Error,
+                        SelectedImageIndex = (int)TreeExplorerImage.Error
+                    });
+                }
             }
         }
 
