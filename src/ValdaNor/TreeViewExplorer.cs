@@ -118,9 +118,16 @@ namespace ValdaNor
                 if (Node.Nodes[0].Text == "..." && Node.Nodes[0].Tag == null)
                 {
                     Node.Nodes.Clear();
-                    // This read is outside the try, so an unreadable folder makes this method
-                    // throw.
-                    List<string> dirs = new List<string>(Directory.GetDirectories(Node.Tag.ToString()));
+                    // An unreadable folder is left with no subfolders.
+                    List<string> dirs;
+                    try
+                    {
+                        dirs = new List<string>(Directory.GetDirectories(Node.Tag.ToString()));
+                    }
+                    catch (Exception)
+                    {
+                        dirs = new List<string>();
+                    }
                     foreach (string dir in dirs.ToList())
                     {
                         DirectoryInfo info = new DirectoryInfo(dir);
