@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using UserSettings;
@@ -30,6 +31,29 @@ public class StartTests
             // The caption is read again from the resources; without a Swedish set it is the neutral one.
             Assert.Equal("Penetration", penetration.Text);
             UserSettingsHandler.Language = "en";
+        }
+    }
+
+    // A settings or register file cut short by an interrupted save is started anew; the window opens.
+    [Fact]
+    public void DamagedFilesAreStartedAnew() => Device.InOwnDomain(DamagedRun);
+
+    static void DamagedRun()
+    {
+        var files = new[] { Constants.Files.Setting, Constants.Files.Conductivity, Constants.Files.DrillingRig, Constants.Files.CommentCode };
+        Directory.CreateDirectory(Path.GetDirectoryName(Constants.Files.Setting));
+        var kept = files.Select(f => File.Exists(f) ? File.ReadAllText(f) : null).ToArray();
+        try
+        {
+            foreach (var file in files)
+                File.WriteAllText(file, "{\"Bundle\": {\"1");
+            using (new ValdanorCpt())
+                Assert.Empty(Equipment.DrillingRigBundleHandler.SerialNumbers);
+        }
+        finally
+        {
+            for (int i = 0; i < files.Length; i++)
+                if (kept[i] == null) File.Delete(files[i]); else File.WriteAllText(files[i], kept[i]);
         }
     }
 }

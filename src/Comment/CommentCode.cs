@@ -64,11 +64,10 @@ namespace Comment {
             }
             //Now parse the existing
             string text = File.ReadAllText(Files.CommentCode);
-            // Only JsonSerializationException resets the file. Other JSON errors still propagate,
-            // and if the file holds "null" then Comments becomes null.
+            // Any JSON error resets the file. If the file holds "null" then Comments becomes null.
             try {
                 Comments = JsonConvert.DeserializeObject<CommentCodeBundle>(text);
-            } catch (JsonSerializationException) {
+            } catch (JsonException) {
                 // File is corrupt so overwrite it!
                 Comments = new CommentCodeBundle();
                 Save();

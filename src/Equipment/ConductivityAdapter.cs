@@ -106,7 +106,7 @@ namespace Equipment
             {
                 Adapters = JsonConvert.DeserializeObject<ConductivityAdapterBundle>(json);
             }
-            catch (JsonSerializationException)
+            catch (JsonException)
             {
                 Adapters = new ConductivityAdapterBundle();
                 Save();

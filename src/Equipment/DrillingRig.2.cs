@@ -81,7 +81,7 @@ namespace Equipment
             {
                 DrillRigs = JsonConvert.DeserializeObject<DrillingRigBundle>(json);
             }
-            catch (JsonSerializationException)
+            catch (JsonException)
             {
                 DrillRigs = new DrillingRigBundle();
                 Save();
