@@ -6,9 +6,12 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Comment;
+using Equipment.Probespace;
 using SGF;
 using UserSettings;
 using ValdaNor;
+using ValdaNor.Equipment.ProbeSpace;
+using ValdaNor.Forms;
 using ValdaNor.Log;
 using Xunit;
 
@@ -34,6 +37,42 @@ public class PenetrationTests
             foreach (var type in new[] { ".dpt", ".log", ".logx" })
                 Assert.True(File.Exists(Path.ChangeExtension(p.Cpt, type)), type);
             Assert.Contains("<ZERO>", File.ReadAllText(Path.ChangeExtension(p.Cpt, ".log")));
+        }
+    }
+
+    // The wizard's equipment page: a probe with one certificate runs on it, though the second was
+    // chosen for a dual-certificate probe before.
+    [Fact]
+    public void SingleCertificateProbeRunsOnItsOwnCertificate() => Device.InOwnDomain(CertificateRun);
+
+    static void CertificateRun()
+    {
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance;
+        UserSettingsHandler.Load(216);
+        ProbeBundleHandler.Load();
+        Equipment.ConductivityAdapterBundleHandler.Load();
+        Equipment.DrillingRigBundleHandler.Load();
+        ProbeBundleHandler.OnBundleChanged += (s, e) => { };
+        ProbeBundleHandler.AddProbe(new Probe("", 9001, new ProbeCertificate { RangePoint = 50 }, new ProbeCertificate { RangePoint = 100 }, DateTime.Now) { IsDualCertificateUsed = true });
+        ProbeBundleHandler.AddProbe(new Probe("", 9002, new ProbeCertificate { RangePoint = 20 }, new ProbeCertificate(), DateTime.Now));
+        try
+        {
+            using (var wizard = new StartPenetration(System.Globalization.CultureInfo.GetCultureInfo("en"), new FieldTest()))
+            {
+                T Get<T>(string name) => (T)typeof(StartPenetration).GetField(name, Any).GetValue(wizard);
+                var probes = Get<ComboBox>("ProbeSelect");
+                probes.SelectedItem = 9001;
+                Get<RadioButton>("Certificate2").Checked = true;
+                probes.SelectedItem = 9002;
+                Assert.Equal("20", Get<Label>("lblNewRangeQc").Text);
+                typeof(StartPenetration).GetMethod("ApplyParameterToFieldTest", Any).Invoke(wizard, null);
+                Assert.Equal(20, wizard.FieldTest.ProbeCertificate.RangePoint);
+            }
+        }
+        finally
+        {
+            ProbeBundleHandler.Delete(9001);
+            ProbeBundleHandler.Delete(9002);
         }
     }
 
