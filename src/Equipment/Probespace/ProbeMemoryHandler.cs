@@ -28,7 +28,7 @@ namespace Equipment.Probespace
                 var name = $"{e.Serial}-{e.First.ToString("yyyyMMddHHmm", ci)}-{e.Last.AddTicks(TimeSpan.TicksPerMinute - 1).ToString("yyyyMMddHHmm", ci)}-{DateTime.Now.ToString("yyyyMMddHHmmss", ci)}{(e.Diff == TimeSpan.MaxValue ? "" : (sec < 0 ? "-N" : "-P") + Math.Abs(sec))}.mem";
                 Directory.CreateDirectory(Constants.Files.MemoryPath);
                 LastMemoryFile = new FileInfo(Path.Combine(Constants.Files.MemoryPath, name));
-                File.WriteAllLines(LastMemoryFile.FullName, new[] { diff.TotalSeconds.ToString() }.Concat(e.Memory));
+                File.WriteAllLines(LastMemoryFile.FullName, new[] { diff.TotalSeconds.ToString(ci) }.Concat(e.Memory));
             };
         }
         /// <summary>
