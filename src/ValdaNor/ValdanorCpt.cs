@@ -607,6 +607,7 @@ namespace ValdaNor
                 // Position.Width is a percentage of the chart width, so this is the area width in
                 // pixels. The fixed pixel paddings below are turned into percentages of that area.
                 float padding = LoggingChart.ChartAreas[i].Position.Width * LoggingChart.ClientSize.Width / 100;
+                if (padding <= 0) continue;
                 const float yLabelPadding = 5;
                 float firstAreaPadding = i == 0 ? 50 : yLabelPadding;
                 const float lastAreaPadding = 10;
