@@ -361,15 +361,22 @@ namespace ValdaNor.Forms
                     return;
                 }
 
-                // If the interface refuses the new length, the label stays empty and the value
-                // that was read earlier is kept.
-                if (await GeotechInterfaceConnection.SetRodLength(rodlenght.length) == false)
-                    return;
+                try
+                {
+                    // If the interface refuses the new length, the label stays empty and the value
+                    // that was read earlier is kept.
+                    if (await GeotechInterfaceConnection.SetRodLength(rodlenght.length) == false)
+                        return;
 
-                // The length is read back from the interface so that the label shows the stored
-                // value, not the one typed in the dialog.
-                rodlengthTemp = await GeotechInterfaceConnection.CheckRodLength();
-                lblRodlegth.Text = DepthConverter.ConvertFromMillimeterToUnitText(rodlengthTemp);
+                    // The length is read back from the interface so that the label shows the stored
+                    // value, not the one typed in the dialog.
+                    rodlengthTemp = await GeotechInterfaceConnection.CheckRodLength();
+                    lblRodlegth.Text = DepthConverter.ConvertFromMillimeterToUnitText(rodlengthTemp);
+                }
+                catch
+                {
+                    lblRodlegth.Text = "-";
+                }
             }
         }
         # region SelectFile
