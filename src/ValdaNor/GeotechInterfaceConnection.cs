@@ -45,13 +45,12 @@ namespace ValdaNor
 
     public static System.Management.ConnectionOptions PrepareOptions()
     {
-      var options = new ConnectionOptions
+      return new ConnectionOptions
       {
         Impersonation = System.Management.ImpersonationLevel.Impersonate,
         Authentication = System.Management.AuthenticationLevel.Default,
         EnablePrivileges = true
       };
-      return options;
     }
 
     public static System.Management.ManagementScope PrepareScope(string machineName, System.Management.ConnectionOptions options, string path)
@@ -70,8 +69,8 @@ namespace ValdaNor
     public static Collection<PortInfo> FindComports()
     {
       Collection<PortInfo> results = new Collection<PortInfo>();
-      var connection = PrepareOptions();
-      var scope = PrepareScope(Environment.MachineName, connection, @"\root\CIMV2");
+      var options = PrepareOptions();
+      var scope = PrepareScope(Environment.MachineName, options, @"\root\CIMV2");
 
       // ConfigManagerErrorCode = 0 keeps only devices reporting no configuration error.
       var searchquery = new ObjectQuery("SELECT * FROM Win32_PnPEntity WHERE ConfigManagerErrorCode = 0");
@@ -80,24 +79,24 @@ namespace ValdaNor
       using (searcher)
       {
         string caption = null;
-        foreach (var env in searcher.Get().Cast<ManagementObject>())
+        foreach (var device in searcher.Get().Cast<ManagementObject>())
         {
-          if (env != null)
+          if (device != null)
           {
-            object tmp = env["Caption"];
-            if (tmp != null)
+            object captionValue = device["Caption"];
+            if (captionValue != null)
             {
-              caption = tmp.ToString();
+              caption = captionValue.ToString();
               if (caption.Contains("(COM"))
               {
-                string deviceid = env["PNPDeviceID"].ToString();
-                PortInfo pi = new PortInfo();
+                string deviceid = device["PNPDeviceID"].ToString();
+                PortInfo portInfo = new PortInfo();
                 // "USB Serial Port (COM5)" becomes "COM5". Text from the last "(COM" onward is
                 // kept and parentheses are stripped.
-                pi.Name = caption.Substring(caption.LastIndexOf("(COM", StringComparison.OrdinalIgnoreCase)).Replace("(", string.Empty).Replace(")", string.Empty);
-                pi.ID = deviceid;
-                pi.Description = caption;
-                results.Add(pi);
+                portInfo.Name = caption.Substring(caption.LastIndexOf("(COM", StringComparison.OrdinalIgnoreCase)).Replace("(", string.Empty).Replace(")", string.Empty);
+                portInfo.ID = deviceid;
+                portInfo.Description = caption;
+                results.Add(portInfo);
               }
             }
           }
@@ -134,9 +133,9 @@ namespace ValdaNor
       // Find com ports on system
       var all = FindComports();
 
-      string LIST = "";
-      foreach (var a in all) { LIST = LIST + a.Name + ","; }
-      OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Ports on computer = {LIST}"));
+      string portList = "";
+      foreach (var a in all) { portList = portList + a.Name + ","; }
+      OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Ports on computer = {portList}"));
       if (suggestedComport == Constant.Port.Auto) // Auto selection has been chosen
       {
         OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs($"Auto port selected"));
@@ -606,7 +605,7 @@ namespace ValdaNor
 
       // This is the total echo wait, polled in ten slices: 130 ms each for Cable, 90 ms for every
       // other mode.
-      var delay = (ScanMode == Transmission.Cable) ? 1300 : 900;// For fast cable.. let them fly.
+      var delay = (ScanMode == Transmission.Cable) ? 1300 : 900;
 
       if (Port == null) return -1;
       if (!Port.IsOpen) return -2;
@@ -821,10 +820,10 @@ namespace ValdaNor
     public static async Task<bool> SetRodLength(int rodLength)
     {
       if (await WriteCommand(InterfaceCommand.RodLength, rodLength.ToString()) < 0) return false;
-      int resoponse = await GetNumberResponseFromPort();
+      int response = await GetNumberResponseFromPort();
 
       // The rod length counts as set only when the interface replies with the same number.
-      return (resoponse == rodLength ? true : false);
+      return (response == rodLength ? true : false);
     }
 
     public static async Task<int> CheckRodLength()
@@ -1004,15 +1003,15 @@ namespace ValdaNor
         await Task.Delay(200);
         response = ReadAvailable(Port);
         // A '-' here means the interface is already in setup mode, so PC is skipped.
-        bool threeCharPrompt = response.Contains("-");
-        if (!response.Contains(">") && !threeCharPrompt)
+        bool atSetupPrompt = response.Contains("-");
+        if (!response.Contains(">") && !atSetupPrompt)
         {
           OnDebugMessage?.Invoke(null, new GeotechInterface.GeotechInterfaceDebugArgs("GetProbeSetup: No > or - prompt after fmode"));
           return null;
         }
         Port.DiscardInBuffer(); // Clear the prompt before entering setup mode
 
-        if (!threeCharPrompt)
+        if (!atSetupPrompt)
         {
           // We are in probe mode, need to enter setup mode
           onProgress?.Invoke(4, "Entering setup mode...");

@@ -359,8 +359,8 @@ namespace ValdaNor
             probeData = new ProbeData();
             if (FieldTest.Pushing.Count > 0)
             {
-                // The current sample is the last logged row itself, not a copy, so the next
-                // updates change that stored row until flags are cleared.
+                // The current sample starts as a copy of the last logged row (ProbeData is a
+                // struct), so later updates change only the copy, not the stored row.
                 probeData = FieldTest.Pushing.Last();
             }
             probeData.Speed = 0;
@@ -613,8 +613,8 @@ namespace ValdaNor
 
             if (!IsBidirectionalPenetration)
             {
-                // In one-way mode, the last row's point value is replaced by the peak seen since
-                // the last step.
+                // In one-way mode, the copy handed to OnEnd gets the peak seen since the last
+                // step as its point value; the stored last row is not changed.
                 pushingLast.Point = HighestPointPressure;
             }
             OnEnd?.Invoke(null, new SgfPrintEndEventArgs(pushingLast, ProbeZeros.EndCalculated, ProbeZeros.EndCalculatedSecond));
@@ -702,7 +702,7 @@ namespace ValdaNor
 
             // The state is read before decoding so the raw log records the state the line arrived
             // in. Decoding below may change it through a reset request.
-            DecodingState lenState = DecodingState;
+            DecodingState stateOnArrival = DecodingState;
             int? lineDepth = null;
             // WirelessFast shares the Wireless line layout, so the Wireless pattern and positions
             // are used to pick out the depth.
@@ -730,7 +730,7 @@ namespace ValdaNor
 
             // Every line is written to the raw log, whether it matched or not, before any
             // rejection return. Raw data is therefore kept even while a depth reset is pending.
-            PenetrationLog.AddLogline(e.Line, e.DT, lenState, lineDepth);
+            PenetrationLog.AddLogline(e.Line, e.DT, stateOnArrival, lineDepth);
 
             if (!loggedAsValuesLine)
                 return;
@@ -758,7 +758,7 @@ namespace ValdaNor
                 return;
             }
             var match = rx.Match(e.Line);
-            if (!Enum.TryParse(match.Groups[TransmissionPosition[DecodeMode][InterfaceLine.StartLetter]].Value, out InterfaceLineStartLetter lsl))
+            if (!Enum.TryParse(match.Groups[TransmissionPosition[DecodeMode][InterfaceLine.StartLetter]].Value, out InterfaceLineStartLetter startLetter))
             {
                 return;
             }
@@ -866,7 +866,7 @@ namespace ValdaNor
             }
             // Each start letter carries a different pair of channels in firstValue and
             // secondValue. The order in each case decides which one is scaled from which field.
-            switch (lsl)
+            switch (startLetter)
             {
                 case InterfaceLineStartLetter.A:
                 {
@@ -1064,7 +1064,6 @@ namespace ValdaNor
                 int.TryParse(match.Groups[positions[InterfaceLine.Conductivity]].Value, out conductivityInt);
             }
 
-            int speedRaw = speedInt;
             if (UserSettingsHandler.SpeedMode == SpeedMode.Filtered)
             {
                 speedInt = FeedingSpeedHandler.AddSpeed(speedInt);
@@ -1288,9 +1287,9 @@ namespace ValdaNor
                         {
                             int direction = probeData.Depth > lastDepthMeasured ? 1 : -1;
                             probeData.KeyDepth = lastDepthMeasured + LoggingInterval * direction;
-                            // The same probeData object is added on every pass, so all rows made
-                            // by one line refer to one instance. Its KeyDepth after the loop is
-                            // the last step.
+                            // ProbeData is a struct, so each pass adds a separate copy with its
+                            // own KeyDepth. Flags are cleared after each add, so only the first
+                            // row made by one line carries them.
                             FieldTest.Pushing.Add(probeData);
 
                             if (FieldTest.Pushing.Count > Math.Max(2, restoredRows + 1))
@@ -1420,7 +1419,7 @@ namespace ValdaNor
                         // Outside the start zero, the start zero in digital counts is subtracted
                         // before scaling. With zero 1000, value 1320 and factor 24.4, the result
                         // is (320*24.4/24.4)/32 = 10.
-                        point = SafeDivide(((double)value - (ProbeZeros?.StartDigital?.PointResistance ?? 0)) * 24.4, pointFactor);
+                        point = SafeDivide((value - (ProbeZeros?.StartDigital?.PointResistance ?? 0)) * 24.4, pointFactor);
                         point = SafeDivide(point, 32);
                         if (IsBidirectionalPenetration) {
                             point *= isReversing ? FullFlowCorrectionFactorReverse : FullFlowCorrectionFactorDownward;
@@ -1439,7 +1438,7 @@ namespace ValdaNor
                     {
                         return SafeDivide(SafeDivide(value * 1220d, frictionFactor), 32);
                     }
-                    return SafeDivide(SafeDivide(((double)value - (ProbeZeros?.StartDigital?.Friction ?? 0)) * 1220, frictionFactor), 32);
+                    return SafeDivide(SafeDivide((value - (ProbeZeros?.StartDigital?.Friction ?? 0)) * 1220, frictionFactor), 32);
                 }
                 case Channel.PorePressure:
                 {
@@ -1448,7 +1447,7 @@ namespace ValdaNor
                     {
                         return SafeDivide(SafeDivide(value * 2440d, pressureFactor), 32);
                     }
-                    return SafeDivide(SafeDivide(((double)value - (ProbeZeros?.StartDigital?.PorePressure ?? 0)) * 2440, pressureFactor), 32);
+                    return SafeDivide(SafeDivide((value - (ProbeZeros?.StartDigital?.PorePressure ?? 0)) * 2440, pressureFactor), 32);
                 }
                 case Channel.TiltAngle:
                 {
@@ -1480,12 +1479,12 @@ namespace ValdaNor
                 {
                     if (FieldTest?.DrillingRig != null)
                     {
-                        var force = FieldTest.DrillingRig.ScalingFactor;
-                        if (force > 0)
+                        var forceFactor = FieldTest.DrillingRig.ScalingFactor;
+                        if (forceFactor > 0)
                         {
                             // The force zero is subtracted in raw counts before scaling. For
                             // example, raw 1200, zero 200 and factor 5 give (1000*5)/100 = 50.
-                            return SafeDivide((value - ForceZero) * force, 100);
+                            return SafeDivide((value - ForceZero) * forceFactor, 100);
                         }
                     }
                     return double.NaN;

@@ -18,7 +18,7 @@ namespace Equipment.Probespace {
 
    /// <summary>
    /// All probe I/O goes through one shared static Port; IsRunning is the only guard against two
-   /// operations overlapping, and EraseMemory and DumpMemory's setup do not check it.
+   /// operations overlapping, and EraseMemory does not check it.
    /// </summary>
    public static class ProbeConnection {
 
@@ -56,8 +56,8 @@ namespace Equipment.Probespace {
 
       #region public static async Task<bool> EraseMemory()
       /// <summary>
-      /// Needs Port to be set by a prior successful ConnectToProbe; a null Port throws here rather
-      /// than returning false.
+      /// Needs Port to be set by a prior successful ConnectToProbe; with a null Port the open check
+      /// throws inside the try, so this returns false.
       /// </summary>
       public static async Task<bool> EraseMemory() {
          try {
@@ -319,7 +319,7 @@ namespace Equipment.Probespace {
          OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs("Searching....", true));
 
          var portName = ProbeSerialPort;
-         System.Console.WriteLine("Portname = " + portName + "rfrr");
+         System.Console.WriteLine("Portname = " + portName);
 
          if (!string.IsNullOrEmpty(portName)) {
             OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs(portName, true));
@@ -327,14 +327,14 @@ namespace Equipment.Probespace {
             // Serial line settings are 9600 baud, 8 data bits, no parity, one stop bit.
             Port = new SerialPort(portName, 9600, Parity.None, 8, StopBits.One);
 
-            uint GENERIC_WRITE = 0x40000000;
+            const int FILE_FLAG_OVERLAPPED = 0x40000000;
 
             // Opens the COM device with zero share mode and closes it straight away, so a port
             // held by another program shows up as an invalid handle before SerialPort.Open is
             // tried.
             using (SafeFileHandle hFile = SafeNativeMethods.CreateFile(@"\\.\" + portName,
              unchecked((int)0xC0000000),
-             0, IntPtr.Zero, 3, (int)GENERIC_WRITE, IntPtr.Zero))
+             0, IntPtr.Zero, 3, FILE_FLAG_OVERLAPPED, IntPtr.Zero))
             {
                if (hFile.IsInvalid) {
                   hFile.Close();
@@ -613,9 +613,8 @@ namespace Equipment.Probespace {
             // Drops the prompt output so only dump data is collected.
             Port.DiscardInBuffer();
 
-            var com = command;
-            for (int x = 0; x < com.Length; x++) {
-               var c = com[x];
+            for (int x = 0; x < command.Length; x++) {
+               var c = command[x];
                await Task.Delay(1);
                Port.Write(c.ToString());
             }
@@ -644,8 +643,7 @@ namespace Equipment.Probespace {
                messageBuffer = Port.ReadLine();
             }
             catch (TimeoutException) {
-               var message = counter > 0 ? MemoryDump.NoMoreData : MemoryDump.NoMoreData;
-               OnMemoryDumpProgress?.Invoke(null, new MemoryDumpProgressEventArgs(counter, message, dt));
+               OnMemoryDumpProgress?.Invoke(null, new MemoryDumpProgressEventArgs(counter, MemoryDump.NoMoreData, dt));
                DoRead = false;
 
             }
@@ -725,22 +723,22 @@ namespace Equipment.Probespace {
       /// </summary>
       public static string ProbeSerialPort {
          get {
-            FTDI fTDI = new FTDI();
+            FTDI ftdi = new FTDI();
             uint ftdiDeviceCount = 0;
             int index = -1;
-            fTDI.GetNumberOfDevices(ref ftdiDeviceCount);
+            ftdi.GetNumberOfDevices(ref ftdiDeviceCount);
             System.Console.WriteLine("ftdiDeviceCount = " + ftdiDeviceCount.ToString());
             if (ftdiDeviceCount > 0) {
                FTDI.FT_DEVICE_INFO_NODE[] ftdiDeviceList = new FTDI.FT_DEVICE_INFO_NODE[ftdiDeviceCount];
-               if (fTDI.GetDeviceList(ftdiDeviceList) == FTDI.FT_STATUS.FT_OK) {
+               if (ftdi.GetDeviceList(ftdiDeviceList) == FTDI.FT_STATUS.FT_OK) {
                   index = ftdiDeviceList.ToList().FindIndex(s => s.Description.Contains("CPT-Probe"));
                   System.Console.WriteLine("index = " + index.ToString());
                   if (index >= 0) {
-                     if (fTDI.OpenBySerialNumber(ftdiDeviceList[index].SerialNumber) == FTDI.FT_STATUS.FT_OK) {
-                        System.Console.WriteLine("fTDI.OpenByIndex((uint)index) == FT_STATUS.FT_OK ");
+                     if (ftdi.OpenBySerialNumber(ftdiDeviceList[index].SerialNumber) == FTDI.FT_STATUS.FT_OK) {
+                        System.Console.WriteLine("ftdi.OpenBySerialNumber(ftdiDeviceList[index].SerialNumber) == FT_STATUS.FT_OK ");
                         string port = string.Empty;
-                        if (fTDI.GetCOMPort(out port) == FTDI.FT_STATUS.FT_OK) {
-                           fTDI.Close();
+                        if (ftdi.GetCOMPort(out port) == FTDI.FT_STATUS.FT_OK) {
+                           ftdi.Close();
                            System.Console.WriteLine(" FT_STATUS.FT_OK comport = " + port);
                            return port;
                         }

@@ -14,7 +14,7 @@ namespace ValdaNor.Logging
         private static double _zeroThreshold = 0.05;
         private static double _depthEqualityEpsilonMm = 0.0;
 
-        private static readonly Queue<(DateTime ts, double depth)> _q
+        private static readonly Queue<(DateTime ts, double depth)> _samples
             = new Queue<(DateTime, double)>();
 
         private static bool _prevRawWasZero1 = false;
@@ -31,28 +31,28 @@ namespace ValdaNor.Logging
         }
         public static void Clear()
         {
-            _q.Clear();
+            _samples.Clear();
             _prevRawWasZero1 = _prevRawWasZero2 = false;
         }
         public static int AddSample(DateTime ts, double depthMm)
         {
-            _q.Enqueue((ts, depthMm));
+            _samples.Enqueue((ts, depthMm));
             if (_windowMs > 0)
             {
                 var cutoff = ts - TimeSpan.FromMilliseconds(_windowMs);
-                while (_q.Count > 2 && _q.Peek().ts < cutoff) _q.Dequeue();
+                while (_samples.Count > 2 && _samples.Peek().ts < cutoff) _samples.Dequeue();
             }
             else
             {
-                while (_q.Count > 2) _q.Dequeue();
+                while (_samples.Count > 2) _samples.Dequeue();
             }
 
-            if (_q.Count >= 2)
+            if (_samples.Count >= 2)
             {
                 var previous = default((DateTime ts, double depth));
                 var last = default((DateTime ts, double depth));
                 bool hasFirst = false;
-                foreach (var s in _q)
+                foreach (var s in _samples)
                 {
                     if (hasFirst) previous = last;
                     last = s;
@@ -68,13 +68,13 @@ namespace ValdaNor.Logging
             }
 
             double v = 0.0;
-            if (_q.Count >= 2)
+            if (_samples.Count >= 2)
             {
-                var first = _q.Peek();
-                int n = _q.Count;
+                var first = _samples.Peek();
+                int n = _samples.Count;
                 double sumX = 0.0, sumY = 0.0, sumXX = 0.0, sumXY = 0.0;
 
-                foreach (var s in _q)
+                foreach (var s in _samples)
                 {
                     double x = (s.ts - first.ts).TotalSeconds;
                     double y = s.depth;
@@ -95,7 +95,7 @@ namespace ValdaNor.Logging
                 else
                 {
                     var last = first;
-                    foreach (var s in _q) last = s;
+                    foreach (var s in _samples) last = s;
                     double dt = (last.ts - first.ts).TotalSeconds;
                     if (dt > 0) v = Math.Abs((last.depth - first.depth) / dt);
                 }
