@@ -139,8 +139,8 @@ namespace Equipment
         public ConductivityAdapter(string serial, string scalingFactorA, string scalingFactorB)
         {
             this.SerialNumber = int.TryParse(serial, out int serialInt) ? serialInt : -1;
-            this.ScalingFactorA = double.TryParse(scalingFactorA, NumberStyles.Any, CultureInfo.InvariantCulture, out double scalingFactorAFloat) ? scalingFactorAFloat : double.NaN;
-            this.ScalingFactorB = double.TryParse(scalingFactorB, NumberStyles.Any, CultureInfo.InvariantCulture, out scalingFactorAFloat) ? scalingFactorAFloat : double.NaN;
+            this.ScalingFactorA = double.TryParse(scalingFactorA, NumberStyles.Any, CultureInfo.InvariantCulture, out double factorA) ? factorA : double.NaN;
+            this.ScalingFactorB = double.TryParse(scalingFactorB, NumberStyles.Any, CultureInfo.InvariantCulture, out double factorB) ? factorB : double.NaN;
         }
     }
 

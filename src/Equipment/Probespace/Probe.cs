@@ -52,7 +52,7 @@ namespace Equipment.Probespace {
       }
 
       /// <summary>
-      /// Counts penetrations dated on or after the current calibration.
+      /// Sums the depth of penetrations dated on or after the current calibration.
       /// </summary>
       public int TotalLengthSinceLastCalibration {
          get {

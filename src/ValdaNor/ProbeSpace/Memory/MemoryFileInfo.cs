@@ -60,7 +60,7 @@ namespace ValdaNor.ProbeSpace.Memory
         /// </summary>
         public DateTime FileDownloaded;
         /// <summary>
-        /// The probe index at which this file is stored.
+        /// The serial number of the probe the file came from (first part of the file name).
         /// </summary>
         public int Probe;
 

@@ -177,13 +177,13 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
             if (!UseMemory)
                 return true;
 
-            MemoryFileInfo memoryCardId = null;
+            MemoryFileInfo memoryFileInfo = null;
             OnMergeUpdate?.Invoke(null, new MemoryMergeEventArgs(MemoryMergeStatus.MemoryFileInfoSearch));
             Console.WriteLine("CheckIfMemoryFileIsAvailable");
             // The memory file is looked up by probe serial number and by the push start and end
             // times.
-            memoryCardId = ProbeMemoryHandler.CheckIfMemoryFileIsAvailable(SgfReader.FieldTest.ProbeCertificate.SerialNumber, SgfReader.FieldTest.StartPushing, SgfReader.FieldTest.EndPushing);
-            if (memoryCardId == null)
+            memoryFileInfo = ProbeMemoryHandler.CheckIfMemoryFileIsAvailable(SgfReader.FieldTest.ProbeCertificate.SerialNumber, SgfReader.FieldTest.StartPushing, SgfReader.FieldTest.EndPushing);
+            if (memoryFileInfo == null)
             {
                 MergeErrors.Add(MergeError.MemoryFileInfo);
                 OnMergeUpdate?.Invoke(null, new MemoryMergeEventArgs(MemoryMergeStatus.MemoryFileInfoNotFound));
@@ -192,7 +192,7 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
             OnMergeUpdate?.Invoke(null, new MemoryMergeEventArgs(MemoryMergeStatus.MemoryFileRead));
             Console.WriteLine("MemoryFileIsAvailable");
 
-            MemoryFile = new ProbeSpace.Memory.MemoryFile(memoryCardId);
+            MemoryFile = new ProbeSpace.Memory.MemoryFile(memoryFileInfo);
 
             if (MemoryFile == null)
             {
@@ -248,7 +248,7 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
             // The search position is carried over between log lines, so matching assumes both
             // sequences run forward in time.
             int memorySearchStart = 1;
-            var t_float = new List<MemoryLogMatchLine>();
+            var matchedLines = new List<MemoryLogMatchLine>();
             foreach (var item in PenetrationLogReader.FileContent)
             {
                 if (!item.IsLoggingMessageLine)
@@ -294,33 +294,33 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
                         matchLine.LetterWasRestoredFromMemory = true;
                     }
 
-                    t_float.Add(matchLine);
+                    matchedLines.Add(matchLine);
                 }
             }
-            //t_float now contains good matches.
+            //matchedLines now contains good matches.
             if (createMatchfile)
-                File.WriteAllLines(Path.ChangeExtension(SgfReader.FieldTest.fileName.FullName, ".memorymatch.csv"), new[] { MemoryLogMatchLine.CsvHeader }.Concat(t_float.Select(x => x.ToCsv())));
+                File.WriteAllLines(Path.ChangeExtension(SgfReader.FieldTest.fileName.FullName, ".memorymatch.csv"), new[] { MemoryLogMatchLine.CsvHeader }.Concat(matchedLines.Select(x => x.ToCsv())));
             #endregion Match the different records from Log and Memory
 
             // With nothing matched, no report is written.
-            if (t_float.Count == 0 || (UseMemory && t_float.All(x => x.MemoryLine == null)))
+            if (matchedLines.Count == 0 || (UseMemory && matchedLines.All(x => x.MemoryLine == null)))
             {
                 MergeFailureReason = $"No memory row lies within {MaxTimeDiffMs} ms of a log line: check the memory time offset.";
                 OnMergeUpdate?.Invoke(null, new MemoryMergeEventArgs(MergeFailureReason));
                 return false;
             }
-            var _previousDecodingState = t_float[0].LogLine.DecodingState;
+            var _previousDecodingState = matchedLines[0].LogLine.DecodingState;
 
             bool extendedZero = RestoreLogX.ExtendedZero;
-            // An extended zero averages 60 samples per channel, a normal zero 5.
-            int _numberOfSamplesInRunningAverageZero = extendedZero ? 60 : 5;
+            // An extended zero averages the last 60 seconds per channel, a normal zero the last 5.
+            int zeroWindowSeconds = extendedZero ? 60 : 5;
 
             _probeZeros = new ProbeZeroBundle();
-            var pt_float = new ProbeChannelZero(_numberOfSamplesInRunningAverageZero);         //PtFloat
-            var f_float = new ProbeChannelZero(_numberOfSamplesInRunningAverageZero);        //FormatFriction
-            var u_float = new ProbeChannelZero(_numberOfSamplesInRunningAverageZero);                   //FormatPorePressure
-            var t_port = new ProbeChannelZero(_numberOfSamplesInRunningAverageZero);          //FormatTemperature
-            var tilt_port = new ProbeChannelZero(_numberOfSamplesInRunningAverageZero);           //FormatTilt
+            var pointZero = new ProbeChannelZero(zeroWindowSeconds);
+            var frictionZero = new ProbeChannelZero(zeroWindowSeconds);
+            var porePressureZero = new ProbeChannelZero(zeroWindowSeconds);
+            var temperatureZero = new ProbeChannelZero(zeroWindowSeconds);
+            var tiltZero = new ProbeChannelZero(zeroWindowSeconds);
 
 
             ProbeData _pd = new ProbeData();
@@ -341,18 +341,18 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
 
             // The file suffix marks the source (memory or log) plus the local time. The same
             // suffix is passed to the report printer.
-            var zeroFileName = (UseMemory ? "_MEM" : "_LOG")
+            var restoredFileSuffix = (UseMemory ? "_MEM" : "_LOG")
                 + DateTime.Now.ToString("yyyyMMddHHmmss", new System.Globalization.CultureInfo("sv"));
             var sgfName = Path.GetFileNameWithoutExtension(SgfReader.FieldTest.fileName.FullName);
 
-            var zeroFilePath = SgfReader.FieldTest.fileName.DirectoryName + "\\" + sgfName + zeroFileName + ".txt";
+            var zeroFilePath = SgfReader.FieldTest.fileName.DirectoryName + "\\" + sgfName + restoredFileSuffix + ".txt";
 
             // Key samples are taken every keySampleIntervall depth units, 20 when the restore log
             // gives none. A value of 0 means one sample per depth change.
             var keySampleIntervall = RestoreLogX.LoggingInterval ?? 20;
             bool endzero3 = false;
             MemoryLogMatchLine lastLine = null;
-            foreach (var item in t_float)
+            foreach (var item in matchedLines)
             {
                 #region Complete the list of penetration data
                 var previousDecodingStateForSubSegment = _previousDecodingState;
@@ -372,8 +372,8 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
 
                     // Raw counts come from memory when it is used, since memory holds readings the
                     // log lacks.
-                    var Ch1_ptFloat = UseMemory ? item.MemoryLine.Position1 : item.LogLine.Position1;
-                    var Ch2_ptFloat = UseMemory ? item.MemoryLine.Position2 : item.LogLine.Position2;
+                    var rawChannel1 = UseMemory ? item.MemoryLine.Position1 : item.LogLine.Position1;
+                    var rawChannel2 = UseMemory ? item.MemoryLine.Position2 : item.LogLine.Position2;
 
                     var Speed = item.LogLine.Speed;
                     var feedingSpeed = item.LogLine.Speed;
@@ -428,14 +428,15 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
                     {
                         _previousDecodingState = _decodingState;
 
-                        _probeZeros.StartDigital = new ProbeZero(pt_float.AverageDigital(), f_float.AverageDigital(), u_float.AverageDigital(), DT);
+                        _probeZeros.StartDigital = new ProbeZero(pointZero.AverageDigital(), frictionZero.AverageDigital(), porePressureZero.AverageDigital(), DT);
 
-                        _probeZeros.StartCalculated = new ProbeZero(pt_float.Average(), f_float.Average(), u_float.Average(), DT);
+                        _probeZeros.StartCalculated = new ProbeZero(pointZero.Average(), frictionZero.Average(), porePressureZero.Average(), DT);
 
                         if (extendedZero)
                         {
-                            // for first zero, no message & counter.Increment need to be used
-                            ExtendedZero.CreateZeroTextAndWriteToFile(zeroFilePath, pt_float, f_float, u_float, tilt_port, t_port,
+                            // The start zero passes "" as the zero number, so it gets the start
+                            // zero section label and no column-name suffix.
+                            ExtendedZero.CreateZeroTextAndWriteToFile(zeroFilePath, pointZero, frictionZero, porePressureZero, tiltZero, temperatureZero,
                                     SgfReader.DetectedHardwareChannels, "");
                         }
                     }
@@ -445,26 +446,26 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
                         _previousDecodingState = _decodingState;
 
                         //init for first EndTest
-                        u_float = new ProbeChannelZero(_numberOfSamplesInRunningAverageZero);
-                        t_port = new ProbeChannelZero(_numberOfSamplesInRunningAverageZero);
-                        pt_float = new ProbeChannelZero(_numberOfSamplesInRunningAverageZero);
-                        f_float = new ProbeChannelZero(_numberOfSamplesInRunningAverageZero);
-                        tilt_port = new ProbeChannelZero(_numberOfSamplesInRunningAverageZero);
+                        porePressureZero = new ProbeChannelZero(zeroWindowSeconds);
+                        temperatureZero = new ProbeChannelZero(zeroWindowSeconds);
+                        pointZero = new ProbeChannelZero(zeroWindowSeconds);
+                        frictionZero = new ProbeChannelZero(zeroWindowSeconds);
+                        tiltZero = new ProbeChannelZero(zeroWindowSeconds);
                     }
                     // Leaving EndZero stores the first end zero.
                     if (_previousDecodingState == DecodingState.EndZero && _decodingState != DecodingState.EndZero)
                     {
                         _previousDecodingState = _decodingState;
 
-                        _probeZeros.EndDigital = new ProbeZero(pt_float.AverageDigital(), f_float.AverageDigital(), u_float.AverageDigital(), DT);
+                        _probeZeros.EndDigital = new ProbeZero(pointZero.AverageDigital(), frictionZero.AverageDigital(), porePressureZero.AverageDigital(), DT);
 
-                        _probeZeros.EndCalculated = new ProbeZero(pt_float.Average(), f_float.Average(), u_float.Average(), DT);
+                        _probeZeros.EndCalculated = new ProbeZero(pointZero.Average(), frictionZero.Average(), porePressureZero.Average(), DT);
 
 
                         if (extendedZero)
                         {
                             // first zero after first EndZero
-                            ExtendedZero.CreateZeroTextAndWriteToFile(zeroFilePath, pt_float, f_float, u_float, tilt_port, t_port,
+                            ExtendedZero.CreateZeroTextAndWriteToFile(zeroFilePath, pointZero, frictionZero, porePressureZero, tiltZero, temperatureZero,
                                     SgfReader.DetectedHardwareChannels, "1");
                         }
                     }
@@ -474,11 +475,11 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
                         _previousDecodingState = _decodingState;
 
                         // init for first second EndTest
-                        u_float = new ProbeChannelZero(_numberOfSamplesInRunningAverageZero);
-                        t_port = new ProbeChannelZero(_numberOfSamplesInRunningAverageZero);
-                        pt_float = new ProbeChannelZero(_numberOfSamplesInRunningAverageZero);
-                        f_float = new ProbeChannelZero(_numberOfSamplesInRunningAverageZero);
-                        tilt_port = new ProbeChannelZero(_numberOfSamplesInRunningAverageZero);
+                        porePressureZero = new ProbeChannelZero(zeroWindowSeconds);
+                        temperatureZero = new ProbeChannelZero(zeroWindowSeconds);
+                        pointZero = new ProbeChannelZero(zeroWindowSeconds);
+                        frictionZero = new ProbeChannelZero(zeroWindowSeconds);
+                        tiltZero = new ProbeChannelZero(zeroWindowSeconds);
                     }
                     // Leaving the second end zero stores it. If the test ends inside it, it is
                     // stored after the loop instead.
@@ -486,15 +487,15 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
                     {
                         _previousDecodingState = _decodingState;
 
-                        _probeZeros.EndDigitalSecond = new ProbeZero(pt_float.AverageDigital(), f_float.AverageDigital(), u_float.AverageDigital(), DT);
+                        _probeZeros.EndDigitalSecond = new ProbeZero(pointZero.AverageDigital(), frictionZero.AverageDigital(), porePressureZero.AverageDigital(), DT);
 
-                        _probeZeros.EndCalculatedSecond = new ProbeZero(pt_float.Average(), f_float.Average(), u_float.Average(), DT);
+                        _probeZeros.EndCalculatedSecond = new ProbeZero(pointZero.Average(), frictionZero.Average(), porePressureZero.Average(), DT);
                         endzero3 = true;
 
                         if (extendedZero)
                         {
                             // second zero after first EndZero
-                            ExtendedZero.CreateZeroTextAndWriteToFile(zeroFilePath, pt_float, f_float, u_float, tilt_port, t_port,
+                            ExtendedZero.CreateZeroTextAndWriteToFile(zeroFilePath, pointZero, frictionZero, porePressureZero, tiltZero, temperatureZero,
                                     SgfReader.DetectedHardwareChannels, "2");
                         }
                     }
@@ -510,13 +511,13 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
                         case InterfaceLineStartLetter.A:
                             _pd.DateTime = new DateTime(DT.Ticks);
 
-                            _pd.Temperature = CalculateCptValue(Channel.Temperature, Ch1_ptFloat);
-                            _pd.PorePressure = CalculateCptValue(Channel.PorePressure, Ch2_ptFloat);
+                            _pd.Temperature = CalculateCptValue(Channel.Temperature, rawChannel1);
+                            _pd.PorePressure = CalculateCptValue(Channel.PorePressure, rawChannel2);
 
                             if (isInStartOrEndZero)
                             {
-                                u_float.AddSample(_pd.PorePressure, Ch2_ptFloat, DT);
-                                t_port.AddSample(_pd.Temperature, Ch1_ptFloat, DT);
+                                porePressureZero.AddSample(_pd.PorePressure, rawChannel2, DT);
+                                temperatureZero.AddSample(_pd.Temperature, rawChannel1, DT);
                             }
                             break;
 
@@ -524,7 +525,7 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
                         case InterfaceLineStartLetter.B:
                             _pd.DateTime = new DateTime(DT.Ticks);
 
-                            _pd.Conductivity = CalculateCptValue(Channel.Conductivity, Ch2_ptFloat);
+                            _pd.Conductivity = CalculateCptValue(Channel.Conductivity, rawChannel2);
                             break;
 
                         //C Cone Tip Resistance-Penetration, Cone Tip Inclination-Penetration
@@ -532,13 +533,13 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
 
                             _pd.DateTime = new DateTime(DT.Ticks);
 
-                            _pd.Point = CalculateCptValue(Channel.PointResistance, Ch1_ptFloat);
-                            _pd.Tilt = CalculateCptValue(Channel.TiltAngle, Ch2_ptFloat);
+                            _pd.Point = CalculateCptValue(Channel.PointResistance, rawChannel1);
+                            _pd.Tilt = CalculateCptValue(Channel.TiltAngle, rawChannel2);
 
                             if (isInStartOrEndZero)
                             {
-                                pt_float.AddSample(_pd.Point, Ch1_ptFloat, DT);
-                                tilt_port.AddSample(_pd.Tilt, Ch2_ptFloat, DT);
+                                pointZero.AddSample(_pd.Point, rawChannel1, DT);
+                                tiltZero.AddSample(_pd.Tilt, rawChannel2, DT);
                             }
                             break;
 
@@ -546,12 +547,12 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
                         case InterfaceLineStartLetter.D:
                             _pd.DateTime = new DateTime(DT.Ticks);
 
-                            _pd.PorePressure = CalculateCptValue(Channel.PorePressure, Ch1_ptFloat);
+                            _pd.PorePressure = CalculateCptValue(Channel.PorePressure, rawChannel1);
 
-                            _pd.Voltage = CalculateCptValue(Channel.Voltage, Ch2_ptFloat);
+                            _pd.Voltage = CalculateCptValue(Channel.Voltage, rawChannel2);
                             if (isInStartOrEndZero)
                             {
-                                u_float.AddSample(_pd.PorePressure, Ch1_ptFloat, DT);
+                                porePressureZero.AddSample(_pd.PorePressure, rawChannel1, DT);
                             }
                             break;
 
@@ -559,13 +560,13 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
                         case InterfaceLineStartLetter.E:
                             _pd.DateTime = new DateTime(DT.Ticks);
 
-                            _pd.PorePressure = CalculateCptValue(Channel.PorePressure, Ch1_ptFloat);
-                            _pd.Point = CalculateCptValue(Channel.PointResistance, Ch2_ptFloat);
+                            _pd.PorePressure = CalculateCptValue(Channel.PorePressure, rawChannel1);
+                            _pd.Point = CalculateCptValue(Channel.PointResistance, rawChannel2);
 
                             if (isInStartOrEndZero)
                             {
-                                u_float.AddSample(_pd.PorePressure, Ch1_ptFloat, DT);
-                                pt_float.AddSample(_pd.Point, Ch2_ptFloat, DT);
+                                porePressureZero.AddSample(_pd.PorePressure, rawChannel1, DT);
+                                pointZero.AddSample(_pd.Point, rawChannel2, DT);
                             }
                             break;
 
@@ -573,13 +574,13 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
                         case InterfaceLineStartLetter.F:
                             _pd.DateTime = new DateTime(DT.Ticks);
 
-                            _pd.PorePressure = CalculateCptValue(Channel.PorePressure, Ch1_ptFloat);
-                            _pd.Friction = CalculateCptValue(Channel.LocalFriction, Ch2_ptFloat);
+                            _pd.PorePressure = CalculateCptValue(Channel.PorePressure, rawChannel1);
+                            _pd.Friction = CalculateCptValue(Channel.LocalFriction, rawChannel2);
 
                             if (isInStartOrEndZero)
                             {
-                                u_float.AddSample(_pd.PorePressure, Ch1_ptFloat, DT);
-                                f_float.AddSample(_pd.Friction, Ch2_ptFloat, DT);
+                                porePressureZero.AddSample(_pd.PorePressure, rawChannel1, DT);
+                                frictionZero.AddSample(_pd.Friction, rawChannel2, DT);
                             }
                             break;
                     }
@@ -684,17 +685,17 @@ namespace ValdaNor.Equipment.ProbeSpace.Memory
             {
                 // The second end zero is taken from whatever the current accumulators hold, timed
                 // at the last line.
-                _probeZeros.EndDigitalSecond = new ProbeZero(pt_float.AverageDigital(), f_float.AverageDigital(), u_float.AverageDigital(), lastLine.LogLine.DT);
-                _probeZeros.EndCalculatedSecond = new ProbeZero(pt_float.Average(), f_float.Average(), u_float.Average(), lastLine.LogLine.DT);
+                _probeZeros.EndDigitalSecond = new ProbeZero(pointZero.AverageDigital(), frictionZero.AverageDigital(), porePressureZero.AverageDigital(), lastLine.LogLine.DT);
+                _probeZeros.EndCalculatedSecond = new ProbeZero(pointZero.Average(), frictionZero.Average(), porePressureZero.Average(), lastLine.LogLine.DT);
                 if (extendedZero)
                 {
-                        ExtendedZero.CreateZeroTextAndWriteToFile(zeroFilePath, pt_float, f_float, u_float, tilt_port, t_port,
+                        ExtendedZero.CreateZeroTextAndWriteToFile(zeroFilePath, pointZero, frictionZero, porePressureZero, tiltZero, temperatureZero,
                             SgfReader.DetectedHardwareChannels, "2");
                 }
             }
 
             SgfReader.FieldTest.EndSecond = _probeZeros.EndCalculatedSecond;
-            new global::SGF.SgfPrinterRestored(filenameModification: zeroFileName, SGFreader: SgfReader, RestoredPushing: _penetrationCalculatedData, RestoredDissipation: _dissipationCalculatedDataFinal);
+            new global::SGF.SgfPrinterRestored(filenameModification: restoredFileSuffix, SGFreader: SgfReader, RestoredPushing: _penetrationCalculatedData, RestoredDissipation: _dissipationCalculatedDataFinal);
             return true;
         }
 
