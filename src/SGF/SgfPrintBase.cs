@@ -67,7 +67,7 @@ namespace SGF {
             first += GD(Sgfhead.NamePlaceForProject) + FieldTest.ProjectName;
             first += GD(Sgfhead.ProjectNumber) + FieldTest.ProjectNumber;
             first += GD(Sgfhead.MethodCode) + Description.Get(methodCode);
-            first += GD((Sgfhead.Date)) + FieldTest.StartTime;
+            first += GD(Sgfhead.Date) + FieldTest.StartTime;
             first += GD(Sgfhead.Operator) + FieldTest.OperatorName;
             first += GD(Sgfhead.Borehole) + FieldTest.Borehole;
             first += GD(Sgfhead.SurveyingIndifferentOrder);
@@ -137,7 +137,7 @@ namespace SGF {
             }
             // Header and method each end on a line break, so the next WriteLine starts on a fresh
             // line.
-            return string.Empty + first
+            return first
                 + "\r\n"
                 + second
                 + "\r\n";
@@ -197,7 +197,7 @@ namespace SGF {
         protected string CreateDataLine(ProbeData probeData) {
             // KeyDepth is in millimetres and is written in metres with three decimals. For example
             // 12345 becomes "12.345".
-            double depth = (double)probeData.KeyDepth / 1000.0;
+            double depth = probeData.KeyDepth / 1000.0;
             string line = GD(SgfData.Depth, first: true) + Math.Round(depth, 3).ToString("0.000", CultureInfo.InvariantCulture);
 
             // Columns depend on detectedChannels, so every line written with the same channel set
@@ -231,7 +231,7 @@ namespace SGF {
             }
             // Timestamp to the millisecond with no separators. For example 2:03:04.005 pm on a
             // given day becomes yyyyMMdd followed by "140304005".
-            line += GD(SgfData.DateTime) + probeData.DateTime.ToString("yyyyMMddHHmmssfff", this.StringCulture);
+            line += GD(SgfData.DateTime) + probeData.DateTime.ToString(Description.Get(Constants.DateFormat.SGFDataRow), this.StringCulture);
             return line;
         }
 

@@ -64,14 +64,14 @@ namespace SgfOld
             string date = DateTime.Now.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture);
             string filename = Path.GetFileNameWithoutExtension(this.FieldTest.fileName.FullName);
             this.CPTfile = new FileInfo(
-                this.FieldTest.fileName.DirectoryName + "\\" + filename + "_EXP" + date + ".cpt");
+                this.FieldTest.fileName.DirectoryName + "\\" + filename + "_EXP" + date + Description.Get(FileType.Cpt));
 
             // The .dpt path is set only when there are dissipation tests; a null DPTFile is what
             // later steps check to skip that file.
             if (this.sgfFile.DissipationReader != null && this.sgfFile.DissipationReader.Tests.Count > 0)
             {
                 this.DPTFile = new FileInfo(
-                    this.FieldTest.fileName.DirectoryName + "\\" + filename + "_EXP" + date + ".dpt");
+                    this.FieldTest.fileName.DirectoryName + "\\" + filename + "_EXP" + date + Description.Get(FileType.Dissipation));
             }
         }
 

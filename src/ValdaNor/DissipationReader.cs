@@ -14,7 +14,7 @@ namespace ValdaNor
             Tests = new List<DissipationTest>();
             // The tests are read from a file with the same name as the sounding but a .dpt
             // extension. If that file is missing, Tests stays empty.
-            var path = Path.ChangeExtension(fileInfo.FullName, ".dpt");
+            var path = Path.ChangeExtension(fileInfo.FullName, Description.Get(FileType.Dissipation));
             if (!File.Exists(path))
                 return;
             var text = File.ReadAllText(path);

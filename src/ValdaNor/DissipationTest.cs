@@ -46,7 +46,7 @@ namespace ValdaNor
             }
         }
         /// <summary>
-        /// Text (no unit) of depth set, do not use in math
+        /// Text of depth set, with the unit appended, do not use in math
         /// </summary>
         public string DepthText
         {

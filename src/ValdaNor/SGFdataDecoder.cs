@@ -70,7 +70,7 @@ namespace ValdaNor
 
       fileContent.ForEach(x =>
       {
-        var SGFPropperties = x.Split(',')
+        var fields = x.Split(',')
         .Select(part => part.Split('='))
         .Where(part => part.Length == 2)
         .ToLookup(sp => sp[0], sp => sp[1]);
@@ -91,7 +91,7 @@ namespace ValdaNor
           isFirst = false;
         }
 
-        foreach (var group in SGFPropperties)
+        foreach (var group in fields)
         {
           if (DecodeSgfValue.ContainsKey(group.Key))
           {
