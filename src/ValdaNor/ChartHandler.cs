@@ -20,24 +20,24 @@ namespace ValdaNor
 
         #region Member
         /// <summary>
-        /// <see cref="EchartType.Pushing"/> chart
-        /// <para><see cref="UserSettingsHandler.LoggingSetting"/>.<see cref="UserSettings.ChartChannelSettingHandler.Setting"/> to show</para>
+        /// Pushing chart
+        /// <para><see cref="UserSettingsHandler.ActiveChartChannels"/> to show</para>
         /// </summary>
         private static Chart Pushing;
 
         /// <summary>
-        /// <see cref="EchartType.Dissipation"/> chart 
-        /// <para><see cref="UserSettingsHandler.DissipationSetting"/>.<see cref="ChartChannelSettingHandler.Setting"/> to show</para>
+        /// Dissipation chart 
+        /// <para><see cref="UserSettingsHandler.DissipationSetting"/>.<see cref="Settings.DissipationSetting.ChartChannelSetting"/> to show</para>
         /// </summary>
         private static Chart Dissipation;
 
         /// <summary>
-        /// <see cref="EchartType.Zero"/> chart
+        /// Zero chart
         /// </summary>
         private static Chart Zero;
 
         /// <summary>
-        /// Define if the point being added is the first point of <see cref="EchartType.Pushing"/> chart. 
+        /// Define if the point being added is the first point of <see cref="Pushing"/> chart. 
         /// <para>if true, a value of 0 is shown as 0.0001; otherwise, it directly show the data of the point</para>
         /// </summary>
         private static bool IsFirstPoint;
@@ -114,8 +114,8 @@ namespace ValdaNor
         }
 
         /// <summary>
-        /// Update <see cref="EchartType.Dissipation"/> chart serie0 by adding all points of <see cref="Probespace.ProbeDataPointCollection"/> from the index of <see cref="ChartArea.DataPointCount"/> 
-        /// <para>Dissipation start time is defined by <see cref="ProbeDataPointCollection"/> first point</para>
+        /// Update <see cref="Dissipation"/> chart serie0 by adding all points of <see cref="LoggingCollectionEventArgs.ProbeData"/> from the index of <see cref="Series.Points"/>.Count 
+        /// <para>Dissipation start time is defined by <see cref="LoggingCollectionEventArgs.ProbeData"/> first point</para>
         /// </summary>
         /// <param name="e"></param>
         private static void UpdateChartDissipationValues(LoggingCollectionEventArgs e)
@@ -165,8 +165,8 @@ namespace ValdaNor
         }
 
         /// <summary>
-        /// Update <see cref="EchartType.Pushing"/> chart by adding all points of <see cref="Probespace.ProbeDataPointCollection"/> from the index of <see cref="ChartArea.DataPointCount"/>
-        /// <para>Calcul the Y axis from <see cref="LoggingSetting"/> and <see cref="UserSettingsHandler.DepthRange"/></para>
+        /// Update <see cref="Pushing"/> chart by adding all points of <see cref="LoggingCollectionEventArgs.ProbeData"/> from the index of <see cref="Series.Points"/>.Count
+        /// <para>Calcul the Y axis from the depth of <see cref="LoggingCollectionEventArgs.ProbeData"/> and <see cref="UserSettingsHandler.DepthRange"/></para>
         /// </summary>
         /// <param name="e"><see cref="LoggingCollectionEventArgs"/></param>
         private static void UpdatePushingChartValues(object sender, LoggingCollectionEventArgs e)
@@ -295,7 +295,7 @@ namespace ValdaNor
 
         #region Method Chart Zero
         /// <summary>
-        /// Show <see cref="EchartType.Zero"/> chart and all <see cref="Probespace.ProbePenetration.ProbeZeroBundle"/> starting point.
+        /// Show the zero <paramref name="chart"/> and all <see cref="ProbePenetration.ProbeZeroBundle"/> starting point.
         /// </summary>
         public static void PresentZeros(Chart chart, Collection<global::Equipment.Probespace.ProbePenetration> penetrations)
         {
@@ -373,7 +373,7 @@ namespace ValdaNor
         /// <summary>
         /// Initialize a <see cref="Chart"/> :
         /// <list type="number">
-        /// <item>Count how many <see cref="Setting.ChartChannelSetting"/> in <see cref="UserSettingsHandler.LoggingSetting"/>.<see cref="ChartChannelSettingHandler.Setting"/></item>
+        /// <item>Count how many <see cref="ChartChannelSetting"/> in <see cref="UserSettingsHandler.ActiveChartChannels"/></item>
         /// <item>Clear <see cref="Chart.ChartAreas"/>, <see cref="Chart.Series"/> and <see cref="Chart.Titles"/></item>
         /// <item>Add a <see cref="ChartArea"/>, <see cref="Series"/> and <see cref="Title"/> for each setting</item>
         /// <item>Apply initial theme color</item>

@@ -33,63 +33,63 @@ namespace ValdaNor
             FullFlowChart.Titles.Clear();
             // The area, series and title share the name "FullFlow", and the series and title find
             // their area by that name.
-            ChartArea chartArea2Height = new ChartArea(fullFlowStr);
-            Title theauto_2_title = new Title();
-            Series series1 = new Series();
+            ChartArea chartArea = new ChartArea(fullFlowStr);
+            Title title = new Title();
+            Series series = new Series();
 
-            theauto_2_title.Text = string.Format("{0} [ {1} ]", chartChannelSetting.DisplayTextChart, Description.Get((Enum)Enum.ToObject(chartChannelSetting.UnitType, chartChannelSetting.UnitValue)));
-            theauto_2_title.Font = new Font("Arial Narrow", 12.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            theauto_2_title.DockedToChartArea = fullFlowStr;
-            theauto_2_title.IsDockedInsideChartArea = true;
-            theauto_2_title.Docking = Docking.Top;
-            theauto_2_title.Alignment = ContentAlignment.TopLeft;
+            title.Text = string.Format("{0} [ {1} ]", chartChannelSetting.DisplayTextChart, Description.Get((Enum)Enum.ToObject(chartChannelSetting.UnitType, chartChannelSetting.UnitValue)));
+            title.Font = new Font("Arial Narrow", 12.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            title.DockedToChartArea = fullFlowStr;
+            title.IsDockedInsideChartArea = true;
+            title.Docking = Docking.Top;
+            title.Alignment = ContentAlignment.TopLeft;
 
             // The Y axis holds depth, so it is reversed to make depth grow downwards from the top
             // of the chart.
-            chartArea2Height.AxisY.IsReversed = true;
-            chartArea2Height.AxisY.MajorGrid.LineDashStyle = ChartDashStyle.DashDotDot;
-            chartArea2Height.AxisY.LabelStyle.Enabled = true;
-            chartArea2Height.AxisY.ScrollBar.Size = 10;
-            chartArea2Height.AxisY.MajorGrid.Interval = 1;
-            chartArea2Height.AxisY.Minimum = 0;
-            chartArea2Height.AxisY.Maximum = Double.NaN;
-            chartArea2Height.AxisY.MajorTickMark.Enabled = true;
-            chartArea2Height.AxisY.MajorTickMark.Size = 1;
-            chartArea2Height.AxisY.MinorTickMark.Enabled = false;
+            chartArea.AxisY.IsReversed = true;
+            chartArea.AxisY.MajorGrid.LineDashStyle = ChartDashStyle.DashDotDot;
+            chartArea.AxisY.LabelStyle.Enabled = true;
+            chartArea.AxisY.ScrollBar.Size = 10;
+            chartArea.AxisY.MajorGrid.Interval = 1;
+            chartArea.AxisY.Minimum = 0;
+            chartArea.AxisY.Maximum = Double.NaN;
+            chartArea.AxisY.MajorTickMark.Enabled = true;
+            chartArea.AxisY.MajorTickMark.Size = 1;
+            chartArea.AxisY.MinorTickMark.Enabled = false;
             if (chartChannelSetting.UseAutoScale)
             {
                 // NaN lets the chart pick the limits of the value axis from the data.
-                chartArea2Height.AxisX2.Maximum = chartArea2Height.AxisX2.Minimum = Double.NaN;
+                chartArea.AxisX2.Maximum = chartArea.AxisX2.Minimum = Double.NaN;
             }
             else
             {
-                chartArea2Height.AxisX2.Minimum = chartChannelSetting.Minimum;
-                chartArea2Height.AxisX2.Maximum = chartChannelSetting.Maximum;
+                chartArea.AxisX2.Minimum = chartChannelSetting.Minimum;
+                chartArea.AxisX2.Maximum = chartChannelSetting.Maximum;
             }
-            chartArea2Height.AxisX2.IsStartedFromZero = false;
+            chartArea.AxisX2.IsStartedFromZero = false;
 
-            series1.ChartType = SeriesChartType.Line;
-            series1.Name = fullFlowStr;
-            series1.IsVisibleInLegend = false;
+            series.ChartType = SeriesChartType.Line;
+            series.Name = fullFlowStr;
+            series.IsVisibleInLegend = false;
             // The readings go on the secondary X axis, which is the axis the auto or fixed scale
             // above is set on.
-            series1.XAxisType = AxisType.Secondary;
-            series1.ChartArea = fullFlowStr;
-            series1.BorderWidth = chartChannelSetting.LineWidth;
-            series1.Color = chartChannelSetting.LineColor;
+            series.XAxisType = AxisType.Secondary;
+            series.ChartArea = fullFlowStr;
+            series.BorderWidth = chartChannelSetting.LineWidth;
+            series.Color = chartChannelSetting.LineColor;
 
 
             // The empty placeholder makes Points.Count start at 1, so the first update begins at
             // sample 0 (Count - 1).
             DataPoint dataPoint = new DataPoint();
             dataPoint.IsEmpty = true;
-            series1.Points.Add(dataPoint);
+            series.Points.Add(dataPoint);
 
-            FullFlowChart.Series.Add(series1);
-            FullFlowChart.ChartAreas.Add(chartArea2Height);
-            FullFlowChart.Titles.Add(theauto_2_title);
+            FullFlowChart.Series.Add(series);
+            FullFlowChart.ChartAreas.Add(chartArea);
+            FullFlowChart.Titles.Add(title);
 
-            chartArea2Height.RecalculateAxesScale();
+            chartArea.RecalculateAxesScale();
         }
 
         private static void UpdateFullFlowChartValues(object sender, LoggingCollectionEventArgs e)

@@ -35,10 +35,7 @@ namespace ValdaNor
         /// </summary>
         public static void Apply(Control root)
         {
-            // The flag read here is the dark-theme setting, not an alarm setting, despite the
-            // local variable's name.
-            bool useAlarm = UserSettingsHandler.UseDarkTheme;
-            ApplyRecursive(root, useAlarm);
+            ApplyRecursive(root, UserSettingsHandler.UseDarkTheme);
         }
 
         private static void ApplyRecursive(Control ctrl, bool dark)

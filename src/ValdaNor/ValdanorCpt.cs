@@ -17,6 +17,7 @@ using UserSettings;
 using System.Globalization;
 using System.Windows.Forms.DataVisualization.Charting;
 using ValdaNor.Resource;
+using Page = ValdaNor.Enums.TabPageSelect;
 
 
 namespace ValdaNor
@@ -263,37 +264,37 @@ namespace ValdaNor
                 PenetrationButton.Enabled = true;
                 // Index 4 is tabPage1 and the Logging index 2 is the Blank page; they are shown
                 // while Newfield runs its dialogs.
-                MainMenuPanel.SelectedIndex = 4;
-                Logging.SelectedIndex = 2;
+                MainMenuPanel.SelectedIndex = (int)Page.MainForm.Blank;
+                Logging.SelectedIndex = (int)Page.Logging.Blank;
                 Newfield();
             }
             else if (button == EquipmentMenu)
             {
-                using (Forms.Equipment.EquipmentForm ip = new Forms.Equipment.EquipmentForm(CI))
+                using (Forms.Equipment.EquipmentForm equipmentForm = new Forms.Equipment.EquipmentForm(CI))
                 {
-                    ip.StartPosition = FormStartPosition.CenterParent;
-                    ip.ShowDialog();
+                    equipmentForm.StartPosition = FormStartPosition.CenterParent;
+                    equipmentForm.ShowDialog();
                 }
             }
             else if (button == Presentation)
             {
-                using (Forms.PresentationForm ip = new Forms.PresentationForm(CI))
+                using (Forms.PresentationForm presentationForm = new Forms.PresentationForm(CI))
                 {
-                    ip.StartPosition = FormStartPosition.CenterParent;
-                    ip.WindowState = FormWindowState.Maximized;
-                    ip.ShowDialog();
+                    presentationForm.StartPosition = FormStartPosition.CenterParent;
+                    presentationForm.WindowState = FormWindowState.Maximized;
+                    presentationForm.ShowDialog();
                 }
             }
             else if (button == BackupMemoryMenu)
             {
-                using (Forms.MemoryMenu ip = new Forms.MemoryMenu(CI)) { ip.ShowDialog(); }
+                using (Forms.MemoryMenu memoryMenu = new Forms.MemoryMenu(CI)) { memoryMenu.ShowDialog(); }
             }
             else if (button == SettingsMenu)
             {
-                using (Settings.SettingsForm ip = new Settings.SettingsForm(CI, ProgramVersion, GeotechInterfaceConnection.ConnectionInfo == null))
+                using (Settings.SettingsForm settingsForm = new Settings.SettingsForm(CI, ProgramVersion, GeotechInterfaceConnection.ConnectionInfo == null))
                 {
-                    ip.StartPosition = FormStartPosition.CenterParent;
-                    ip.ShowDialog();
+                    settingsForm.StartPosition = FormStartPosition.CenterParent;
+                    settingsForm.ShowDialog();
                 }
             }
             else if (button == ExitMenu)
@@ -447,7 +448,7 @@ namespace ValdaNor
         #region Logging
         private void BackLogging_Click(object sender, EventArgs e)
         {
-            MainMenuPanel.SelectedIndex = 0;
+            MainMenuPanel.SelectedIndex = (int)Page.MainForm.Menu;
         }
 
         private void CommentLogging_Click(object sender, EventArgs e)
@@ -470,11 +471,11 @@ namespace ValdaNor
         {
             if (IsTestStarted && MainMenuPanel.SelectedIndex == 5 && keyData == Keys.F8)
             {
-                MainMenuPanel.SelectedIndex = 1;
+                MainMenuPanel.SelectedIndex = (int)Page.MainForm.Logging;
                 return base.ProcessCmdKey(ref msg, keyData);
             }
 
-            if (MainMenuPanel.SelectedIndex == 1) // Penetraion Menu
+            if (MainMenuPanel.SelectedIndex == (int)Page.MainForm.Logging) // Penetraion Menu
             {
                 switch (keyData)
                 {
@@ -502,10 +503,10 @@ namespace ValdaNor
                         TestInfo.PerformClick();
                         break;
                     case Keys.F10:
-                        Logging.SelectedIndex = 0;
+                        Logging.SelectedIndex = (int)Page.Logging.Pushing;
                         break;
                     case Keys.F11:
-                        Logging.SelectedIndex = 1;
+                        Logging.SelectedIndex = (int)Page.Logging.Dissipation;
                         break;
                     default:
                         break;
@@ -532,7 +533,7 @@ namespace ValdaNor
             // DissipationStop_Click.
             PushingGroup.Enabled = false;
             ToggleButton(StartDissipation, false);
-            Logging.SelectedIndex = 1;
+            Logging.SelectedIndex = (int)Page.Logging.Dissipation;
             PenetrationHandler.StartDissipation();
             ToggleButton(DissipationStop, true);
         }
@@ -541,7 +542,7 @@ namespace ValdaNor
         {
             ToggleButton(DissipationStop, false);
             PenetrationHandler.StopDissipation();
-            Logging.SelectedIndex = 0;
+            Logging.SelectedIndex = (int)Page.Logging.Pushing;
             ToggleButton(StartDissipation, true);
             PushingGroup.Enabled = true;
         }
@@ -574,7 +575,7 @@ namespace ValdaNor
                         ProbeZeroBundle = PenetrationHandler.ProbeZeros,
                         Depth = PenetrationHandler.FieldTest.FinalDepth - PenetrationHandler.FieldTest.Predrilling
                     }, PenetrationHandler.FieldTest.ProbeCertificate.SerialNumber);
-                    MainMenuPanel.SelectedIndex = 3;
+                    MainMenuPanel.SelectedIndex = (int)Page.MainForm.LoggingDone;
                     PenetrationSummary.Text = $"{PenetrationHandler.FieldTest.fileName.FullName} - {DepthConverter.ConvertFromMillimeterToUnitText(PenetrationHandler.FieldTest.FinalDepth)}";
                     ChartHandler.ZoomReset();
 
@@ -606,29 +607,29 @@ namespace ValdaNor
             {
                 // Position.Width is a percentage of the chart width, so this is the area width in
                 // pixels. The fixed pixel paddings below are turned into percentages of that area.
-                float padding = LoggingChart.ChartAreas[i].Position.Width * LoggingChart.ClientSize.Width / 100;
-                if (padding <= 0) continue;
+                float areaWidthPx = LoggingChart.ChartAreas[i].Position.Width * LoggingChart.ClientSize.Width / 100;
+                if (areaWidthPx <= 0) continue;
                 const float yLabelPadding = 5;
                 float firstAreaPadding = i == 0 ? 50 : yLabelPadding;
                 const float lastAreaPadding = 10;
-                const int chartBottom = 85;
-                float percentPaddingFirst = (firstAreaPadding / padding) * 100;
-                float percentPaddingRight = (i == (LoggingChart.ChartAreas.Count - 1) ? (lastAreaPadding / padding) * 100 : 0);
+                const int plotHeightPercent = 85;
+                float percentPaddingFirst = (firstAreaPadding / areaWidthPx) * 100;
+                float percentPaddingRight = (i == (LoggingChart.ChartAreas.Count - 1) ? (lastAreaPadding / areaWidthPx) * 100 : 0);
                 // For example, an area at 25% of a 1200 px chart is 300 px wide. A first-area
                 // padding of 50 px is then 16.7%, and a last-area right padding of 10 px is 3.3%.
                 // The plot width becomes 80%, starting 4% from the top with 85% height.
-                LoggingChart.ChartAreas[i].InnerPlotPosition = new ElementPosition(percentPaddingFirst, 4, 100 - percentPaddingFirst - percentPaddingRight, chartBottom);
+                LoggingChart.ChartAreas[i].InnerPlotPosition = new ElementPosition(percentPaddingFirst, 4, 100 - percentPaddingFirst - percentPaddingRight, plotHeightPercent);
             }
 
         }
 
         void LoggingSettings_Click(object sender, EventArgs e)
         {
-            using (ValdaNor.Settings.SettingsForm vss = new ValdaNor.Settings.SettingsForm(CI, ProgramVersion, true))
+            using (ValdaNor.Settings.SettingsForm settingsForm = new ValdaNor.Settings.SettingsForm(CI, ProgramVersion, true))
             {
-                vss.StartPosition = FormStartPosition.CenterParent;
+                settingsForm.StartPosition = FormStartPosition.CenterParent;
 
-                vss.ShowDialog();
+                settingsForm.ShowDialog();
                 // The pushing list is sent after the dialog closes, whatever the dialog result.
                 PenetrationHandler.SendPushingList();
             }
@@ -966,7 +967,7 @@ namespace ValdaNor
                     MessageBox.Show(Messages.SelectFileToRestore, "Restore", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 progressForm?.Close();
                 this.Enabled = true;
-                MainMenuPanel.SelectedIndex = 0;
+                MainMenuPanel.SelectedIndex = (int)Page.MainForm.Menu;
 
                 // The user cancelled; don't do any checking here.
                 return;
@@ -987,7 +988,7 @@ namespace ValdaNor
                         existing.DeletePenetrations();
                         if (existing.FieldTest.Pushing.Count > 0)
                         {
-                            var answer2 = MessageBox.Show(string.Format(Messages.ThisFileHaldExisitngPenetrations_0_CreateNewFile, fieldTest.fileName.Name), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            MessageBox.Show(string.Format(Messages.ThisFileHaldExisitngPenetrations_0_CreateNewFile, fieldTest.fileName.Name), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                             // If the penetrations could not be deleted, the process ends here
                             // rather than appending to a file that already holds data.
                             System.Environment.Exit(0);
@@ -1021,11 +1022,11 @@ namespace ValdaNor
                 }
                 PenetrationHandler.DecodeMode = penetrationConfig.DecodeMode;
 
-                using (var bcf = new ZeroStart())
+                using (var zeroStart = new ZeroStart())
                 {
                     ProgressFormReport(0, Messages.WaitingForTestZeros);
                     PenetrationHandler.BeginReadStartZeros();
-                    var dr = bcf.ShowDialog();
+                    var dr = zeroStart.ShowDialog();
 
                     // On Cancel no logging starts; an existing test is only shown on the logging
                     // page.
@@ -1034,8 +1035,8 @@ namespace ValdaNor
                         PenetrationHandler.End();
                         SGFlistenerAndPrinter.Dispose();
                         await GeotechInterfaceConnection.AbortScan();
-                        MainMenuPanel.SelectedIndex = continuing ? 1 : 0;
-                        Logging.SelectedIndex = 0;
+                        MainMenuPanel.SelectedIndex = continuing ? (int)Page.MainForm.Logging : (int)Page.MainForm.Menu;
+                        Logging.SelectedIndex = (int)Page.Logging.Pushing;
                         return;
                     }
                     if (continuing)
@@ -1064,8 +1065,8 @@ namespace ValdaNor
             // Empty event args reset the value and signal displays before the new test.
             ProbeDataUpdated(null, new global::Equipment.Probespace.ProbeDataScaledEventArgs(global::Equipment.Probespace.ProbeDataConversion.ConvertToUnit(new global::Equipment.Probespace.ProbeData())));
             UpdateSignalValue(null, new SignalEventArgs(0, false));
-            MainMenuPanel.SelectedIndex = 1;
-            Logging.SelectedIndex = 0;
+            MainMenuPanel.SelectedIndex = (int)Page.MainForm.Logging;
+            Logging.SelectedIndex = (int)Page.Logging.Pushing;
             IsTestStarted = true;
             TestInfo.PerformClick();
             ToggleButton(StartPushing, true);
@@ -1138,7 +1139,7 @@ namespace ValdaNor
             if (e.CloseReason == CloseReason.WindowsShutDown)
                 return;
             // Index 1 is the logging page, so the warning appears only while a test page is shown.
-            if (MainMenuPanel.SelectedIndex == 1 && MessageBox.Show(this, "Test not Finished!", "Close?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+            if (MainMenuPanel.SelectedIndex == (int)Page.MainForm.Logging && MessageBox.Show(this, "Test not Finished!", "Close?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
             {
                 // e.Cancel is set before the first await. Closing proceeds once the handler
                 // yields, so any change to e after the await would have no effect.
@@ -1190,7 +1191,7 @@ namespace ValdaNor
 
         private void Back_Click(object sender, EventArgs e)
         {
-            MainMenuPanel.SelectedIndex = 0;
+            MainMenuPanel.SelectedIndex = (int)Page.MainForm.Menu;
         }
 
         private void MainMenuPanel_SelectedIndexChanged(object sender, EventArgs e)
@@ -1205,8 +1206,8 @@ namespace ValdaNor
 
         private void button1_Click_1(object sender, EventArgs e)
         {
-            Forms.LocationForm xx = new Forms.LocationForm();
-            xx.ShowDialog();
+            Forms.LocationForm locationForm = new Forms.LocationForm();
+            locationForm.ShowDialog();
 
         }
 

@@ -13,7 +13,7 @@ namespace ValdaNor.Charts
     {
         private Chart Chart;
         private FieldTest FieldTest;
-        private bool IsZero;
+        private bool IsFirstPoint;
 
         public ChartHandlerPresentation(Chart chart)
         {
@@ -248,8 +248,8 @@ namespace ValdaNor.Charts
             for (int i = Chart.Series[0].Points.Count; i < FieldTest.Pushing.Count; i++)
             {
                 depthValue = DepthConverter.ConvertFromMillimeterToUnit(FieldTest.Pushing[i].KeyDepth);
-                // IsZero marks the first row, which AddDataToChart needs to replace a zero value.
-                IsZero = i == 0;
+                // IsFirstPoint marks the first row, which AddDataToChart needs to replace a zero value.
+                IsFirstPoint = i == 0;
                 double value = 0;
                 for (int serie = 0; serie < chartChannels.Count; serie++)
                 {
@@ -322,7 +322,7 @@ namespace ValdaNor.Charts
         /// </summary>
         private void AddDataToChart(int serie, double depth, double value, bool flag)
         {
-            if (IsZero && value == 0)
+            if (IsFirstPoint && value == 0)
                 value = 1E-17;
 
             if (double.IsNaN(value))

@@ -9,11 +9,11 @@ namespace ValdaNor.Forms
         {
             foreach (Control c in controlCollection)
             {
-                FindControls(c);
+                RemoveMargins(c);
             }
         }
 
-        static void FindControls(Control control)
+        static void RemoveMargins(Control control)
         {
             // Matching the exact full type name means subclasses of these controls are left
             // unchanged.
@@ -43,7 +43,7 @@ namespace ValdaNor.Forms
             // reached.
             foreach (Control c in control.Controls)
             {
-                FindControls(c);
+                RemoveMargins(c);
             }
         }
     }

@@ -8,8 +8,8 @@ namespace ValdaNor.Forms
         public static Size ResizeKeepAspect(Size src, int maxWidth, int maxHeight)
         {
             // Smaller ratio fits both bounds: 400x200 into 100x100 gives 0.25, so 100x50.
-            decimal rnd = Math.Min(maxWidth / (decimal)src.Width, maxHeight / (decimal)src.Height);
-            return new Size((int)Math.Round(src.Width * rnd), (int)Math.Round(src.Height * rnd));
+            decimal scale = Math.Min(maxWidth / (decimal)src.Width, maxHeight / (decimal)src.Height);
+            return new Size((int)Math.Round(src.Width * scale), (int)Math.Round(src.Height * scale));
         }
     }
 }

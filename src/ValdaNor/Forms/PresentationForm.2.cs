@@ -39,7 +39,7 @@ namespace ValdaNor.Forms
             }
             ChartLayoutPanel.Refresh();
             
-            float areaWidth;
+            float leftMarginPercent;
             foreach (var chart in controlList)
             {
                 for (int i = 0; i < UserSettingsHandler.NumberOfChartAreas; i++)
@@ -50,24 +50,24 @@ namespace ValdaNor.Forms
                     {
                         // Position.Width is a percentage of the chart, so this turns it into
                         // pixels.
-                        float width = chart.ChartAreas[i].Position.Width * chart.ClientSize.Width / 100;
-                        if (width <= 0) continue;
+                        float areaWidthPx = chart.ChartAreas[i].Position.Width * chart.ClientSize.Width / 100;
+                        if (areaWidthPx <= 0) continue;
                         // The first area keeps 50 px on the left for its axis labels; later areas
                         // keep 40 px.
-                        float innerWidth = i == 0 ? 50 : 40; // i == 0 is first chart
+                        float leftMarginPx = i == 0 ? 50 : 40; // i == 0 is first chart
                         int height = 90;
 
                         // Turns the pixel margin back into a percentage of this area. For example,
                         // an area at 50% of an 800 px chart is 400 px wide, so the first area gets
                         // 50 / 400 * 100 = 12.5%.
-                        areaWidth = innerWidth / width * 100;
+                        leftMarginPercent = leftMarginPx / areaWidthPx * 100;
 
                         // Only the area at index NumberOfChartAreas - 1 keeps another 12% on the
                         // right. A chart with fewer areas gets no right margin.
-                        bool isLastIsland = i == UserSettingsHandler.NumberOfChartAreas - 1;
-                        chart.ChartAreas[i].InnerPlotPosition = isLastIsland
-                            ? new ElementPosition(areaWidth, 2, 100 - (areaWidth + 12), height)
-                            : new ElementPosition(areaWidth, 2, 100 - areaWidth, height);
+                        bool isLastArea = i == UserSettingsHandler.NumberOfChartAreas - 1;
+                        chart.ChartAreas[i].InnerPlotPosition = isLastArea
+                            ? new ElementPosition(leftMarginPercent, 2, 100 - (leftMarginPercent + 12), height)
+                            : new ElementPosition(leftMarginPercent, 2, 100 - leftMarginPercent, height);
                     }
                 }
                 chart.Dock = DockStyle.Top;
@@ -320,12 +320,12 @@ namespace ValdaNor.Forms
             {
                 Depth = (x.KeyDepth / 1000d).ToString(),
                 Speed = x.Speed,
-                Point = Math.Round((double)x.Point, 3),
-                Friction = Math.Round((double)x.Friction, 3),
-                PP = Math.Round((double)x.PorePressure, 3),
-                Tilt = Math.Round((double)x.Tilt, 2),
-                SPC = (double)x.Conductivity,
-                Temp = (double)x.Temperature,
+                Point = Math.Round(x.Point, 3),
+                Friction = Math.Round(x.Friction, 3),
+                PP = Math.Round(x.PorePressure, 3),
+                Tilt = Math.Round(x.Tilt, 2),
+                SPC = x.Conductivity,
+                Temp = x.Temperature,
                 Time = TimeSpan.FromSeconds(Math.Round((x.DateTime - dataList[0].DateTime).TotalSeconds, 0)).ToString(@"hh\:mm\:ss"),
                 TimeSec = Math.Round((x.DateTime - dataList[0].DateTime).TotalSeconds, 0),
                 DateTime = x.DateTime.ToString("yyyy MM dd HH:mm:ss.fff")
@@ -369,12 +369,12 @@ namespace ValdaNor.Forms
                 {
                     Depth = (x.KeyDepth / 1000d).ToString("00.00"),
                     Speed = x.Speed,
-                    Point = Math.Round((double)x.Point, 3),
-                    Friction = Math.Round((double)x.Friction, 3),
-                    PP = Math.Round((double)x.PorePressure, 3),
-                    Tilt = Math.Round((double)x.Tilt, 2),
-                    SPC = (double)x.Conductivity,
-                    Temp = (double)x.Temperature,
+                    Point = Math.Round(x.Point, 3),
+                    Friction = Math.Round(x.Friction, 3),
+                    PP = Math.Round(x.PorePressure, 3),
+                    Tilt = Math.Round(x.Tilt, 2),
+                    SPC = x.Conductivity,
+                    Temp = x.Temperature,
                     Time = TimeSpan.FromSeconds(Math.Round((x.DateTime - baseTime).TotalSeconds, 0)).ToString(@"hh\:mm\:ss"),
                     TimeSec = Math.Round((x.DateTime - baseTime).TotalSeconds, 0),
                     DateTime = x.DateTime.ToString("yyyy MM dd HH:mm:ss.fff")

@@ -9,6 +9,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using UserSettings;
+using Pages = ValdaNor.Enums.TabPageSelect;
 
 namespace ValdaNor.Forms
 {
@@ -134,15 +135,15 @@ namespace ValdaNor.Forms
                 // interval; the other branch always sends 20.
                 penetrationConfig.LoggingInterval = LoggingIntervalUseChange.Checked ? 0 : (int)SelectedLoggingInterval.Value;
 
-                var ca = this.FieldTest.ProbeCertificate.AreaPoint;
-                var ta = (double)FullFlowTipAreaDown.Value;       
-                var tar = (double)FullFlowTipAreaReverse.Value;
+                var coneArea = this.FieldTest.ProbeCertificate.AreaPoint;
+                var tipAreaDown = (double)FullFlowTipAreaDown.Value;       
+                var tipAreaReverse = (double)FullFlowTipAreaReverse.Value;
 
                 // Correction factor is cone area over tip area; a cone area of 10 with a tip area
                 // of 100 gives 0.1. The check above keeps the downward factor between 0 and 1,
                 // while the reverse factor only has a nonzero divisor.
-                penetrationConfig.FullFlowCorrectionFactorDownward = ca / ta;
-                penetrationConfig.FullFlowCorrectionFactorReverse = ca / tar;
+                penetrationConfig.FullFlowCorrectionFactorDownward = coneArea / tipAreaDown;
+                penetrationConfig.FullFlowCorrectionFactorReverse = coneArea / tipAreaReverse;
 
                 penetrationConfig.ScanMode = GetTransmission();
                 // Full flow always uses the bidirectional encoder, which is why side clamp is
@@ -150,8 +151,8 @@ namespace ValdaNor.Forms
                 penetrationConfig.DepthEncoderMode = DepthEncoderMode.Bidirectional;
                 penetrationConfig.IsBidirectional = true;
 
-                FieldTest.TipAreaDown = ta.ToString(StringCulture);
-                FieldTest.TipAreaReverse = tar.ToString(StringCulture);
+                FieldTest.TipAreaDown = tipAreaDown.ToString(StringCulture);
+                FieldTest.TipAreaReverse = tipAreaReverse.ToString(StringCulture);
             }
             else
             {
@@ -204,7 +205,7 @@ namespace ValdaNor.Forms
 
         private void TestOptionsBack_Click(object sender, EventArgs e)
         {
-            MainTabControl.SelectedIndex = 1;
+            MainTabControl.SelectedIndex = (int)Pages.StartNewPenetration.PenetrationEquipment;
         }
 
         private void Microphone_Leave(object sender, EventArgs e)

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Pages = ValdaNor.Enums.TabPageSelect;
 
 namespace ValdaNor.Forms
 {
@@ -352,9 +353,9 @@ namespace ValdaNor.Forms
         private async void SetRodLength_Click(object sender, EventArgs e)
         {
             lblRodlegth.Text = string.Empty;
-            using (var rodlenght = new RodLength(this.CI, rodlengthTemp))
+            using (var rodLengthDialog = new RodLength(this.CI, rodlengthTemp))
             {
-                DialogResult result = rodlenght.ShowDialog();
+                DialogResult result = rodLengthDialog.ShowDialog();
                 if (result != DialogResult.OK)
                 {
                     lblRodlegth.Text = "-";
@@ -365,7 +366,7 @@ namespace ValdaNor.Forms
                 {
                     // If the interface refuses the new length, the label stays empty and the value
                     // that was read earlier is kept.
-                    if (await GeotechInterfaceConnection.SetRodLength(rodlenght.length) == false)
+                    if (await GeotechInterfaceConnection.SetRodLength(rodLengthDialog.length) == false)
                         return;
 
                     // The length is read back from the interface so that the label shows the stored
@@ -413,8 +414,8 @@ namespace ValdaNor.Forms
             }
 
             string basePath = Path.Combine(UserSettings.UserSettingsHandler.StoringDirectory, this.SelectedFilename.Text);
-            // The name is a base name: for "B1", files such as B1.sgf, B1.sgf.rodlog, B1.cfg,
-            // B1.pdf and B1.svg are looked for, and any one of them blocks the name.
+            // The name is a base name: for "B1", the files B1.cpt, B1.log, B1.logx, B1.dpt and
+            // B1.ffl are looked for, and any one of them blocks the name.
             bool fileExists = TestFileExtensions.Any(ext => File.Exists(basePath + ext));
 
             ToolTipFileAlreadyExists = new ToolTip();
@@ -474,13 +475,13 @@ namespace ValdaNor.Forms
 
         private void TestInfoNext_Click(object sender, EventArgs e)
         {
-            MainTabControl.SelectedIndex = 1;
+            MainTabControl.SelectedIndex = (int)Pages.StartNewPenetration.PenetrationEquipment;
             EquipmentSelect();
         }
 
         private void TestEquipmentBack_Click(object sender, EventArgs e)
         {
-            MainTabControl.SelectedIndex = 0;
+            MainTabControl.SelectedIndex = (int)Pages.StartNewPenetration.PenetrationInfo;
         }
 
         private void TestEquipmentNext_Click(object sender, EventArgs e)
@@ -512,7 +513,7 @@ namespace ValdaNor.Forms
             FastTransmission.Visible = System.Windows.Forms.Control.ModifierKeys == Keys.Shift; //Show the fastTransmission Check box if holding shift down when Test equipment is set
             if (!FastTransmission.Visible) FastTransmission.Checked = false;
 
-            MainTabControl.SelectedIndex = 2;
+            MainTabControl.SelectedIndex = (int)Pages.StartNewPenetration.PenetrationOptions;
         }
 
         /// <summary>

@@ -359,7 +359,7 @@ namespace ValdaNor.Settings
 
         private void SpeedValue_Leave(object sender, EventArgs e)
         {
-            UserSettingsHandler.SpeedCalculatedValue = (decimal)SpeedValue.Value;
+            UserSettingsHandler.SpeedCalculatedValue = SpeedValue.Value;
         }
 
         private void SpeedSelection_SelectedIndexChanged(object sender, EventArgs e)

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using ValdaNor;
 using ValdaNor.Forms;
 using UserSettings;
+using Page = ValdaNor.Enums.TabPageSelect;
 
 
 #endregion
@@ -347,14 +348,14 @@ namespace ValdaNor.Settings
             // The parameter is inverted: passing true disables the interface panel, and the
             // default false leaves it enabled.
             InterfaceLayoutPanel.Enabled = disableInterface == false;
-            // Indexes 0 to 5 follow the order of the pages in tabcontrolSettings. Reordering or
-            // inserting a page means renumbering these handlers.
-            MenuButtonClick.Add(DisplayUnitsButton, (b) => { b.BackColor = Clicked; tabcontrolSettings.SelectedIndex = 0; });
-            MenuButtonClick.Add(ChartButton, (b) => { b.BackColor = Clicked; tabcontrolSettings.SelectedIndex = 1; });
-            MenuButtonClick.Add(DissipationButton, (b) => { b.BackColor = Clicked; tabcontrolSettings.SelectedIndex = 2; });
-            MenuButtonClick.Add(AlarmButton, (b) => { b.BackColor = Clicked; tabcontrolSettings.SelectedIndex = 3; });
-            MenuButtonClick.Add(InterfaceButton, (b) => { b.BackColor = Clicked; tabcontrolSettings.SelectedIndex = 4; });
-            MenuButtonClick.Add(PreselectlButton, (b) => { b.BackColor = Clicked; tabcontrolSettings.SelectedIndex = 5; });
+            // The Settings page indexes follow the order of the pages in tabcontrolSettings.
+            // Reordering or inserting a page means updating that enum.
+            MenuButtonClick.Add(DisplayUnitsButton, (b) => { b.BackColor = Clicked; tabcontrolSettings.SelectedIndex = (int)Page.Settings.DisplayUnits; });
+            MenuButtonClick.Add(ChartButton, (b) => { b.BackColor = Clicked; tabcontrolSettings.SelectedIndex = (int)Page.Settings.Chart; });
+            MenuButtonClick.Add(DissipationButton, (b) => { b.BackColor = Clicked; tabcontrolSettings.SelectedIndex = (int)Page.Settings.Dissipation; });
+            MenuButtonClick.Add(AlarmButton, (b) => { b.BackColor = Clicked; tabcontrolSettings.SelectedIndex = (int)Page.Settings.Alarm; });
+            MenuButtonClick.Add(InterfaceButton, (b) => { b.BackColor = Clicked; tabcontrolSettings.SelectedIndex = (int)Page.Settings.Interface; });
+            MenuButtonClick.Add(PreselectlButton, (b) => { b.BackColor = Clicked; tabcontrolSettings.SelectedIndex = (int)Page.Settings.Preselect; });
 
             // If the selected value does not parse as the enum, the stored setting is left
             // unchanged. The items therefore need values whose text matches the enum names.

@@ -286,9 +286,9 @@ namespace ValdaNor.Forms.Equipment
 
             // Resetting every probe input leaves no values from this probe behind when another is
             // opened.
-            foreach (var not in ProbeTextNumericUpDown)
+            foreach (var input in ProbeTextNumericUpDown)
             {
-                not.Value = 0M;
+                input.Value = 0M;
             }
 
             ProbeSerialNumber.Clear();
@@ -433,7 +433,7 @@ namespace ValdaNor.Forms.Equipment
 
             // The zeroing loop must run before the defaults below, because it would otherwise
             // overwrite them.
-            foreach (var not in ProbeTextNumericUpDown) { not.Value = 0M; }
+            foreach (var input in ProbeTextNumericUpDown) { input.Value = 0M; }
 
             // New probes start with scaling factors of 1 for temperature and tilt, a tip area of
             // 10 and a sleeve area of 150. All other values start at 0.
@@ -445,7 +445,7 @@ namespace ValdaNor.Forms.Equipment
             ProbeSerialNumber.Clear();
             calibrationDateDTp.Value = DateTime.Now;
             EnableDualCertificate.Check = MemoryProbe.Check = false;
-            SetDualCertiface(false);
+            SetDualCertificate(false);
 
             // A writable serial field puts the page in new mode for ProbeSave. Delete and sync
             // stay disabled until the probe has been added.
@@ -459,19 +459,17 @@ namespace ValdaNor.Forms.Equipment
         /// This only changes visibility. Values in the hidden second-certificate inputs are kept
         /// and are still saved.
         /// </summary>
-        private void SetDualCertiface(bool use)
+        private void SetDualCertificate(bool use)
         {
-            NumericUpDown gac2 = RangeQc2, gas2 = RangeFs2, gau2 = RangeU2, gaf1a2 = GeometricAreaFactorA2, gaf1b2 = GeometricAreaFactorB2, sfp2 = ScalingFactorQc2;
-            ScalingFactorFs2.Visible = ScalingFactorU2.Visible = sfp2.Visible = gaf1b2.Visible = gaf1a2.Visible = gau2.Visible = gas2.Visible = gac2.Visible = use;
-            Label rg = DualCert1, gv = DualCert2, le = DualCert3, dSn = DualCert4, dNo = DualCert5, dOns = DualCert6, dTwo = DualCert7, dT = DualCert8, dWh = DualCert9, wht = DualCert10, blk = DualCert11, wh = DualCert12, bk = DualCert13, gr = DualCert14 , gra = DualCert15, blac = DualCert16;
-            DualCert15.Visible = DualCert16.Visible = blac.Visible = gra.Visible = gr.Visible = bk.Visible = wh.Visible = blk.Visible = wht.Visible = dWh.Visible = dT.Visible = dTwo.Visible = dOns.Visible = dNo.Visible = dSn.Visible = le.Visible = gv.Visible = rg.Visible = use;
+            ScalingFactorFs2.Visible = ScalingFactorU2.Visible = ScalingFactorQc2.Visible = GeometricAreaFactorB2.Visible = GeometricAreaFactorA2.Visible = RangeU2.Visible = RangeFs2.Visible = RangeQc2.Visible = use;
+            DualCert15.Visible = DualCert16.Visible = DualCert14.Visible = DualCert13.Visible = DualCert12.Visible = DualCert11.Visible = DualCert10.Visible = DualCert9.Visible = DualCert8.Visible = DualCert7.Visible = DualCert6.Visible = DualCert5.Visible = DualCert4.Visible = DualCert3.Visible = DualCert2.Visible = DualCert1.Visible = use;
         }
 
         private void ProbeEdit_Click(object sender, EventArgs e)
         {
             // The inputs are zeroed before loading, so any field not set below does not keep a
             // value from a previously shown probe.
-            foreach (var not in ProbeTextNumericUpDown) { not.Value = 0M; }
+            foreach (var input in ProbeTextNumericUpDown) { input.Value = 0M; }
             ProbeSerialNumber.Clear();
             ProbeSerialNumber.ReadOnly = true;
             SyncProbeFromEquipment.Enabled = true;
@@ -509,14 +507,14 @@ namespace ValdaNor.Forms.Equipment
             MemoryProbe.Checked = p.IsMemoryProbe;
             // The explicit call makes visibility match even when setting Checked raises no change
             // event.
-            SetDualCertiface(p.IsDualCertificateUsed);
+            SetDualCertificate(p.IsDualCertificateUsed);
 
             EquipmentTabControl.SelectedIndex = 1;
         }
 
         private void EnableDualCertificate_CheckedChanged(object sender, EventArgs e)
         {
-            SetDualCertiface(EnableDualCertificate.Checked);
+            SetDualCertificate(EnableDualCertificate.Checked);
         }
 
         private void EnableDualCertificate_CheckedChanged_1(object sender, EventArgs e)
@@ -562,7 +560,7 @@ namespace ValdaNor.Forms.Equipment
             DrillRigDelete.Enabled = false;
             // Zeroing here comes before the user types, so values from a previously edited rig do
             // not remain.
-            foreach (var not in DrillRigNumericUpDown) { not.Value = 0M; }
+            foreach (var input in DrillRigNumericUpDown) { input.Value = 0M; }
             RiggCalibration.Value = DateTime.Now;
             // A writable serial field marks a new rig. Edit and back set it read-only again, and
             // Delete stays disabled until a rig is opened for editing.
@@ -597,7 +595,7 @@ namespace ValdaNor.Forms.Equipment
             EquipmentTabControl.SelectedIndex = 0;
             DrillRigSerialnumber.ReadOnly = true;
             DrillRigSerialnumber.Clear();
-            foreach (var not in DrillRigNumericUpDown){not.Value = 0M;}
+            foreach (var input in DrillRigNumericUpDown){input.Value = 0M;}
             // Clearing the selection disables DrillRigEdit through
             // DrillRigSelectEdit_SelectedIndexChanged.
             DrillRigSelectEdit.SelectedIndex = -1;
@@ -651,7 +649,7 @@ namespace ValdaNor.Forms.Equipment
         {
             EquipmentTabControl.SelectedIndex = 3;
             ConductivityAdapterDelete.Enabled = false;
-            foreach (var not in ConductivityNumericUpDown) { not.Value = 0M; }
+            foreach (var input in ConductivityNumericUpDown) { input.Value = 0M; }
             ConductivityAdapterCalibration.Value = DateTime.Now;
             ConductivityAdapterSerialNumber.Clear();
             ConductivityAdapterSerialNumber.ReadOnly = false;
@@ -681,7 +679,7 @@ namespace ValdaNor.Forms.Equipment
             EquipmentTabControl.SelectedIndex = 0;
             ConductivityAdapterSerialNumber.ReadOnly = true;
             ConductivityAdapterSerialNumber.Clear();
-            foreach (var not in ConductivityNumericUpDown) { not.Value = 0M; }
+            foreach (var input in ConductivityNumericUpDown) { input.Value = 0M; }
             ConductivitySelectEdit.SelectedIndex = -1;
             ConductivitySelectEdit.Refresh();
         }
