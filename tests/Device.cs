@@ -56,7 +56,7 @@ class Penetration : IDisposable
 
     public static async Task<Penetration> Start(string name)
     {
-        UserSettingsHandler.Load(216);
+        UserSettingsHandler.Load(ValdanorCpt.ProgramVersion);
         Device.Start();
         var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()));
         var p = new Penetration

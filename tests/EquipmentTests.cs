@@ -18,24 +18,24 @@ using Resource = ValdaNor.Resource.Equipment.Equipment;
 // events are static); message boxes are answered Yes and their texts kept. The registers are read back from file.
 public class EquipmentTests
 {
-    const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance;
+    const BindingFlags NonPublicInstance = BindingFlags.NonPublic | BindingFlags.Instance;
     static EquipmentForm form;
     static readonly List<string> shown = new List<string>();
 
-    static T Get<T>(string name) => (T)typeof(EquipmentForm).GetField(name, Any).GetValue(form);
+    static T Get<T>(string name) => (T)typeof(EquipmentForm).GetField(name, NonPublicInstance).GetValue(form);
     static void Set(string name, decimal value) => Get<NumericUpDown>(name).Value = value;
-    static void Click(string handler) => typeof(EquipmentForm).GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
+    static void Click(string handler) => typeof(EquipmentForm).GetMethod(handler, NonPublicInstance).Invoke(form, new object[] { null, EventArgs.Empty });
 
     static EquipmentForm Open()
     {
-        UserSettings.UserSettingsHandler.Load(216);
+        UserSettings.UserSettingsHandler.Load(ValdaNor.ValdanorCpt.ProgramVersion);
         var timer = new System.Windows.Forms.Timer { Interval = 100, Enabled = true };
         timer.Tick += (s, e) =>
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 if (f.GetType().Name == "MessageBoxForm")
                 {
-                    shown.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
+                    shown.Add((string)f.GetType().GetField("msgbox_text", NonPublicInstance).GetValue(f));
                     f.DialogResult = DialogResult.Yes;
                 }
                 else if (f is ProbeSyncForm && ProbeBundleHandler.Get(8270).Synchronized.Count > 0) f.Close();

@@ -47,8 +47,8 @@ public class PenetrationTests
 
     static void CertificateRun()
     {
-        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance;
-        UserSettingsHandler.Load(216);
+        const BindingFlags NonPublicInstance = BindingFlags.NonPublic | BindingFlags.Instance;
+        UserSettingsHandler.Load(ValdanorCpt.ProgramVersion);
         ProbeBundleHandler.Load();
         Equipment.ConductivityAdapterBundleHandler.Load();
         Equipment.DrillingRigBundleHandler.Load();
@@ -59,13 +59,13 @@ public class PenetrationTests
         {
             using (var wizard = new StartPenetration(System.Globalization.CultureInfo.GetCultureInfo("en"), new FieldTest()))
             {
-                T Get<T>(string name) => (T)typeof(StartPenetration).GetField(name, Any).GetValue(wizard);
+                T Get<T>(string name) => (T)typeof(StartPenetration).GetField(name, NonPublicInstance).GetValue(wizard);
                 var probes = Get<ComboBox>("ProbeSelect");
                 probes.SelectedItem = 9001;
                 Get<RadioButton>("Certificate2").Checked = true;
                 probes.SelectedItem = 9002;
                 Assert.Equal("20", Get<Label>("lblNewRangeQc").Text);
-                typeof(StartPenetration).GetMethod("ApplyParameterToFieldTest", Any).Invoke(wizard, null);
+                typeof(StartPenetration).GetMethod("ApplyParameterToFieldTest", NonPublicInstance).Invoke(wizard, null);
                 Assert.Equal(20, wizard.FieldTest.ProbeCertificate.RangePoint);
             }
         }

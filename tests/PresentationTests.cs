@@ -22,7 +22,7 @@ public class PresentationTests
 {
     static string Files()
     {
-        UserSettingsHandler.Load(216);
+        UserSettingsHandler.Load(ValdanorCpt.ProgramVersion);
         var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
         var seed = new FileInfo(Path.Combine(dir, "T.cpt"));
         File.WriteAllText(seed.FullName, "");
@@ -165,7 +165,7 @@ public class PresentationTests
             Assert.Equal("Harbour Geotech", T(form, "Custom1"));
             Assert.Equal(new Size(30, 20), ((Control)F(form, "Logo")).BackgroundImage.Size);
         }
-        UserSettingsHandler.Load(216);
+        UserSettingsHandler.Load(ValdanorCpt.ProgramVersion);
         Assert.Equal("Harbour Geotech", UserSettingsHandler.CustomText[0]);
         File.Delete(Path.Combine(Constants.Files.LogoPath, "logo.png"));
     }

@@ -18,7 +18,7 @@ public class SettingsTests : IDisposable
 
     void Open()
     {
-        form = new SettingsForm(new CultureInfo("en"), 216);
+        form = new SettingsForm(new CultureInfo("en"), ValdanorCpt.ProgramVersion);
         SynchronizationContext.SetSynchronizationContext(null);
     }
 
@@ -39,7 +39,7 @@ public class SettingsTests : IDisposable
         if (form != null)
             Call("SettingsForm_FormClosing");
         File.Delete(Constants.Files.Setting);
-        UserSettingsHandler.Load(216);
+        UserSettingsHandler.Load(ValdanorCpt.ProgramVersion);
     }
 
     [Fact]

@@ -107,11 +107,11 @@ public class SharedRulesTests
     [Fact]
     public void SettingsSavedAndLoadedAgain()
     {
-        UserSettingsHandler.Load(216);
+        UserSettingsHandler.Load(ValdanorCpt.ProgramVersion);
         Assert.True(File.Exists(Constants.Files.Setting));
         UserSettingsHandler.Depth = Unit.Depth.Feet;
         UserSettingsHandler.Point = Unit.Pressure.KiloPascal;
-        UserSettingsHandler.Load(216);
+        UserSettingsHandler.Load(ValdanorCpt.ProgramVersion);
         Assert.Equal(Unit.Depth.Feet, UserSettingsHandler.Depth);
         Assert.Equal(Unit.Pressure.KiloPascal, UserSettingsHandler.Point);
         UserSettingsHandler.Depth = Unit.Depth.Meter;

@@ -44,7 +44,7 @@ public class UpdateTests
                 var context = new Context();
                 SynchronizationContext.SetSynchronizationContext(context);
                 var seen = new BlockingCollection<SoftwareUpdaterEventArgs>();
-                Assert.Equal(SoftwareUpdaterStatus.Progress, Check("2.17", seen, out var same).SoftwareUpdaterStatus);
+                Assert.Equal(SoftwareUpdaterStatus.Progress, Check("2.17", seen, out _).SoftwareUpdaterStatus);
 
                 var offer = Check("2.16", seen, out var updater);
                 Assert.Equal(SoftwareUpdaterStatus.NewVersion, offer.SoftwareUpdaterStatus);

@@ -81,9 +81,9 @@ class Interface
   }
 
   // Returns the reply text ("" for a bare prompt), or null when a scan starts (lines follow, no prompt).
-  string Execute(string u)
+  string Execute(string command)
   {
-    var w = u.Split(new[] { ' ' }, 2);
+    var w = command.Split(new[] { ' ' }, 2);
     var arg = w.Length > 1 ? w[1].Trim() : "";
     switch (w[0])
     {
@@ -101,8 +101,8 @@ class Interface
         return $"Ser.No {p.Serial}\r\nID\t    {string.Join("   ", ids)}\r\n" +
                $"CHA\t    {string.Join("   ", ids.Select((_, i) => i + 1))}\r\nRDL\t{rodLength}\r\nDEC\t{pulses}";
     }
-    if (!RowMs.ContainsKey(u)) return "?";
-    scan = u;
+    if (!RowMs.ContainsKey(command)) return "?";
+    scan = command;
     p.Current = null;
     firstLine = p.Now.AddMilliseconds(300);   // not inside the program's echo read right after the command
     return null;

@@ -40,10 +40,10 @@ static class Program
 
   static int Main(string[] args)
   {
-    var a = new Dictionary<string, string>();
-    for (int i = 0; i + 1 < args.Length; i += 2) a[args[i].TrimStart('-')] = args[i + 1];
-    string Arg(string k, string d) => a.TryGetValue(k, out var v) ? v : d;
-    if (!a.ContainsKey("interface") || !a.ContainsKey("probe"))
+    var options = new Dictionary<string, string>();
+    for (int i = 0; i + 1 < args.Length; i += 2) options[args[i].TrimStart('-')] = args[i + 1];
+    string Arg(string k, string d) => options.TryGetValue(k, out var v) ? v : d;
+    if (!options.ContainsKey("interface") || !options.ContainsKey("probe"))
     {
       Console.Error.WriteLine("usage: DeviceSimulator.exe --interface <dev> --probe <dev> [--ctl <fifo>] [--if-serial n] [--if-fw nnn]" +
                               " [--probe-serial n] [--probe-ver Pnnn] [--channels ABCDEF] [--clock-offset seconds]");
