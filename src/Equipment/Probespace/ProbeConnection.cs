@@ -18,7 +18,7 @@ namespace Equipment.Probespace {
 
    /// <summary>
    /// All probe I/O goes through one shared static Port; IsRunning is the only guard against two
-   /// operations overlapping, and EraseMemory and DumpMemory's setup do not check it.
+   /// operations overlapping, and EraseMemory does not check it.
    /// </summary>
    public static class ProbeConnection {
 
@@ -56,8 +56,8 @@ namespace Equipment.Probespace {
 
       #region public static async Task<bool> EraseMemory()
       /// <summary>
-      /// Needs Port to be set by a prior successful ConnectToProbe; a null Port throws here rather
-      /// than returning false.
+      /// Needs Port to be set by a prior successful ConnectToProbe; with a null Port the open check
+      /// throws inside the try, so this returns false.
       /// </summary>
       public static async Task<bool> EraseMemory() {
          try {
@@ -175,39 +175,42 @@ namespace Equipment.Probespace {
 
          IsRunning = true;
 
-         if (!Port.IsOpen) Port.Open();
+         try {
+            if (!Port.IsOpen) Port.Open();
 
-         OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs("Setting Time", true));
+            OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs("Setting Time", true));
 
-         Port.Write(Convert.ToChar(27).ToString());
-         await Task.Delay(50);
+            Port.Write(Convert.ToChar(27).ToString());
+            await Task.Delay(50);
 
-         Port.Write(Convert.ToChar(27).ToString());
-         await Task.Delay(50);
+            Port.Write(Convert.ToChar(27).ToString());
+            await Task.Delay(50);
 
-         // Date and time go as two separate commands, with DateTime.Now sampled anew for each.
-         var command = $"\r\ndate {DateTime.Now.ToString("yyMMdd")}\r\n";
-         for (int i = 0; i < command.Length; i++) {
-            var c = command[i];
-            await Task.Delay(1);
-            Port.Write(c.ToString());
+            // Date and time go as two separate commands, with DateTime.Now sampled anew for each.
+            var command = $"\r\ndate {DateTime.Now.ToString("yyMMdd")}\r\n";
+            for (int i = 0; i < command.Length; i++) {
+               var c = command[i];
+               await Task.Delay(1);
+               Port.Write(c.ToString());
+            }
+
+            await Task.Delay(50);
+
+            // Time is sent 1.7 s ahead, giving the one-character-at-a-time send time to land before
+            // the probe applies it; e.g. at 14:05:30.400 the probe receives 140532.
+            command = $"\r\ntime {DateTime.Now.AddMilliseconds(1700).ToString("HHmmss")}\r\n";
+
+            for (int i = 0; i < command.Length; i++) {
+               var c = command[i];
+               await Task.Delay(1);
+               Port.Write(c.ToString());
+            }
+
+            Port.Close();
          }
-
-         await Task.Delay(50);
-
-         // Time is sent 1.7 s ahead, giving the one-character-at-a-time send time to land before
-         // the probe applies it; e.g. at 14:05:30.400 the probe receives 140532.
-         command = $"\r\ntime {DateTime.Now.AddMilliseconds(1700).ToString("HHmmss")}\r\n";
-
-         for (int i = 0; i < command.Length; i++) {
-            var c = command[i];
-            await Task.Delay(1);
-            Port.Write(c.ToString());
+         finally {
+            IsRunning = false;
          }
-
-         Port.Close();
-
-         IsRunning = false;
 
          return true;
       }
@@ -220,72 +223,75 @@ namespace Equipment.Probespace {
 
          IsRunning = true;
 
-         if (!Port.IsOpen) Port.Open();
+         try {
+            if (!Port.IsOpen) Port.Open();
 
-         OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs("Getting Time", true));
+            OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs("Getting Time", true));
 
-         // Replies left from an earlier command (SetTime reads none) must not pass for this one.
-         Port.DiscardInBuffer();
+            // Replies left from an earlier command (SetTime reads none) must not pass for this one.
+            Port.DiscardInBuffer();
 
-         string command = "\r\nrdtime\r\n";
-         for (int i = 0; i < command.Length; i++) {
-            var c = command[i];
-            await Task.Delay(1);
-            Port.Write(c.ToString());
-         }
+            string command = "\r\nrdtime\r\n";
+            for (int i = 0; i < command.Length; i++) {
+               var c = command[i];
+               await Task.Delay(1);
+               Port.Write(c.ToString());
+            }
 
-         System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"\d{6},\d{6}");
+            System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"\d{6},\d{6}");
 
-         var _buffer = string.Empty;
+            var _buffer = string.Empty;
 
-         // MaxValue marks "no time read" for both the event text and the return value.
-         TimeDiff = TimeSpan.MaxValue;
+            // MaxValue marks "no time read" for both the event text and the return value.
+            TimeDiff = TimeSpan.MaxValue;
 
-         // Polls up to 20 times at 200 ms, so the read gives up after about 4 s.
-         for (int i = 0; i < 20; i++) {
-            await Task.Delay(200);
+            // Polls up to 20 times at 200 ms, so the read gives up after about 4 s.
+            for (int i = 0; i < 20; i++) {
+               await Task.Delay(200);
 
-            OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs(".", false));
+               OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs(".", false));
 
-            _buffer += Port.ReadExisting();
+               _buffer += Port.ReadExisting();
 
-            if (reg.IsMatch(_buffer)) {
-               // Matches a reply such as "240315,140530", which joins to 240315140530 and parses
-               // as yyMMddHHmmss.
-               if (DateTime.TryParseExact(reg.Match(_buffer).ToString().Replace(",", ""), "yyMMddHHmmss", CI, DateTimeStyles.None, out DateTime dateTime)) {
-                  OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs(string.Format("\r\nProbe Date and Time {0} {1} ", dateTime.ToLongDateString(), dateTime.ToLongTimeString()), true));
+               if (reg.IsMatch(_buffer)) {
+                  // Matches a reply such as "240315,140530", which joins to 240315140530 and parses
+                  // as yyMMddHHmmss.
+                  if (DateTime.TryParseExact(reg.Match(_buffer).ToString().Replace(",", ""), "yyMMddHHmmss", CI, DateTimeStyles.None, out DateTime dateTime)) {
+                     OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs(string.Format("\r\nProbe Date and Time {0} {1} ", dateTime.ToLongDateString(), dateTime.ToLongTimeString()), true));
 
-                  // Positive when the probe clock is behind the PC.
-                  TimeDiff = DateTime.Now - dateTime;
+                     // Positive when the probe clock is behind the PC.
+                     TimeDiff = DateTime.Now - dateTime;
 
-                  break;
+                     break;
+                  }
                }
             }
+
+            if (TimeDiff.Ticks == TimeSpan.MaxValue.Ticks) {
+               OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs("\r\nFailed to read time!", true));
+            }
+
+            // ESC and blank lines return the probe to its prompt before the port is closed.
+            Port.Write(Convert.ToChar(27).ToString());
+            await Task.Delay(50);
+
+            Port.Write(Convert.ToChar(27).ToString());
+            await Task.Delay(100);
+
+            command = "\r\n\r\n";
+            for (int i = 0; i < command.Length; i++) {
+               var c = command[i];
+               await Task.Delay(1);
+               Port.Write(c.ToString());
+            }
+
+            await Task.Delay(100);
+
+            Port.Close();
          }
-
-         if (TimeDiff.Ticks == TimeSpan.MaxValue.Ticks) {
-            OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs("\r\nFailed to read time!", true));
+         finally {
+            IsRunning = false;
          }
-
-         // ESC and blank lines return the probe to its prompt before the port is closed.
-         Port.Write(Convert.ToChar(27).ToString());
-         await Task.Delay(50);
-
-         Port.Write(Convert.ToChar(27).ToString());
-         await Task.Delay(100);
-
-         command = "\r\n\r\n";
-         for (int i = 0; i < command.Length; i++) {
-            var c = command[i];
-            await Task.Delay(1);
-            Port.Write(c.ToString());
-         }
-
-         await Task.Delay(100);
-
-         Port.Close();
-
-         IsRunning = false;
 
          return TimeDiff.Ticks == TimeSpan.MaxValue.Ticks ? false : true;
       }
@@ -313,7 +319,7 @@ namespace Equipment.Probespace {
          OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs("Searching....", true));
 
          var portName = ProbeSerialPort;
-         System.Console.WriteLine("Portname = " + portName + "rfrr");
+         System.Console.WriteLine("Portname = " + portName);
 
          if (!string.IsNullOrEmpty(portName)) {
             OnProbeStatus?.Invoke(null, new ProbeConnectionStatusEventArgs(portName, true));
@@ -321,14 +327,14 @@ namespace Equipment.Probespace {
             // Serial line settings are 9600 baud, 8 data bits, no parity, one stop bit.
             Port = new SerialPort(portName, 9600, Parity.None, 8, StopBits.One);
 
-            uint GENERIC_WRITE = 0x40000000;
+            const int FILE_FLAG_OVERLAPPED = 0x40000000;
 
             // Opens the COM device with zero share mode and closes it straight away, so a port
             // held by another program shows up as an invalid handle before SerialPort.Open is
             // tried.
             using (SafeFileHandle hFile = SafeNativeMethods.CreateFile(@"\\.\" + portName,
              unchecked((int)0xC0000000),
-             0, IntPtr.Zero, 3, (int)GENERIC_WRITE, IntPtr.Zero))
+             0, IntPtr.Zero, 3, FILE_FLAG_OVERLAPPED, IntPtr.Zero))
             {
                if (hFile.IsInvalid) {
                   hFile.Close();
@@ -352,7 +358,14 @@ namespace Equipment.Probespace {
 
                      // GetProbeInfo closes the port before returning, which is why every later
                      // operation reopens it.
-                     var info = await Task.Run(() => GetProbeInfo(Port, cts.Token));
+                     ConnectionInfo info;
+                     try {
+                        info = await Task.Run(() => GetProbeInfo(Port, cts.Token));
+                     }
+                     catch {
+                        try { if (Port.IsOpen) Port.Close(); } catch { }
+                        info = new ConnectionInfo(null, null, null);
+                     }
 
                      // Port stays null unless GetProbeInfo returns a port, i.e. the VER reply
                      // arrived before the timeout.
@@ -600,9 +613,8 @@ namespace Equipment.Probespace {
             // Drops the prompt output so only dump data is collected.
             Port.DiscardInBuffer();
 
-            var com = command;
-            for (int x = 0; x < com.Length; x++) {
-               var c = com[x];
+            for (int x = 0; x < command.Length; x++) {
+               var c = command[x];
                await Task.Delay(1);
                Port.Write(c.ToString());
             }
@@ -631,8 +643,7 @@ namespace Equipment.Probespace {
                messageBuffer = Port.ReadLine();
             }
             catch (TimeoutException) {
-               var message = counter > 0 ? MemoryDump.NoMoreData : MemoryDump.NoMoreData;
-               OnMemoryDumpProgress?.Invoke(null, new MemoryDumpProgressEventArgs(counter, message, dt));
+               OnMemoryDumpProgress?.Invoke(null, new MemoryDumpProgressEventArgs(counter, MemoryDump.NoMoreData, dt));
                DoRead = false;
 
             }
@@ -712,22 +723,22 @@ namespace Equipment.Probespace {
       /// </summary>
       public static string ProbeSerialPort {
          get {
-            FTDI fTDI = new FTDI();
+            FTDI ftdi = new FTDI();
             uint ftdiDeviceCount = 0;
             int index = -1;
-            fTDI.GetNumberOfDevices(ref ftdiDeviceCount);
+            ftdi.GetNumberOfDevices(ref ftdiDeviceCount);
             System.Console.WriteLine("ftdiDeviceCount = " + ftdiDeviceCount.ToString());
             if (ftdiDeviceCount > 0) {
                FTDI.FT_DEVICE_INFO_NODE[] ftdiDeviceList = new FTDI.FT_DEVICE_INFO_NODE[ftdiDeviceCount];
-               if (fTDI.GetDeviceList(ftdiDeviceList) == FTDI.FT_STATUS.FT_OK) {
+               if (ftdi.GetDeviceList(ftdiDeviceList) == FTDI.FT_STATUS.FT_OK) {
                   index = ftdiDeviceList.ToList().FindIndex(s => s.Description.Contains("CPT-Probe"));
                   System.Console.WriteLine("index = " + index.ToString());
                   if (index >= 0) {
-                     if (fTDI.OpenBySerialNumber(ftdiDeviceList[index].SerialNumber) == FTDI.FT_STATUS.FT_OK) {
-                        System.Console.WriteLine("fTDI.OpenByIndex((uint)index) == FT_STATUS.FT_OK ");
+                     if (ftdi.OpenBySerialNumber(ftdiDeviceList[index].SerialNumber) == FTDI.FT_STATUS.FT_OK) {
+                        System.Console.WriteLine("ftdi.OpenBySerialNumber(ftdiDeviceList[index].SerialNumber) == FT_STATUS.FT_OK ");
                         string port = string.Empty;
-                        if (fTDI.GetCOMPort(out port) == FTDI.FT_STATUS.FT_OK) {
-                           fTDI.Close();
+                        if (ftdi.GetCOMPort(out port) == FTDI.FT_STATUS.FT_OK) {
+                           ftdi.Close();
                            System.Console.WriteLine(" FT_STATUS.FT_OK comport = " + port);
                            return port;
                         }
