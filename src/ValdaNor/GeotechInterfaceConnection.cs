@@ -125,7 +125,6 @@ namespace ValdaNor
 
       // The current port is closed first so its COM port can be reopened for probing.
       await StopPort();
-      Port = null;
 
       SerialportsToSearch.Clear();  // Empty the lit of serial ports in case the function is called more than once
 
@@ -423,12 +422,12 @@ namespace ValdaNor
         {
           ReadingPort = false;
           Console.WriteLine("  Port = null");
-          // Port is cleared even if Close threw, so the next FindInterface always starts without a
-          // current port.
-          Port = null;
         }
 
       }
+      // Port is cleared even if Close threw or the port was closed already, so the next
+      // FindInterface always starts without a current port.
+      Port = null;
       return true;
 
 
