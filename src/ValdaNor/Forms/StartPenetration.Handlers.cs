@@ -46,9 +46,7 @@ namespace ValdaNor.Forms
                 {
                     UserSettingsHandler.PreslectedProbe = probe.SerialNumber;
                 }
-                // Certificate2 is used only for dual-certificate probes when Certificate1 is
-                // unchecked; single-certificate probes always use Certificate1.
-                var certificate = (Certificate1.Checked || !probe.IsDualCertificateUsed) ? probe.Certificate1 : probe.Certificate2;
+                var certificate = ChosenCertificate(probe);
 
                 lblNewRangeQc.Text = certificate.RangePoint.ToString(StringCulture);
                 lblNewRangeFs.Text = certificate.RangeFriction.ToString(StringCulture);
@@ -72,6 +70,15 @@ namespace ValdaNor.Forms
 
                 TestEquipmentNext.Enabled = true;
             }
+        }
+
+        /// <summary>
+        /// Certificate2 is used only for dual-certificate probes when Certificate1 is unchecked;
+        /// single-certificate probes always use Certificate1.
+        /// </summary>
+        private ProbeCertificate ChosenCertificate(Probe probe)
+        {
+            return (Certificate1.Checked || !probe.IsDualCertificateUsed) ? probe.Certificate1 : probe.Certificate2;
         }
 
         private void ConductivityAdapterSelected(object sender, EventArgs e)

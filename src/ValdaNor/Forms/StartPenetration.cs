@@ -559,7 +559,7 @@ namespace ValdaNor.Forms
             var probe = global::Equipment.Probespace.ProbeBundleHandler.Get(ProbeSelect.Text);
             // ProbeBundleHandler.Get is used without a null check here, so a probe must be
             // selected before this runs. The serial number is written onto the chosen certificate.
-            FieldTest.ProbeCertificate = (this.Certificate1.Checked || !probe.IsDualCertificateUsed) ? probe.Certificate1 : probe.Certificate2;
+            FieldTest.ProbeCertificate = ChosenCertificate(probe);
             FieldTest.ProbeCalibrationDate = probe.Calibration.ToString(Description.Get(Constants.DateFormat.SGFHeader));
             FieldTest.ProbeCertificate.SerialNumber = probe.SerialNumber;
             FieldTest.FilterPosition = rbtnFilterpos1.Checked ? "1" : "2";
