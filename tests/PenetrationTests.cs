@@ -41,7 +41,8 @@ public class PenetrationTests
     }
 
     // The wizard's equipment page: a probe with one certificate runs on it, though the second was
-    // chosen for a dual-certificate probe before.
+    // chosen for a dual-certificate probe before. It opens with a rig preselected and no interface,
+    // and a rod length check leaves Start off while the file name is not valid.
     [Fact]
     public void SingleCertificateProbeRunsOnItsOwnCertificate() => Device.InOwnDomain(CertificateRun);
 
@@ -55,6 +56,9 @@ public class PenetrationTests
         ProbeBundleHandler.OnBundleChanged += (s, e) => { };
         ProbeBundleHandler.AddProbe(new Probe("", 9001, new ProbeCertificate { RangePoint = 50 }, new ProbeCertificate { RangePoint = 100 }, DateTime.Now) { IsDualCertificateUsed = true });
         ProbeBundleHandler.AddProbe(new Probe("", 9002, new ProbeCertificate { RangePoint = 20 }, new ProbeCertificate(), DateTime.Now));
+        Equipment.DrillingRigBundleHandler.Add(new Equipment.DrillingRig { SerialNumber = 9003, ScalingFactor = 1.25 });
+        UserSettingsHandler.DoPreselectDrillRig = true;
+        UserSettingsHandler.PreslectedDrillRig = 9003;
         try
         {
             using (var wizard = new StartPenetration(System.Globalization.CultureInfo.GetCultureInfo("en"), new FieldTest()))
@@ -67,12 +71,19 @@ public class PenetrationTests
                 Assert.Equal("20", Get<Label>("lblNewRangeQc").Text);
                 typeof(StartPenetration).GetMethod("ApplyParameterToFieldTest", NonPublicInstance).Invoke(wizard, null);
                 Assert.Equal(20, wizard.FieldTest.ProbeCertificate.RangePoint);
+
+                typeof(StartPenetration).GetMethod("CheckRodLength", NonPublicInstance).Invoke(wizard, null);
+                var check = Get<Button>("CheckRodLegth");
+                for (int i = 0; i < 100 && !check.Enabled; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                Assert.True(check.Enabled);
+                Assert.False(Get<Button>("StartNewPenetration").Enabled);
             }
         }
         finally
         {
             ProbeBundleHandler.Delete(9001);
             ProbeBundleHandler.Delete(9002);
+            Equipment.DrillingRigBundleHandler.Delete(9003);
         }
     }
 

@@ -174,10 +174,17 @@ public class PresentationTests
     public void ExportWritesTheOldFormat()
     {
         var dir = Files();
-        new SgfExportOld(new SgfReader(new FileInfo(Path.Combine(dir, "T1.cpt")))).Export();
+        var reader = new SgfReader(new FileInfo(Path.Combine(dir, "T1.cpt")));
+        reader.FieldTest.ProbeCertificate.ScalingFactorFriction = 1220.5;
+        // The format separates its values with commas, so a comma culture must not reach them.
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("nb-NO");
+        try { new SgfExportOld(reader).Export(); }
+        finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
         var cpt = File.ReadAllLines(Directory.GetFiles(dir, "T1_EXP*.cpt").Single());
         var dpt = File.ReadAllLines(Directory.GetFiles(dir, "T1_EXP*.dpt").Single());
         Assert.Contains("HS=4711", cpt[1]);
+        Assert.Contains(",MF=1220.5,", cpt[1]);
         Assert.Equal(new[] { "D=1.000", "D=1.500", "D=2.000" }, cpt.Skip(3).Take(3).Select(l => l.Split(',')[0]));
         Assert.EndsWith(",F=15", cpt[5]);
         Assert.Equal("#$", cpt[6]);

@@ -54,11 +54,20 @@ public class UpdateTests
                 updater.DownloadNewVersionAndInstall();
                 for (int i = 0; i < 100 && context.Thrown.IsEmpty && !seen.TryTake(out _, 100); i++) { }
                 Assert.Equal(bytes, File.ReadAllBytes(target));
+
+                // A download that fails does not start the installer left from the one before.
+                server.Kill();
+                server.WaitForExit(5000);
+                int thrown = context.Thrown.Count;
+                updater.DownloadNewVersionAndInstall();
+                SoftwareUpdaterEventArgs failed = null;
+                for (int i = 0; i < 100 && context.Thrown.Count == thrown && !seen.TryTake(out failed, 100); i++) { }
+                Assert.Equal(SoftwareUpdaterStatus.Failed, failed?.SoftwareUpdaterStatus);
             }
             finally
             {
                 SynchronizationContext.SetSynchronizationContext(null);
-                server.Kill();
+                if (!server.HasExited) server.Kill();
             }
         }
     }

@@ -250,11 +250,9 @@ namespace SgfOld
             line += SgfExportOld.GD(SgfheadOld.AreaFactorSleeve) + this.FieldTest.ProbeCertificate.AreaFactorB.ToString("0.000", CultureInfo.InvariantCulture);
             line += SgfExportOld.GD(SgfheadOld.AreaTip) + this.FieldTest.ProbeCertificate.AreaPoint.ToString("0.00", CultureInfo.InvariantCulture);
             line += SgfExportOld.GD(SgfheadOld.AreaSleeve) + this.FieldTest.ProbeCertificate.AreaFriction.ToString("0.00", CultureInfo.InvariantCulture);
-            // These three factors are concatenated with the current culture's formatting, unlike
-            // the invariant formats above.
-            line += SgfExportOld.GD(SgfheadOld.ScalingFactorTip) + this.FieldTest.ProbeCertificate.ScalingFactorPoint;
-            line += SgfExportOld.GD(SgfheadOld.ScalingFactorFriction) + this.FieldTest.ProbeCertificate.ScalingFactorFriction;
-            line += SgfExportOld.GD(SgfheadOld.ScalingFactorPorepressure) + this.FieldTest.ProbeCertificate.ScalingFactorPorePressure;
+            line += SgfExportOld.GD(SgfheadOld.ScalingFactorTip) + this.FieldTest.ProbeCertificate.ScalingFactorPoint.ToString(CultureInfo.InvariantCulture);
+            line += SgfExportOld.GD(SgfheadOld.ScalingFactorFriction) + this.FieldTest.ProbeCertificate.ScalingFactorFriction.ToString(CultureInfo.InvariantCulture);
+            line += SgfExportOld.GD(SgfheadOld.ScalingFactorPorepressure) + this.FieldTest.ProbeCertificate.ScalingFactorPorePressure.ToString(CultureInfo.InvariantCulture);
 
             if (this.FieldTest.DrillingRig != null)
             {
@@ -267,7 +265,7 @@ namespace SgfOld
                 && (!double.IsNaN(this.FieldTest.ConductivityAdapter.ScalingFactorA)
                     || !double.IsNaN(this.FieldTest.ConductivityAdapter.ScalingFactorB)))
             {
-                line += SgfExportOld.GD(SgfheadOld.CondFactorA) + this.FieldTest.ConductivityAdapter.ScalingFactorA;
+                line += SgfExportOld.GD(SgfheadOld.CondFactorA) + this.FieldTest.ConductivityAdapter.ScalingFactorA.ToString(CultureInfo.InvariantCulture);
                 line += SgfExportOld.GD(SgfheadOld.CondFactorB) + this.FieldTest.ConductivityAdapter.ScalingFactorB.ToString("0.000000", CultureInfo.InvariantCulture);
             }
 

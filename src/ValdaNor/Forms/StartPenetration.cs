@@ -344,9 +344,8 @@ namespace ValdaNor.Forms
             {
                 CheckRodLegth.Enabled = true;
                 SetRodLength.Enabled = true;
-                // Start is enabled again here whatever the outcome, without checking the file name
-                // and folder again.
-                StartNewPenetration.Enabled = true;
+                // Whatever the query gave, Start follows the file name and folder check.
+                StartNewPenetration.Enabled = CheckFilenameAndDirectory();
             }
         }
 
@@ -689,8 +688,9 @@ namespace ValdaNor.Forms
             DrillRigScaling.Text    = RigSelected.ScalingFactor.ToString("0.00", StringCulture);
 
             // Force needs a positive scaling factor and an interface that supports it; otherwise
-            // it is disabled and cleared. ConnectionInfo is used here without a null check.
-            if (RigSelected.ScalingFactor <= 0d || !this.ConnectionInfo.SupportsForce)
+            // it is disabled and cleared. With no connection the setting decides, as in
+            // ApplyConnectionInfo.
+            if (RigSelected.ScalingFactor <= 0d || this.ConnectionInfo?.SupportsForce == false)
             {
                 UseForce.Disabled = true;
                 UseForce.Check = false;

@@ -28,7 +28,9 @@ namespace ValdaNor.SoftwareUpdater
         {
             if (!NetworkInterface.GetIsNetworkAvailable())
             {
-                OnStatusChange?.Invoke(null, new SoftwareUpdaterEventArgs(SoftwareUpdaterStatus.NoNetwork));
+                // Raised through the caller's context, so it arrives after the caller has attached
+                // its handler.
+                System.Threading.SynchronizationContext.Current?.Post(_ => OnStatusChange?.Invoke(null, new SoftwareUpdaterEventArgs(SoftwareUpdaterStatus.NoNetwork)), null);
                 return;
             }
             try
@@ -120,6 +122,11 @@ namespace ValdaNor.SoftwareUpdater
         {
             string savedPath = Path.Combine(Constants.Files.SetupPath, "Setup.msi");
 
+            if (e.Error != null || e.Cancelled)
+            {
+                OnStatusChange?.Invoke(null, new SoftwareUpdaterEventArgs(SoftwareUpdaterStatus.Failed, "*"));
+                return;
+            }
             if (File.Exists(savedPath))
             {
                 Process.Start(savedPath);
