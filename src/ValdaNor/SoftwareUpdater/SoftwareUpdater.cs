@@ -122,12 +122,7 @@ namespace ValdaNor.SoftwareUpdater
         {
             string savedPath = Path.Combine(Constants.Files.SetupPath, "Setup.msi");
 
-            if (e.Error != null || e.Cancelled)
-            {
-                OnStatusChange?.Invoke(null, new SoftwareUpdaterEventArgs(SoftwareUpdaterStatus.Failed, "*"));
-                return;
-            }
-            if (File.Exists(savedPath))
+            if (e.Error == null && !e.Cancelled && File.Exists(savedPath))
             {
                 Process.Start(savedPath);
                 OnStatusChange?.Invoke(null, new SoftwareUpdaterEventArgs(SoftwareUpdaterStatus.DownloadCompleted, "Download Complete"));
